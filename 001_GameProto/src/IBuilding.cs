@@ -1,0 +1,7 @@
+public interface IBuilding
+{
+    /// <summary>
+    /// Exposes configuration data only; the interface declares no behaviour.
+    /// </summary>
+    BuildingAttributesData BuildingData { get; }
+}

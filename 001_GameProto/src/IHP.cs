@@ -1,0 +1,9 @@
+/// <summary>
+/// Base for anything with hit points; IAttack extends it.
+/// </summary>
+public interface IHP
+{
+    int CurrentHP { get; }
+
+    int MaxHP { get; }
+}

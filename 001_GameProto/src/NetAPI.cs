@@ -1,0 +1,614 @@
+using Entry;
+using Framework;
+using Framework.Obj;
+using Framework.Table;
+using GameProto;
+using Google.Protobuf;
+using System;
+using System.IO;
+using System.Text;
+using UnityEngine;
+
+/// <summary>
+/// Server Inerface Data.
+/// </summary>
+public static class NetAPI
+{
+    /// <summary>
+    /// The error text when the network report error.
+    /// </summary>
+    public static string ErrorText;
+
+    /// <summary>
+    /// This event is triggered when receive Event_GetServerTime.
+    /// </summary>
+    public static event Action<string> Event_GetServerTime;
+
+    /// <summary>
+    /// This event is triggered when a purchase status is received.
+    /// </summary>
+    public static event Action<int, Game_common_status> Event_PurchaseStatus;
+
+    public static string persistentDataPath;
+
+    /// <summary>
+    /// Init this.
+    /// </summary>
+    public static void Init()
+    {
+        // The receive handler is attached before the push handlers are registered and the path is
+        // cached. Calling Init twice would subscribe OnReceiveData twice.
+        NetMgr.OnReceiveData += OnReceiveData;
+        RegisterServerPushMessage();
+        // Cached here, once, so the catch block can build a dump path without calling into
+        // UnityEngine.
+        persistentDataPath = Application.persistentDataPath;
+    }
+
+    /// <summary>
+    /// Register the server push message.
+    /// </summary>
+    private static void RegisterServerPushMessage()
+    {
+        //world chat
+        NetMgr.RegisterServerPushMessage((int)Msg_ID.MsgIdSendWorldChatEvent, ChatUIModel.RequestWorldChatMsgFromSql);
+        //alliance chat
+        NetMgr.RegisterServerPushMessage((int)Msg_ID.MsgIdSendGuildChatEvent, ChatUIModel.RequestAllianceChatMsgFromSql);
+        //purchase reward push message
+        NetMgr.RegisterServerPushMessage((int)Msg_ID.MsgIdSendPurchaseRewardPush, CallBack_PurchaseReward);
+        //League Id
+        NetMgr.RegisterServerPushMessage((int)Msg_ID.MsgIdLeagueIdResponse, LeagueModel.ServerPush_LeagueID);
+    }
+
+    /// <summary>
+    ///  callback when receive SendPurchseRewardPush
+    /// </summary>
+    private static void CallBack_PurchaseReward(int msgID, IMessage response, bool isSucceed)
+    {
+        // The cast assumes this callback is only registered for MsgIdSendPurchaseRewardPush, which
+        // is where OnReceiveData parses this exact type.
+        Server_send_purchase_rewared msg = (Server_send_purchase_rewared)response;
+        if (msg.Status == Game_common_status.Success)
+        {
+            // This hides the linking indicator only on success. On failure the indicator is left
+            // as it is.
+            GlobalVariable.HideLinkServer();
+
+            // An activity id of zero marks a plain shop purchase. Any other value routes the
+            // reward to the activity recharge flow, and no revenue event is sent.
+            if (msg.ActivityId == 0U)
+            {
+                // The product table row supplies both the revenue figure and the purchase type.
+                // The code has no guard for a missing row.
+                PurchaseData data = TableDataMgr.GetSinglePurchaseData((int)msg.PrudoctId);
+                var activePurseItemEvent = new com.adjust.sdk.AdjustEvent("ADJUST_EVENT_TOKEN");
+                // Revenue is reported in USD from the table's priceUS, whatever the player
+                // actually paid.
+                activePurseItemEvent.setRevenue(data.priceUS, "USD");
+                com.adjust.sdk.Adjust.trackEvent(activePurseItemEvent);
+                // Purchase types 1 to 3 are granted through the shop model. Type 4 is only
+                // announced through Event_PurchaseStatus, and any other type is tracked but
+                // otherwise ignored.
+                switch (data.type)
+                {
+                    case 1://宝石礼包
+                    case 2://技能书
+                    case 3://市场物品
+                        ShopUIModel.BuyPaidGoods((int)msg.PrudoctId);
+                        break;
+                    case 4://SPC体力
+                        // The null check avoids an exception when no listener is attached. With no
+                        // subscriber, a type 4 purchase produces no visible effect here.
+                        if (Event_PurchaseStatus != null)
+                        {
+                            Event_PurchaseStatus((int)msg.PrudoctId, Game_common_status.Success);
+                        }
+                        break;
+                }
+            }
+            else
+            {
+                ActivityTaskUIModel.ActivityRechargeSuccess((int)msg.ActivityId);
+            }
+        }
+        else
+        {
+            //根据ProductID修改GEMShopUI界面上相应的礼包按钮显示状态
+            if (Event_PurchaseStatus != null)
+            {
+                // Only the product id and Failed are reported. A failed activity purchase also
+                // goes through this event, keyed by PrudoctId.
+                Event_PurchaseStatus((int)msg.PrudoctId, Game_common_status.Failed);
+            }
+        }
+    }
+
+    /// <summary>
+    /// One data receive.
+    /// </summary>
+    /// <param name="msgData">The message data that receive.</param>
+    static IMessage OnReceiveData(MsgData msgData)
+    {
+        //return data
+        IMessage response = null;
+
+        int cmd = msgData.cmd;
+        byte[] data = msgData.data;
+        // Cleared only for a RankEmpty rank reply, so paging past the end of a ranking does not
+        // count as a server error and does not close the connection.
+        bool s_back = true; //For resolve server bug.
+        // Nil means "no status to judge", so the check after the switch is skipped. A case sets
+        // this only when its reply carries a status worth acting on.
+        Game_common_status in_v1 = Game_common_status.Nil;
+
+        try
+        {
+            switch (cmd)
+            {
+                // These cases mark success whatever the status is, so a non-Success status here
+                // never closes the connection.
+                case (int)Msg_ID.MsgIdGetGemInfoTotalResponse:
+                    Response_cost_diamond_total res10 = Response_cost_diamond_total.Parser.ParseFrom(data);
+                    in_v1 = res10.Status;
+                    msgData.isSucceed = true;
+                    response = res10;
+                    break;
+                case (int)Msg_ID.MsgIdJoinAllianceResponse:
+                    Join_alliance_response join = Join_alliance_response.Parser.ParseFrom(data);
+                    in_v1 = join.Status;
+                    msgData.isSucceed = true;
+                    response = join;
+                    break;
+
+                case (int)Msg_ID.MsgIdRecommendAllianceResponse:
+                    Recommend_alliance_response rAlliance = Recommend_alliance_response.Parser.ParseFrom(data);
+                    in_v1 = rAlliance.Status;
+                    msgData.isSucceed = true;
+                    response = rAlliance;
+                    break;
+
+                case (int)Msg_ID.MsgIdSearchAllianceResponse:
+                    Search_alliance_response sAlliance = Search_alliance_response.Parser.ParseFrom(data);
+                    in_v1 = sAlliance.Status;
+                    msgData.isSucceed = true;
+                    response = sAlliance;
+                    break;
+
+                case (int)Msg_ID.MsgIdCreateAllianceResponse:
+                    Create_alliance_response create = Create_alliance_response.Parser.ParseFrom(data);
+                    in_v1 = create.Status;
+                    msgData.isSucceed = true;
+                    response = create;
+                    break;
+
+                case (int)Msg_ID.MsgIdGetAllianceDataResponse:
+                    Alliance_data_response getData = Alliance_data_response.Parser.ParseFrom(data);
+                    in_v1 = getData.Status;
+                    msgData.isSucceed = true;
+                    response = getData;
+                    break;
+
+                case (int)Msg_ID.MsgIdUpdateAllianceDataResponse:
+                    Alliance_update_response update = Alliance_update_response.Parser.ParseFrom(data);
+                    in_v1 = update.Status;
+                    msgData.isSucceed = true;
+                    response = update;
+                    break;
+
+                case (int)Msg_ID.MsgIdAgreeApplyResponse:
+                    Alliance_agree_apply_response agreeApply = Alliance_agree_apply_response.Parser.ParseFrom(data);
+                    in_v1 = agreeApply.Status;
+                    msgData.isSucceed = true;
+                    response = agreeApply;
+                    break;
+
+                case (int)Msg_ID.MsgIdDeleteApplyResponse:
+                    Alliance_delete_apply_response deleteApply = Alliance_delete_apply_response.Parser.ParseFrom(data);
+                    in_v1 = deleteApply.Status;
+                    msgData.isSucceed = true;
+                    response = deleteApply;
+                    break;
+
+                case (int)Msg_ID.MsgIdAppointLeaderResponse:
+                    Alliance_appoint_leader_response appointLeader = Alliance_appoint_leader_response.Parser.ParseFrom(data);
+                    in_v1 = appointLeader.Status;
+                    msgData.isSucceed = true;
+                    response = appointLeader;
+                    break;
+
+                case (int)Msg_ID.MsgIdKickoutUserResponse:
+                    Alliance_kickout_user_response kickout = Alliance_kickout_user_response.Parser.ParseFrom(data);
+                    in_v1 = kickout.Status;
+                    msgData.isSucceed = true;
+                    response = kickout;
+                    break;
+
+                case (int)Msg_ID.MsgIdGuildDonationResponse:
+                    Alliance_donate_response donate = Alliance_donate_response.Parser.ParseFrom(data);
+                    in_v1 = donate.Status;
+                    msgData.isSucceed = true;
+                    response = donate;
+                    break;
+
+                // Success is taken only from Success, but in_v1 stays Nil, so a failed broadcast
+                // is returned without closing the connection.
+                case (int)Game_common_command.CmdUserJoinGuildBroadcast:
+                    Alliance_id_response removeAllianceMember = Alliance_id_response.Parser.ParseFrom(data);
+                    if (removeAllianceMember.Status == Game_common_status.Success)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    response = removeAllianceMember;
+                    break;
+
+                case (int)Msg_ID.MsgIDBatchGetMail:
+                    Game_common_response_list batchReceivedMail = Game_common_response_list.Parser.ParseFrom(data);
+                    msgData.isSucceed = true;
+                    // The batch starts as successful. Any single non-Success entry fails the whole
+                    // batch, and the last failing entry's status is the one reported. An empty
+                    // list counts as success.
+                    in_v1 = Game_common_status.Success;
+                    foreach (var item in batchReceivedMail.StatusList)
+                    {
+                        if (item != Game_common_status.Success)
+                        {
+                            msgData.isSucceed = false;
+                            in_v1 = item;
+                        }
+                    }
+
+                    response = batchReceivedMail;
+                    break;
+
+                case (int)Msg_ID.MsgIdSkillResponse:
+                    // No payload is parsed, so the caller gets a null response.
+                    break;
+
+                case (int)Msg_ID.MsgIdAutoRaidReportResponse:
+                    response = Plunder_data.Parser.ParseFrom(data);
+                    break;
+
+                //login response
+                case 16386:
+                case 16388:
+                case 16390:
+                case 16392:
+                case 16394:
+                    response = Login_response.Parser.ParseFrom(data);
+                    msgData.isSucceed = true;
+                    break;
+
+                case (int)Msg_ID.MsgIdGetFriendsListResponse:
+                    Friend_list_response friends = Friend_list_response.Parser.ParseFrom(data);
+                    in_v1 = friends.Status;
+                    if (friends.Status == Game_common_status.Success)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    response = friends;
+                    break;
+
+                case (int)Msg_ID.MsgIdActFriendsResponse:
+                    Act_friend_response actFriendsResponse = Act_friend_response.Parser.ParseFrom(data);
+                    in_v1 = actFriendsResponse.Status;
+                    // For friend actions, only IdError and Failed count as failures. Every other
+                    // status, including non-Success ones, is accepted.
+                    if (actFriendsResponse.Status != Game_common_status.IdError && actFriendsResponse.Status != Game_common_status.Failed)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    response = actFriendsResponse;
+                    break;
+
+                case (int)Msg_ID.MsgIdActPoResponse:
+                    Friend_ap_response actPoint = Friend_ap_response.Parser.ParseFrom(data);
+                    in_v1 = actPoint.Status;
+                    if (actPoint.Status != Game_common_status.IdError && actPoint.Status != Game_common_status.Failed)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    response = actPoint;
+                    break;
+
+                case (int)Msg_ID.MsgIdFindFriendWithIdResponse:
+                    Find_friend_response findFriend = Find_friend_response.Parser.ParseFrom(data);
+                    in_v1 = findFriend.Status;
+                    if (findFriend.Status == Game_common_status.Success)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    response = findFriend;
+                    break;
+
+                case (int)Msg_ID.MsgIdPurchaseResponse:
+                    Purchase_response purchase = Purchase_response.Parser.ParseFrom(data);
+                    in_v1 = purchase.Status;
+                    if (purchase.Status == Game_common_status.Success)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    response = purchase;
+                    break;
+
+                case (int)Msg_ID.MsgIdMailPushUpdate:
+                    response = Login_data.Parser.ParseFrom(data);
+                    break;
+
+                case (int)Msg_ID.MsgIdMailUpdateResponse:
+                    response = Login_data.Parser.ParseFrom(data);
+                    break;
+
+                case (int)Msg_ID.MsgIdAutoRaidReportResponseWithStageID:
+                    response = Plunder_response.Parser.ParseFrom(data);
+                    break;
+                case (int)Msg_ID.MsgIdSendPurchaseRewardPush:
+                    // This is flagged as succeeded regardless of Status. The pushed reward handler
+                    // checks Status itself.
+                    Server_send_purchase_rewared response_P = Server_send_purchase_rewared.Parser.ParseFrom(data);
+                    msgData.isSucceed = true;
+                    response = response_P;
+                    break;
+                case (int)Msg_ID.MsgIdSendWorldChatEvent:
+                    //word chat msg
+                    response = Chat_event.Parser.ParseFrom(data);
+                    break;
+
+                case (int)Msg_ID.MsgIdSendGuildChatEvent:
+                    //ally chat msg
+                    response = Chat_event.Parser.ParseFrom(data);
+                    break;
+
+                case (int)Msg_ID.MsgIdCheckVersion:
+                    Get_more_info_response checkVersion = Get_more_info_response.Parser.ParseFrom(data);
+                    in_v1 = checkVersion.Status;
+                    // Version check replies are always treated as succeeded, so a failing status
+                    // is passed to the caller instead of closing the connection.
+                    msgData.isSucceed = true;
+                    response = checkVersion;
+                    break;
+
+                case 20498:
+                case 20520:
+                    Game_common_response commonRes = Game_common_response.Parser.ParseFrom(data);
+                    in_v1 = commonRes.Status;
+                    msgData.isSucceed = true;
+                    response = commonRes;
+                    break;
+
+                case 12546:
+                case 12802:
+                case 12804:
+                case 12806:
+                case 12808:
+                case 12810:
+                case 12812:
+                case 12818:
+                case 12820:
+                case 12822:
+                case 12824:
+                case 12826:
+                case 12828:
+                case 12830:
+                case 12832:
+                case 12834:
+                case 12836:
+                case 12838:
+                case 12850:
+                case 12866:
+                case 12868:
+                case 12870:
+                case 12882:
+                case 12884:
+                case 13058:
+                case 13060:
+                case 13062:
+                case 13090:
+                case 13106:
+                case 13108:
+                case 13110:
+                case 13122:
+                case 13124:
+                case 13334:
+                case 20482:
+                case 32770:
+                case 33284:
+                case 33286:
+                case 33290:
+                case 33294:
+                    // For every listed command, a non-Success status leads to a disconnect through
+                    // the check after the switch.
+                    Game_common_response commonStatusRes = Game_common_response.Parser.ParseFrom(data);
+                    in_v1 = commonStatusRes.Status;
+                    if (commonStatusRes.Status == Game_common_status.Success)
+                        msgData.isSucceed = true;
+                    response = commonStatusRes;
+                    break;
+
+                case 33288:
+                    Received_mail_response receivedMail = Received_mail_response.Parser.ParseFrom(data);
+                    // This case leaves in_v1 as Nil, so a failed receive is reported only through
+                    // isSucceed and never closes the connection.
+                    if (receivedMail.Status == Game_common_status.Success)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    response = receivedMail;
+                    break;
+
+                case 33292:
+                    Received_all_mail_response receivedAllMail = Received_all_mail_response.Parser.ParseFrom(data);
+                    if (receivedAllMail.Status == Game_common_status.Success)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    response = receivedAllMail;
+                    break;
+
+                case (int)Msg_ID.MsgIDMailListResponse:
+                    Get_mail_list_response mailsGetListRes = Get_mail_list_response.Parser.ParseFrom(data);
+                    if (mailsGetListRes.Status == Game_common_status.Success)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    response = mailsGetListRes;
+                    break;
+
+                case (int)Msg_ID.MsgIDNoticeDataResponse:
+                    Notice_data_response gameNoticeRes = Notice_data_response.Parser.ParseFrom(data);
+                    if (gameNoticeRes.Status == Game_common_status.Success)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    response = gameNoticeRes;
+                    break;
+
+                case (int)Msg_ID.MsgIDGetIsShowActivityResponse:
+                    Response_get_check_activity response_GetIsShowActivity = Response_get_check_activity.Parser.ParseFrom(data);
+                    in_v1 = response_GetIsShowActivity.Status;
+                    if (response_GetIsShowActivity.Status == Game_common_status.Success)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    response = response_GetIsShowActivity;
+                    break;
+
+                case (int)Msg_ID.MsgIDCheckRewardResponse:
+                    Response_check_reward response_GetCheckReward = Response_check_reward.Parser.ParseFrom(data);
+                    in_v1 = response_GetCheckReward.Status;
+                    if (response_GetCheckReward.Status == Game_common_status.Success)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    response = response_GetCheckReward;
+                    break;
+
+                case (int)Msg_ID.MsgIDSynServerTimeResponse:
+                    // The payload is raw text, not protobuf. It is decoded with the platform
+                    // default encoding and handed to listeners with no response object.
+                    msgData.isSucceed = true;
+                    if (Event_GetServerTime != null)
+                    {
+                        Event_GetServerTime(Encoding.Default.GetString(data));
+                    }
+                    break;
+
+                case (int)Msg_ID.MsgIdRankResponse:
+                    Rank_response response_Get_rank = Rank_response.Parser.ParseFrom(data);
+                    in_v1 = response_Get_rank.Status;
+                    if (response_Get_rank.Status == Game_common_status.Success)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    // RankEmpty means the player paged past the loaded data, so no error is shown.
+                    if (response_Get_rank.Status == Game_common_status.RankEmpty)//如果是Empty的话，表示往下翻超出当前界面数据，不需要在界面给出错误提示
+                    {
+                        s_back = false;
+                    }
+                    response = response_Get_rank;
+                    break;
+
+                case (int)Msg_ID.MsgIdGetPlunderRankResponse:
+                    Plunder_rank_response response_GetPlunderRank = Plunder_rank_response.Parser.ParseFrom(data);
+                    response = response_GetPlunderRank;
+                    break;
+                case (int)Msg_ID.MsgIdAllActivityResponse:
+                    Get_all_activity_data_response response_GetAllActivity = Get_all_activity_data_response.Parser.ParseFrom(data);
+                    if (response_GetAllActivity.Status == Game_common_status.Success)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    else
+                    {
+                        // The explicit false overrides any earlier flag, but with in_v1 left Nil
+                        // the failure does not disconnect.
+                        msgData.isSucceed = false;
+                    }
+                    response = response_GetAllActivity;
+                    break;
+
+                case 65556:
+                case 65558:
+                    Act_activity_data_response response_GetActivityData = Act_activity_data_response.Parser.ParseFrom(data);
+                    // Success here depends on the reply Type, not on a status field.
+                    if (response_GetActivityData.Type == ACTIVITY_RESPONSE_TYPE.ReceiveActivityResponseSuccess)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    else
+                    {
+                        msgData.isSucceed = false;
+                    }
+                    response = response_GetActivityData;
+                    break;
+
+                case (int)Msg_ID.MsgIdGetActivityDataResponse:
+                    Get_single_activity_data_response response_GetSingleActivityData = Get_single_activity_data_response.Parser.ParseFrom(data);
+                    if (response_GetSingleActivityData.Status == Game_common_status.Success)
+                    {
+                        msgData.isSucceed = true;
+                    }
+                    else
+                    {
+                        msgData.isSucceed = false;
+                    }
+                    response = response_GetSingleActivityData;
+                    break;
+
+                case 16382:
+                case 4102:
+                    // These commands only record why the next disconnect happens. They return no
+                    // response.
+                    LoginUIModel.StatusWhenDisconnected = DisconnectStatus.AccountAlreadyInGame;
+                    break;
+
+                case (int)Msg_ID.MsgIdResSignError:
+                    // This only downgrades a normal in-game state, so a more specific reason that
+                    // was already recorded is kept.
+                    if (LoginUIModel.StatusWhenDisconnected == DisconnectStatus.NormalPlayGaming)
+                    {
+                        LoginUIModel.StatusWhenDisconnected = DisconnectStatus.ErrorFlow;
+                    }
+                    break;
+
+                default:
+                    // The switch can run off the main thread, so UI work is queued to it. The
+                    // command is shown in hex to match the dump file names.
+                    ThreadUtil.QueueActionToMainThread(() =>
+                    {
+                        NetErrorUICtrl ui = (NetErrorUICtrl)UIMgr.ShowUI(UIInfo.NetErrorUI);
+                        ui.SetDetail(L10NMgr.GetText(30700001),
+                        L10NMgr.GetText(30700002) + '\n' + L10NMgr.GetText(30700003)
+                        + '\n' + "Unknow CMD:" + Convert.ToString(cmd, 16), null);
+                    });
+                    break;
+            }
+        }
+        catch (Exception)
+        {
+            // Any parse or handler exception lands here, and the raw payload is written to a file
+            // named from user id, flow, hex command and local time. The exception is swallowed, so
+            // the reply stays null and whatever status was set before the failure still drives the
+            // check below.
+            string fileName = string.Format("{0}_{1}_{2:X}_{3}", PlayerModel.Data.UserID, msgData.flow, msgData.cmd, DateTime.Now.ToString("yyyyMMddhhssmm"));
+            string filePath = Path.Combine(persistentDataPath, fileName);
+            // The file name uses the same user, flow, command and minute-level stamp, so a second
+            // failure for the same message within that stamp overwrites the earlier dump.
+            File.WriteAllBytes(filePath, data);
+        }
+
+        // A connection is closed only when a status was recorded, the reply was not flagged as
+        // succeeded and the rank-empty exemption did not apply. Cases that never set in_v1, such
+        // as the mail receive replies, the activity replies and the login replies, cannot trigger
+        // it even when they fail.
+        if (in_v1 != Game_common_status.Nil && !msgData.isSucceed && s_back == true)
+        {
+            ErrorText = in_v1.ToString();
+            LoginUIModel.StatusWhenDisconnected = DisconnectStatus.Rollback;
+            // Rollback is set before closing so the disconnect handling can see why the connection
+            // dropped.
+            NetMgr.CloseConnect("服务端回复逻辑错误");
+        }
+
+        return response;
+    }
+}
