@@ -87,7 +87,7 @@ namespace GameProto {
 
     /// <summary>Field number for the "type" field.</summary>
     public const int TypeFieldNumber = 2;
-    private global::GameProto.MAIL_TYPE type_ = global::GameProto.MAIL_TYPE.NONE;
+    private global::GameProto.MAIL_TYPE type_ = global::GameProto.MAIL_TYPE.General;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public global::GameProto.MAIL_TYPE Type {
       get { return type_; }
@@ -179,7 +179,7 @@ namespace GameProto {
 
     /// <summary>Field number for the "status" field.</summary>
     public const int StatusFieldNumber = 10;
-    private global::GameProto.MAIL_STATUS status_ = global::GameProto.MAIL_STATUS.MAIL_UNRECEIVED;
+    private global::GameProto.MAIL_STATUS status_ = global::GameProto.MAIL_STATUS.NotRead;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public global::GameProto.MAIL_STATUS Status {
       get { return status_; }
@@ -214,7 +214,7 @@ namespace GameProto {
 
     /// <summary>Field number for the "WriteType" field.</summary>
     public const int WriteTypeFieldNumber = 13;
-    private global::GameProto.Write_mail_type writeType_ = global::GameProto.Write_mail_type.Wait_write;
+    private global::GameProto.Write_mail_type writeType_ = global::GameProto.Write_mail_type.Personal;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public global::GameProto.Write_mail_type WriteType {
       get { return writeType_; }
@@ -310,7 +310,7 @@ namespace GameProto {
     public override int GetHashCode() {
       int hash = 1;
       if (identity_ != null) hash ^= Identity.GetHashCode();
-      if (Type != global::GameProto.MAIL_TYPE.NONE) hash ^= Type.GetHashCode();
+      if (Type != global::GameProto.MAIL_TYPE.General) hash ^= Type.GetHashCode();
       if (Time != 0UL) hash ^= Time.GetHashCode();
       if (TitleId != 0UL) hash ^= TitleId.GetHashCode();
       if (TitleCn.Length != 0) hash ^= TitleCn.GetHashCode();
@@ -318,10 +318,10 @@ namespace GameProto {
       if (ContentId != 0UL) hash ^= ContentId.GetHashCode();
       if (ContentCn.Length != 0) hash ^= ContentCn.GetHashCode();
       if (ContentEn.Length != 0) hash ^= ContentEn.GetHashCode();
-      if (Status != global::GameProto.MAIL_STATUS.MAIL_UNRECEIVED) hash ^= Status.GetHashCode();
+      if (Status != global::GameProto.MAIL_STATUS.NotRead) hash ^= Status.GetHashCode();
       hash ^= rewardList_.GetHashCode();
       if (DisplayTime != 0UL) hash ^= DisplayTime.GetHashCode();
-      if (WriteType != global::GameProto.Write_mail_type.Wait_write) hash ^= WriteType.GetHashCode();
+      if (WriteType != global::GameProto.Write_mail_type.Personal) hash ^= WriteType.GetHashCode();
       if (ExpireTime != 0UL) hash ^= ExpireTime.GetHashCode();
       if (MonthCardId != 0) hash ^= MonthCardId.GetHashCode();
       if (contactUs_ != null) hash ^= ContactUs.GetHashCode();
@@ -341,13 +341,13 @@ namespace GameProto {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public void WriteTo(pb::CodedOutputStream output) {
       // Each tag byte is field number << 3 | wire type, e.g. 10 = 1 << 3 | 2 (length-delimited)
-      // and 16 = 2 << 3 | 0 (varint). Fields holding null, 0, "", NONE, MAIL_UNRECEIVED or
-      // Wait_write are skipped.
+      // and 16 = 2 << 3 | 0 (varint). Fields holding null, 0, "", General, NotRead or
+      // Personal are skipped.
       if (identity_ != null) {
         output.WriteRawTag(10);
         output.WriteMessage(Identity);
       }
-      if (Type != global::GameProto.MAIL_TYPE.NONE) {
+      if (Type != global::GameProto.MAIL_TYPE.General) {
         output.WriteRawTag(16);
         output.WriteEnum((int) Type);
       }
@@ -381,7 +381,7 @@ namespace GameProto {
         output.WriteRawTag(74);
         output.WriteString(ContentEn);
       }
-      if (Status != global::GameProto.MAIL_STATUS.MAIL_UNRECEIVED) {
+      if (Status != global::GameProto.MAIL_STATUS.NotRead) {
         output.WriteRawTag(80);
         output.WriteEnum((int) Status);
       }
@@ -391,7 +391,7 @@ namespace GameProto {
         output.WriteRawTag(96);
         output.WriteUInt64(DisplayTime);
       }
-      if (WriteType != global::GameProto.Write_mail_type.Wait_write) {
+      if (WriteType != global::GameProto.Write_mail_type.Personal) {
         output.WriteRawTag(104);
         output.WriteEnum((int) WriteType);
       }
@@ -425,7 +425,7 @@ namespace GameProto {
       if (identity_ != null) {
         size += 1 + pb::CodedOutputStream.ComputeMessageSize(Identity);
       }
-      if (Type != global::GameProto.MAIL_TYPE.NONE) {
+      if (Type != global::GameProto.MAIL_TYPE.General) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Type);
       }
       if (Time != 0UL) {
@@ -449,14 +449,14 @@ namespace GameProto {
       if (ContentEn.Length != 0) {
         size += 1 + pb::CodedOutputStream.ComputeStringSize(ContentEn);
       }
-      if (Status != global::GameProto.MAIL_STATUS.MAIL_UNRECEIVED) {
+      if (Status != global::GameProto.MAIL_STATUS.NotRead) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Status);
       }
       size += rewardList_.CalculateSize(_repeated_rewardList_codec);
       if (DisplayTime != 0UL) {
         size += 1 + pb::CodedOutputStream.ComputeUInt64Size(DisplayTime);
       }
-      if (WriteType != global::GameProto.Write_mail_type.Wait_write) {
+      if (WriteType != global::GameProto.Write_mail_type.Personal) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) WriteType);
       }
       if (ExpireTime != 0UL) {
@@ -491,7 +491,7 @@ namespace GameProto {
         }
         Identity.MergeFrom(other.Identity);
       }
-      if (other.Type != global::GameProto.MAIL_TYPE.NONE) {
+      if (other.Type != global::GameProto.MAIL_TYPE.General) {
         Type = other.Type;
       }
       if (other.Time != 0UL) {
@@ -515,7 +515,7 @@ namespace GameProto {
       if (other.ContentEn.Length != 0) {
         ContentEn = other.ContentEn;
       }
-      if (other.Status != global::GameProto.MAIL_STATUS.MAIL_UNRECEIVED) {
+      if (other.Status != global::GameProto.MAIL_STATUS.NotRead) {
         Status = other.Status;
       }
       // Rewards are appended, not replaced. Merging the same mail twice lists each reward twice.
@@ -523,7 +523,7 @@ namespace GameProto {
       if (other.DisplayTime != 0UL) {
         DisplayTime = other.DisplayTime;
       }
-      if (other.WriteType != global::GameProto.Write_mail_type.Wait_write) {
+      if (other.WriteType != global::GameProto.Write_mail_type.Personal) {
         WriteType = other.WriteType;
       }
       if (other.ExpireTime != 0UL) {

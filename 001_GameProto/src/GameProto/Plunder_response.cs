@@ -6,7 +6,7 @@ namespace GameProto {
     /// <summary>
     /// Reply to a raid request. A field equal to its default is never written and reads back as
     /// that default, so a receiver cannot tell "absent" from "default". The defaults are 0,
-    /// PlunderDefeatState, a null sub-message or an empty list.
+    /// PlunderWarStateFailed, a null sub-message or an empty list.
     /// </summary>
     public sealed class Plunder_response : pb::IMessage<Plunder_response> {
         private pb::UnknownFieldSet _unknownFields;
@@ -64,11 +64,11 @@ namespace GameProto {
         /// <summary>Field number for the "state" field.</summary>
         public const int StateFieldNumber = 2;
         /// <summary>
-        /// PlunderDefeatState serves as the default in hashing, writing and merging below. A reply
+        /// PlunderWarStateFailed serves as the default in hashing, writing and merging below. A reply
         /// in that state sends no state field at all, and merging it never overwrites a different
         /// state.
         /// </summary>
-        private global::GameProto.Plunder_event_state state_ = global::GameProto.Plunder_event_state.PlunderDefeatState;
+        private global::GameProto.Plunder_event_state state_ = global::GameProto.Plunder_event_state.PlunderWarStateFailed;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public global::GameProto.Plunder_event_state State {
           get { return state_; }
@@ -183,7 +183,7 @@ namespace GameProto {
         public override int GetHashCode() {
           int hash = 1;
           if (DestUserId != 0) hash ^= DestUserId.GetHashCode();
-          if (State != global::GameProto.Plunder_event_state.PlunderDefeatState) hash ^= State.GetHashCode();
+          if (State != global::GameProto.Plunder_event_state.PlunderWarStateFailed) hash ^= State.GetHashCode();
           if (resultData_ != null) hash ^= ResultData.GetHashCode();
           hash ^= defenseArmy_.GetHashCode();
           hash ^= grid_.GetHashCode();
@@ -211,7 +211,7 @@ namespace GameProto {
             output.WriteRawTag(8);
             output.WriteUInt32(DestUserId);
           }
-          if (State != global::GameProto.Plunder_event_state.PlunderDefeatState) {
+          if (State != global::GameProto.Plunder_event_state.PlunderWarStateFailed) {
             output.WriteRawTag(16);
             output.WriteEnum((int) State);
           }
@@ -251,7 +251,7 @@ namespace GameProto {
             // single varint byte.
             size += 1 + pb::CodedOutputStream.ComputeUInt32Size(DestUserId);
           }
-          if (State != global::GameProto.Plunder_event_state.PlunderDefeatState) {
+          if (State != global::GameProto.Plunder_event_state.PlunderWarStateFailed) {
             size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) State);
           }
           if (resultData_ != null) {
@@ -290,7 +290,7 @@ namespace GameProto {
           if (other.DestUserId != 0) {
             DestUserId = other.DestUserId;
           }
-          if (other.State != global::GameProto.Plunder_event_state.PlunderDefeatState) {
+          if (other.State != global::GameProto.Plunder_event_state.PlunderWarStateFailed) {
             State = other.State;
           }
           if (other.resultData_ != null) {

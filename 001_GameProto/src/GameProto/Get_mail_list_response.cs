@@ -1,0 +1,197 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
+using pbr = global::Google.Protobuf.Reflection;
+using scg = global::System.Collections.Generic;
+namespace GameProto {
+
+  public sealed partial class Get_mail_list_response : pb::IMessage<Get_mail_list_response> {
+    private static readonly pb::MessageParser<Get_mail_list_response> _parser = new pb::MessageParser<Get_mail_list_response>(() => new Get_mail_list_response());
+    private pb::UnknownFieldSet _unknownFields;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static pb::MessageParser<Get_mail_list_response> Parser { get { return _parser; } }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static pbr::MessageDescriptor Descriptor {
+      get { return global::GameProto.NetworkReflection.Descriptor.MessageTypes[101]; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    pbr::MessageDescriptor pb::IMessage.Descriptor {
+      get { return Descriptor; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public Get_mail_list_response() {
+      OnConstruction();
+    }
+
+    partial void OnConstruction();
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public Get_mail_list_response(Get_mail_list_response other) : this() {
+      status_ = other.status_;
+      list_ = other.list_ != null ? other.list_.Clone() : null;
+      monthRecord_ = other.monthRecord_.Clone();
+      _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public Get_mail_list_response Clone() {
+      return new Get_mail_list_response(this);
+    }
+
+    /// <summary>Field number for the "status" field.</summary>
+    public const int StatusFieldNumber = 1;
+    private global::GameProto.Game_common_status status_ = global::GameProto.Game_common_status.Nil;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public global::GameProto.Game_common_status Status {
+      get { return status_; }
+      set {
+        status_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "list" field.</summary>
+    public const int ListFieldNumber = 2;
+    private global::GameProto.Mail_data_list list_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public global::GameProto.Mail_data_list List {
+      get { return list_; }
+      set {
+        list_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "month_record" field.</summary>
+    public const int MonthRecordFieldNumber = 3;
+    private static readonly pb::FieldCodec<global::GameProto.Month_mail_record> _repeated_monthRecord_codec
+        = pb::FieldCodec.ForMessage(26, global::GameProto.Month_mail_record.Parser);
+    private readonly pbc::RepeatedField<global::GameProto.Month_mail_record> monthRecord_ = new pbc::RepeatedField<global::GameProto.Month_mail_record>();
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public pbc::RepeatedField<global::GameProto.Month_mail_record> MonthRecord {
+      get { return monthRecord_; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override bool Equals(object other) {
+      return Equals(other as Get_mail_list_response);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public bool Equals(Get_mail_list_response other) {
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if (Status != other.Status) return false;
+      if (!object.Equals(List, other.List)) return false;
+      if(!monthRecord_.Equals(other.monthRecord_)) return false;
+      return Equals(_unknownFields, other._unknownFields);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override int GetHashCode() {
+      int hash = 1;
+      if (Status != global::GameProto.Game_common_status.Nil) hash ^= Status.GetHashCode();
+      if (list_ != null) hash ^= List.GetHashCode();
+      hash ^= monthRecord_.GetHashCode();
+      if (_unknownFields != null) {
+        hash ^= _unknownFields.GetHashCode();
+      }
+      return hash;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override string ToString() {
+      return pb::JsonFormatter.ToDiagnosticString(this);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void WriteTo(pb::CodedOutputStream output) {
+      if (Status != global::GameProto.Game_common_status.Nil) {
+        output.WriteRawTag(8);
+        output.WriteEnum((int) Status);
+      }
+      if (list_ != null) {
+        output.WriteRawTag(18);
+        output.WriteMessage(List);
+      }
+      monthRecord_.WriteTo(output, _repeated_monthRecord_codec);
+      if (_unknownFields != null) {
+        _unknownFields.WriteTo(output);
+      }
+    }
+
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public int CalculateSize() {
+      int size = 0;
+      if (Status != global::GameProto.Game_common_status.Nil) {
+        size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Status);
+      }
+      if (list_ != null) {
+        size += 1 + pb::CodedOutputStream.ComputeMessageSize(List);
+      }
+      size += monthRecord_.CalculateSize(_repeated_monthRecord_codec);
+      if (_unknownFields != null) {
+        size += _unknownFields.CalculateSize();
+      }
+      return size;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void MergeFrom(Get_mail_list_response other) {
+      if (other == null) {
+        return;
+      }
+      if (other.Status != global::GameProto.Game_common_status.Nil) {
+        Status = other.Status;
+      }
+      if (other.list_ != null) {
+        if (list_ == null) {
+          List = new global::GameProto.Mail_data_list();
+        }
+        List.MergeFrom(other.List);
+      }
+      monthRecord_.Add(other.monthRecord_);
+      _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, input);
+            break;
+          case 8: {
+            Status = (global::GameProto.Game_common_status) input.ReadEnum();
+            break;
+          }
+          case 18: {
+            if (list_ == null) {
+              List = new global::GameProto.Mail_data_list();
+            }
+            input.ReadMessage(List);
+            break;
+          }
+          case 26: {
+            monthRecord_.AddEntriesFrom(input, _repeated_monthRecord_codec);
+            break;
+          }
+        }
+      }
+    }
+
+
+  }
+
+}
+
+#endregion Designer generated code
