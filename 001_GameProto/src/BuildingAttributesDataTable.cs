@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// 建筑属性表
+/// </summary>
+public class BuildingAttributesDataTable : ScriptableObject
+{
+    public List<BuildingAttributesData> buildingAttributesDataTable;
+}

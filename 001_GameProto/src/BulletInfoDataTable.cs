@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// 弹道配置表
+/// </summary>
+public class BulletInfoDataTable : ScriptableObject
+{
+    public List<BulletInfoData> bulletInfoDataTable;
+}

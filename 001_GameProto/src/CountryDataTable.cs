@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Country配置表
+/// </summary>
+public class CountryDataTable : ScriptableObject
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// 随机名字表
+/// </summary>
+public class RandomNameDataTable : ScriptableObject
+{
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// 新手弹框表
+/// </summary>
+public class TutorialTableDataTable : ScriptableObject
+{
+    public List<TutorialTableData> tutorialTableDataTable;
+}
