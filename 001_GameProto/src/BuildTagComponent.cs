@@ -53,9 +53,9 @@ public class BuildTagComponent : MonoBehaviour
             return;
         }
 
-        // Prestige-priced items are not bought here; the details panel receives the shop data, and
+        // Gem-priced items are not bought here; the details panel receives the shop data, and
         // no currency is checked again or spent in this branch.
-        if (buildData.currency == (int)PlayerDataType.PRESTIGE)
+        if (buildData.currency == (int)PlayerDataType.CurrentGem)
         {
             UIMgr.ShowUI("MapObjectMsgUI", item.ShopData);
         }

@@ -268,7 +268,7 @@ public class ChapterBillingSelectRewardInterface : MonoBehaviour
             {
                 foreach (var item in rewardList)
                 {
-                    if (item.type == ChapterRewardSelectItemType.FreeItem && !item.isSelect)
+                    if (item.type == ChapterRewardSelectItemType.Free && !item.isSelect)
                     {
                         item.FreeItemBackGrey();
                     }

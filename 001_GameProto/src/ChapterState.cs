@@ -13,5 +13,6 @@ public enum ChapterState
     ChapterSuccess,
     ChapterFailed,
     ChapterRearedSelect,
-    ChapterEnd
+    ChapterEnd,
+    MaxTypeCount
 }

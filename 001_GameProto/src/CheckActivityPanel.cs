@@ -344,7 +344,7 @@ public class CheckActivityPanel : MonoBehaviour
 				checkStageCache.Add(msgID, dic);
 			}
 		}
-		else if (data.Status == CheckActivityModel.RewardStatus.Receive)
+		else if (data.Status == CheckActivityModel.RewardStatus.CannotReceive)
 		{
 			DOTween.Kill(stageRewardPreview);
 

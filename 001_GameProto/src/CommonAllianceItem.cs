@@ -91,7 +91,7 @@ public class CommonAllianceItem : APWrapContentItem
             {
                 refuseJoinIcon.SetActive(true);
             }
-            else if (data.Condition.Type == Condition_type.None)
+            else if (data.Condition.Type == Condition_type.Nil)
             {
                 joinButton.gameObject.SetActive(true);
             }

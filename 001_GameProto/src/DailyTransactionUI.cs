@@ -106,7 +106,7 @@ public class DailyTransactionUI : UIBase
             countdownTime.enabled = false;
             needItemScroll.gameObject.SetActive(false);
         }
-        else if (DailyTransactionModel.DailyTransaction.state == TransactionState.DealTransaction)
+        else if (DailyTransactionModel.DailyTransaction.state == TransactionState.TransactionInProgress)
         {
             finishBtn.gameObject.SetActive(true);
             getRewardBtn.gameObject.SetActive(false);

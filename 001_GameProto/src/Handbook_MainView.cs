@@ -110,7 +110,7 @@ public class Handbook_GroupItem : APWrapContentItem, UnityEngine.EventSystems.IP
             {
                 unlockTipAnim.Pause();
             }
-            if (data.Status == HandbookModel.HandbookStatus.Lock)
+            if (data.Status == HandbookModel.HandbookStatus.Locked)
             {
                 SetContentShow(true, false, false);
             }
@@ -355,7 +355,7 @@ public class Handbook_IdItem : APWrapContentItem, UnityEngine.EventSystems.IPoin
             {
                 unlockTipAnim.Pause();
             }
-            if (data.Status == HandbookModel.HandbookStatus.Lock)
+            if (data.Status == HandbookModel.HandbookStatus.Locked)
             {
                 SetContentShow(true, false, false);
             }
@@ -700,7 +700,7 @@ public class Handbook_ObjectTypeItem : APWrapContentItem, UnityEngine.EventSyste
             {
                 unlockTipAnim.Pause();
             }
-            if (data.Status == HandbookModel.HandbookStatus.Lock)
+            if (data.Status == HandbookModel.HandbookStatus.Locked)
             {
                 SetContentShow(true, false, false);
             }

@@ -131,7 +131,7 @@ public static class LeaderboardModel
         var types = Enum.GetValues(typeof(RANK_TYPE));
         foreach (var item in types)
         {
-            if ((RANK_TYPE)item != RANK_TYPE.NotRanked)
+            if ((RANK_TYPE)item != RANK_TYPE.Null)
             {
                 RequestRankData((RANK_TYPE)item);
             }

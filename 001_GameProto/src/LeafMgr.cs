@@ -212,7 +212,7 @@ public class LeafMgr : MonoBehaviour
         {
                 // These are the states treated as outside play. In them no leaves are dropped and
                 // gust chains stop.
-                if(state==GameState.ChooseLevelMode||state==GameState.PlunderMode||state==GameState.Certificate) return false;
+                if(state==GameState.ChooseLevelMode||state==GameState.PlunderMode||state==GameState.LoginModel) return false;
                 return true;
         }
         public void SaveCurrentLevelTimerData()

@@ -106,7 +106,7 @@ public class LeagueDetailPanelUI : UIBase
 
         // None and Trophy both show the cup with the trophy value. A value of 0 shows a localized
         // text instead of ">0".
-        if (leagueData.baseData.Condition.Type == Condition_type.None)
+        if (leagueData.baseData.Condition.Type == Condition_type.Nil)
         {
             cup.SetActive(true);
             if (leagueData.baseData.Condition.Value == 0)

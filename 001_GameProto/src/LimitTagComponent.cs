@@ -57,9 +57,9 @@ public class LimitTagComponent : MonoBehaviour
     public void BuyItem(LimitShopData data)
     {
         int num = PlayerModel.GetCurrencyCountByType(data.Currency);
-        // Map-object items with a positive price skip the funds check and open the confirmation
+        // Gem-priced items with a positive price skip the funds check and open the confirmation
         // instead. At price 0 they fall through to the normal purchase.
-        if (data.Currency == (int)PlayerDataType.MapObject && data.Price > 0)
+        if (data.Currency == (int)PlayerDataType.CurrentGem && data.Price > 0)
         {
             UIMgr.ShowUI("MapObjectMsgUI", data);
             return;

@@ -39,7 +39,7 @@ public class NotificationMgr : MonoBehaviour
         if (paused && U3DToPlatform.CheckDeviceAuthority(CheckDeviceAuthorityType.Notification))
         {
             // No reminders are scheduled while still in the login state.
-            if (GlobalVariable.GameState != GameState.Login)
+            if (GlobalVariable.GameState != GameState.LoginModel)
             {
                 ChapterBoxIsOpenNotification();
                 DailyChestCanGetNotification();

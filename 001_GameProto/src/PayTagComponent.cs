@@ -77,7 +77,7 @@ public class PayTagComponent : MonoBehaviour
         }
         
         // Diamonds always go last, after the table rewards.
-        CommonBaseData commonData = new CommonBaseData((int) (PlayerDataType.Diamond), data.TableData.diamondCount,string.Empty);
+        CommonBaseData commonData = new CommonBaseData((int) (PlayerDataType.CurrentGem), data.TableData.diamondCount,string.Empty);
         list.Add(commonData);
             
         CommonObjectMgr.GetObjectCtrl.ShowUI(list,

@@ -196,7 +196,7 @@ public class PlunderArenaUI : BindableMonoBehaviour
     {
         // A WeekTime of 0 means the week timer is not running, so the text keeps its last value
         // instead of showing zero.
-        if ( PlunderArenaUIModel.plunderRankAllData != null && PlunderArenaUIModel.plunderRankAllData.Week.Status != PLUNDER_RANK_STATUS.None && PlunderArenaUIModel.WeekTime != 0)
+        if ( PlunderArenaUIModel.plunderRankAllData != null && PlunderArenaUIModel.plunderRankAllData.Week.Status != PLUNDER_RANK_STATUS.Null && PlunderArenaUIModel.WeekTime != 0)
         {
             string timeStr = GlobalVariable.GetTimeStr(PlunderArenaUIModel.WeekTime);
             this.plunderArenaTimeText.text = timeStr;

@@ -81,7 +81,7 @@ public static class PlunderArenaUIModel
         if (plunderRankAllData.Week != null)
         {
             float timeTemp = 0;
-            if (plunderRankAllData.Week.Status != PLUNDER_RANK_STATUS.None)
+            if (plunderRankAllData.Week.Status != PLUNDER_RANK_STATUS.Null)
             {
                 // RankTime is an absolute server timestamp, so subtracting the current server
                 // seconds gives the remaining time, for example 1000 - 940 = 60 seconds.

@@ -237,7 +237,7 @@ public class PlunderBattleCombatRecordUI : BindableMonoBehaviour
         {
             AnimMgr.PlayThirdLevelTip(L10NMgr.GetText(30000008));
         }
-        else if (data.State == Plunder_event_state.PlunderWarStateNone)
+        else if (data.State == Plunder_event_state.PlunderWarStateFailed)
         {
             AnimMgr.PlayThirdLevelTip(L10NMgr.GetText(30000007));
         }

@@ -297,7 +297,7 @@ public class PlunderMgr : MonoBehaviour
             {
                 // An unit that is already walking is preferred. Otherwise a random unit is forced
                 // to Idle before it is returned.
-                if (enterPlayerCampList[i].CurrentStatus.Name == StatusName.Walk)
+                if (enterPlayerCampList[i].CurrentStatus.Name == StatusName.WanderStatus)
                 {
                     return enterPlayerCampList[i];
                 }

@@ -563,7 +563,7 @@ public class PlunderllineUpUICtrl : BindableMonoBehaviour {
                 // A creature can sit in both line-ups. Joining the attack line-up while already
                 // defending moves it to BattleAndDefensive instead of overwriting the defensive
                 // mark.
-                if (obj.lineUpState == BiologicalState.PlunderNormal)
+                if (obj.lineUpState == BiologicalState.None)
                 {
                     obj.lineUpState = BiologicalState.Battle;
                 }
@@ -579,7 +579,7 @@ public class PlunderllineUpUICtrl : BindableMonoBehaviour {
             {
                 // This mirrors the attack case. A creature already in the attack line-up becomes
                 // BattleAndDefensive when added to defence.
-                if (obj.lineUpState == BiologicalState.PlunderNormal)
+                if (obj.lineUpState == BiologicalState.None)
                 {
                     obj.lineUpState = BiologicalState.Defensive;
                 }

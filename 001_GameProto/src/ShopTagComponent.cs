@@ -92,7 +92,7 @@ public class ShopTagComponent : MonoBehaviour
         
         int currency = PlayerModel.GetCurrencyCountByType(shopData.currency);
         // Diamond-priced offers are never bought here; they open MapObjectMsgUI instead.
-        if (shopData.currency == (int) PlayerDataType.Diamond)
+        if (shopData.currency == (int) PlayerDataType.CurrentGem)
         {
             UIMgr.ShowUI(UIName.MapObjectMsgUI, item.ShopData);
         }

@@ -143,7 +143,7 @@ public class TutorialMgr : UIBase
                         TutorialModel.HideCurrentStep(TutorialSection.BackToCamp);
                     }
                 }
-                else if (GlobalVariable.GameState != GameState.None)
+                else if (GlobalVariable.GameState != GameState.LoginModel)
                 {
                     if (TutorialModel.IsTutorialUnlockAndNotComplete(TutorialSection.APNotEnough))
                     {
