@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using Kit2;
 using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
-using Script.DataStruct;
 using TMPro;
 /// <summary>
 /// 关卡结算界面

@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using Bravotia;
-using Bravotia.FSMv2;
 using GameProto;
 using SimpleJson;
 using UnityEngine;

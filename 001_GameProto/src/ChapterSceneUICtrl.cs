@@ -1,9 +1,5 @@
-using Assets.Script.Common;
-using Assets.Script.TinyHelper;
 using DG.Tweening;
-using Game.PlayerData;
 using System.Collections.Generic;
-using TableTool;
 using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;

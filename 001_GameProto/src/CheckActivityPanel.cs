@@ -432,7 +432,7 @@ public class CheckActivityPanel : MonoBehaviour
 			Response_check_reward data = (Response_check_reward)response;
 			foreach (uint item in data.Index)
 			{
-				CheckActivityModel.DailyCheck((int)item);
+				CheckActivityModel.DailyCheck((int)item, false);
 			}
 
 			DailyCheckItem result = null;

@@ -233,7 +233,7 @@ public class DebugUI : MonoBehaviour
             return;
         }
         TutorialModel.HideAllSteps();
-        TutorialModel.InitTutorialData();
+        TutorialModel.InitTutorialData(TutorialModel.LoadCacheData());
         TutorialModel.ShowCurrentStep((TutorialSection)(selectedIndex + 1));
     }
 

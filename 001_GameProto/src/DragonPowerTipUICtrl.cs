@@ -1,5 +1,4 @@
 using DG.Tweening;
-using EventLib;
 using UnityEngine;
 using Universal.UIAnimation;
 using UnityEngine.UI;

@@ -1,4 +1,3 @@
-using FenvoVan.Config.Buildings;
 using GameProto;
 using Google.Protobuf;
 using System;

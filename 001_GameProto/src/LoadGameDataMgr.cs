@@ -2,7 +2,6 @@ using GameProto;
 using Google.Protobuf;
 using UnityEngine;
 using System;
-using Universal.MessageBox;
 using Universal.Tutorial;
 
 /// <summary>

@@ -1382,7 +1382,7 @@ public class LocalCache
     }
 
     //保存关卡数据
-    public static void SaveCapterData(bool isAllSave)
+    public static void SaveCapterData(bool isAllSave = false)
     {
         Stopwatch sw = null;
         SqliteTransaction transaction = null;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DragonU3DSDK.Network.API.Protocol;
 
 /// <summary>
 /// Pop-up host holding the creature detail panel.

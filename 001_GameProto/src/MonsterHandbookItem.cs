@@ -1,4 +1,3 @@
-using DragonU3DSDK.Resource;
 using System;
 using System.Collections.Generic;
 using TMPro;

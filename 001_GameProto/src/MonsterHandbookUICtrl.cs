@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using DG.Tweening;
 using System.Collections.Generic;
 using System;
-using Universal.Vibration;
 using TMPro;
 using GameProto;
 using UIAnimation = Universal.UIAnimation;

@@ -1,7 +1,3 @@
-using Entry;
-using Framework;
-using Framework.Obj;
-using Framework.Table;
 using GameProto;
 using Google.Protobuf;
 using System;

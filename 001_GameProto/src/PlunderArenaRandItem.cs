@@ -194,7 +194,7 @@ public class PlunderArenaRandItem : BindableMonoBehaviour
         }
         Sprite sprite = null;
         string lvel = string.Empty;
-        GlobalVariable.GetPlunderGrade((int)data.info.Score,out sprite,out lvel);
+        GlobalVariable.GetPlunderGrade((int)data.info.Score,ref sprite,ref lvel);
         segmentImage.sprite = sprite;
         segmentLevelText.text = lvel;
         trophyMountText.text = data.info.Score.ToString();

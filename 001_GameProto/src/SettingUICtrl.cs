@@ -1,4 +1,3 @@
-using cs;
 using DG.Tweening;
 using GameProto;
 using SimpleJson;

@@ -1,4 +1,3 @@
-using GameDataCenter;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

@@ -62,6 +62,11 @@ public class TuorialLoadRes : ITutorialUILoadMessage
         return " ";
     }
 
+    public string LoadTextString(string text)
+    {
+        return L10NMgr.GetText(text);
+    }
+
     public GameObject LoadPreset(TutorialSection interval, int index, string presetName)
     {
         // Each call instantiates a new copy of the loaded prefab, so the caller owns the returned

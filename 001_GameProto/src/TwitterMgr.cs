@@ -2,8 +2,6 @@ using System;
 using UnityEngine;
 using TwitterKit.Unity;
 using UnityEngine.UI;
-using Universal.PictureDecoding;
-using Game.UI.Decoding;
 using GameProto;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using TableTool;
 using UnityEngine.UI;
 using TMPro;
 using Universal.UIAnimation;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using EnumLable;
 using System;
 using UnityEngine.Events;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using EnumLable;
 using UnityEngine.Events;
 
 namespace Universal.Tutorial
