@@ -95,8 +95,7 @@ public class BatterballMgr : MonoBehaviour
                 data.collect_recharge_time = int.Parse(o["collect_recharge_time"].ToString());
                 data.shop_id = int.Parse(o["shop_id"].ToString());
                 data.foundation_progress = int.Parse(o["foundation_progress"].ToString());
-                // sleep_TimeStamp is filled from the "id" field, not from a timestamp field.
-                data.sleep_TimeStamp = int.Parse(o["id"].ToString());
+                data.sleep_TimeStamp = long.Parse(o["sleep_TimeStamp"].ToString());
                 data.sleeper_List = SimpleJson.SimpleJson.DeserializeObject<List<MonsterIDData>>(o["sleeper_List"].ToString());
                 data.level_id = int.Parse(o["level_id"].ToString());
 

@@ -1458,7 +1458,7 @@ public class LocalCache
     {
         // plunder_rank_data has no primary key, so REPLACE into it always adds rows. This DELETE
         // is the only place in this method that removes older ones.
-        if (LeaderboardModel.LastRankValueDic[RANK_TYPE.Task].Count > 0)
+        if (LeaderboardModel.LastRankValueDic[RANK_TYPE.Plunder].Count > 0)
         {
 
             SqliteCommand dbcmd1 = Instance.dbConnection.CreateCommand();

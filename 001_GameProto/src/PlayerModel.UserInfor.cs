@@ -234,7 +234,7 @@ public static class UserInforModel
         }
 
         // 加载头像框数据
-        DataTable frameTable = LocalCache.LoadTable("avatar_data");
+        DataTable frameTable = LocalCache.LoadTable("avatarFrame_data");
         foreach (DataRow row in frameTable.Rows)
         {
             int id = Convert.ToInt32(row["avatarID"]);

@@ -1,0 +1,46 @@
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+public class AvatarCacheTests
+{
+	static void Save(string method) =>
+		typeof(LocalCache).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+
+	[Fact]
+	public void FramesSavedAndLoadedBackKeepTheirOwnCounts()
+	{
+		const int uid = 90909;
+		string db = Path.Combine(Application.persistentDataPath, uid + ".db");
+		File.Delete(db);
+		LocalCache.Init(uid);
+		try
+		{
+			// A head and a frame share id 1 but differ in count and unlock state.
+			var head = new AvatarData(new HeadIconData { id = 1, needCount = 10 });
+			var frame = new AvatarData(new HeadBoxData { id = 1, needCount = 10 });
+			UserInforModel.headList.Clear(); UserInforModel.HeadDic.Clear();
+			UserInforModel.frameList.Clear(); UserInforModel.FrameDic.Clear();
+			UserInforModel.headList.Add(head); UserInforModel.HeadDic.Add(1, head);
+			UserInforModel.frameList.Add(frame); UserInforModel.FrameDic.Add(1, frame);
+			head.InitializeCurrentCount(3); head.InitializeUnlockTag(true);
+			frame.InitializeCurrentCount(7);
+			Save("SaveAvatarData");
+			Save("SaveAvatarFrameData");
+
+			head.InitializeCurrentCount(0); frame.InitializeCurrentCount(0); head.InitializeUnlockTag(false);
+			UserInforModel.LoadGameDataFromCache();
+
+			Assert.Equal(3, UserInforModel.HeadDic[1].CurrentCount);
+			Assert.True(UserInforModel.HeadDic[1].IsUnlocked);
+			Assert.Equal(7, UserInforModel.FrameDic[1].CurrentCount);
+			Assert.False(UserInforModel.FrameDic[1].IsUnlocked);
+		}
+		finally
+		{
+			LocalCache.CloseDBConnection();
+			File.Delete(db);
+		}
+	}
+}
