@@ -22,6 +22,14 @@ public class GameConfig
         public bool internationalVersion;
 
         public bool testFlight;
+
+        // 游戏服务器地址、端口
+        public string gameServerHost;
+
+        public int gameServerPort;
+
+        // 资源服务器地址
+        public string assetServerUrl;
     }
 
     public static Config config = null;
@@ -39,6 +47,9 @@ public class GameConfig
         config.isPublish = (bool)configJson["IsPublish"];
         config.internationalVersion = (bool)configJson["InternationalVersion"];
         config.testFlight = (bool)configJson["TestFlight"];
+        config.gameServerHost = configJson["GameServerHost"].ToString();
+        config.gameServerPort = System.Convert.ToInt32(configJson["GameServerPort"]);
+        config.assetServerUrl = configJson["AssetServerUrl"].ToString();
     }
 
     public static string BuildTimestamp
@@ -112,6 +123,33 @@ public class GameConfig
             if (config == null)
                 Init();
             return config.internationalVersion;
+        }
+    }
+
+    public static string GameServerHost
+    {
+        get
+        {
+            if (config == null) Init();
+            return config.gameServerHost;
+        }
+    }
+
+    public static int GameServerPort
+    {
+        get
+        {
+            if (config == null) Init();
+            return config.gameServerPort;
+        }
+    }
+
+    public static string AssetServerUrl
+    {
+        get
+        {
+            if (config == null) Init();
+            return config.assetServerUrl;
         }
     }
 }

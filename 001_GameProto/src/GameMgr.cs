@@ -306,8 +306,8 @@ public class GameMgr : MonoBehaviour
 		{
 			IsGameControlPassed = true;
 			IsReviewVersion = true;
-			GameServerHost = GAME_SERVER_LIST[GameServerIndex];
-			GameServerPort = 7001;
+			GameServerHost = GameConfig.GameServerHost;
+			GameServerPort = GameConfig.GameServerPort;
 			VerifyGameAssets();
 			return;
 		}
@@ -410,7 +410,7 @@ public class GameMgr : MonoBehaviour
 			}
 			else
 			{
-				ResUpdateMgr.Init(ASSET_SERVER_LIST[dataServerIndex]);
+				ResUpdateMgr.Init(GameConfig.AssetServerUrl);
 			}
 		}
 	}

@@ -1,0 +1,387 @@
+// Stands in for the game server: a plain TCP server on 127.0.0.1 that speaks NetMgr's framing
+// (NetMgr.Pack / NetMgr.ReadFrame). It answers each request with the reply id and the reply
+// message NetAPI.OnReceiveData parses for it, status Success, carrying back the request's fields
+// where the reply has them. It keeps only the user id of each account, for its run.
+// Start: dotnet run --project stubs/GameServer [port]
+// (the port defaults to GameServerPort in 001_GameProto/Resources/config.json).
+using GameProto;
+using Google.Protobuf;
+using Google.Protobuf.Reflection;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.Json;
+using System.Threading;
+
+public class GameServer
+{
+    // Reply id -> the message NetAPI parses for it. Other replies are a Game_common_response.
+    private static readonly Dictionary<int, MessageDescriptor> replies = new Dictionary<int, MessageDescriptor>
+    {
+        { NetAPIDef.eSTC_GAMESER_COST_DIAMOND_TOTAL, Response_cost_diamond_total.Descriptor },
+        { NetAPIDef.eSTC_ALLIANCE_JOIN, Join_alliance_response.Descriptor },
+        { NetAPIDef.eSTC_ALLIANCE_RECOMMEND, Recommend_alliance_response.Descriptor },
+        { NetAPIDef.eSTC_ALLIANCE_SEARCH, Search_alliance_response.Descriptor },
+        { NetAPIDef.eSTC_ALLIANCE_CREATE, Create_alliance_response.Descriptor },
+        { NetAPIDef.eSTC_ALLIANCE_GET_DATA, Alliance_data_response.Descriptor },
+        { NetAPIDef.eSTC_ALLIANCE_UPDATE, Alliance_update_response.Descriptor },
+        { NetAPIDef.eSTC_ALLIANCE_AGREE_APPLY, Alliance_agree_apply_response.Descriptor },
+        { NetAPIDef.eSTC_ALLIANCE_DELETE_APPLY, Alliance_delete_apply_response.Descriptor },
+        { NetAPIDef.eSTC_ALLIANCE_APPOINT_LEADER, Alliance_appoint_leader_response.Descriptor },
+        { NetAPIDef.eSTC_ALLIANCE_KICKOUT, Alliance_kickout_user_response.Descriptor },
+        { NetAPIDef.eSTC_ALLIANCE_DONATE, Alliance_donate_response.Descriptor },
+        { NetAPIDef.eSTC_GAMESER_ACT_SHOP, Game_common_response_list.Descriptor },
+        { NetAPIDef.eSTC_GAMESER_BUY_PROTECT_TIME, Plunder_data.Descriptor },
+        { NetAPIDef.eSTC_PLUNDER_EVENT, Plunder_response.Descriptor },
+        { NetAPIDef.eSTC_FRIEND_GET_FRIEND_LIST, Friend_list_response.Descriptor },
+        { NetAPIDef.eSTC_FRIEND_ACT_FRIEND, Act_friend_response.Descriptor },
+        { NetAPIDef.eSTC_FRIEND_ACT_AP, Friend_ap_response.Descriptor },
+        { NetAPIDef.eSTC_FRIEND_FIND_FIRNED, Find_friend_response.Descriptor },
+        { NetAPIDef.eSTC_FRIEND_GET_USER_MORE_INFO, Get_more_info_response.Descriptor },
+        { NetAPIDef.eSTC_GAMESER_ACT_PURCHASE, Purchase_response.Descriptor },
+        { NetAPIDef.eSTC_MESSAGE_GET_MAIL_LIST, Get_mail_list_response.Descriptor },
+        { NetAPIDef.eSTC_MESSAGE_NOTICE_DATA_EVENT, Notice_data_response.Descriptor },
+        { NetAPIDef.eSTC_MESSAGE_RECEIVED_MAIL, Received_mail_response.Descriptor },
+        { NetAPIDef.eSTC_MESSAGE_RECEIVED_ALL, Received_all_mail_response.Descriptor },
+        { NetAPIDef.eSTC_GET_SIGNIN_DATA, Response_get_check_activity.Descriptor },
+        { NetAPIDef.eSTC_ACT_SIGNIN_DATA, Response_check_reward.Descriptor },
+        { NetAPIDef.eSTC_RANK_REQUEST_RANK_EVENT, Rank_response.Descriptor },
+        { NetAPIDef.eSTC_PLUNDER_RANK_EVENT, Plunder_rank_response.Descriptor },
+        { NetAPIDef.eSTC_GET_ACTIVITY_INFO, Get_all_activity_data_response.Descriptor },
+        { NetAPIDef.eSTC_UPDATE_ACTIVITY_INFO, Act_activity_data_response.Descriptor },
+        { NetAPIDef.eSTC_GET_ACTIVITY_REWARD, Act_activity_data_response.Descriptor },
+        { NetAPIDef.eSTC_GET_SINGLE_ACTIVITY, Get_single_activity_data_response.Descriptor },
+    };
+
+    private class Session
+    {
+        public TcpClient client;
+        public NetworkStream stream;
+        public string account;
+        public uint userId;
+    }
+
+    private readonly TcpListener listener;
+    private readonly List<Session> sessions = new List<Session>();
+    private readonly Dictionary<string, uint> accounts = new Dictionary<string, uint>();
+    private uint lastUserId = 10000;
+
+    public GameServer(int port)
+    {
+        listener = new TcpListener(IPAddress.Loopback, port);
+    }
+
+    /// <summary>
+    /// Starts listening; returns the port (a free one when 0 was asked).
+    /// </summary>
+    public int Start()
+    {
+        listener.Start();
+        Thread thread = new Thread(Accept);
+        thread.IsBackground = true;
+        thread.Start();
+        return ((IPEndPoint)listener.LocalEndpoint).Port;
+    }
+
+    /// <summary>
+    /// Stops listening and closes every connection.
+    /// </summary>
+    public void Stop()
+    {
+        listener.Stop();
+        lock (sessions)
+        {
+            foreach (Session s in sessions)
+            {
+                s.client.Close();
+            }
+            sessions.Clear();
+        }
+    }
+
+    private void Accept()
+    {
+        try
+        {
+            while (true)
+            {
+                TcpClient client = listener.AcceptTcpClient();
+                Session s = new Session { client = client, stream = client.GetStream() };
+                lock (sessions)
+                {
+                    sessions.Add(s);
+                }
+                Thread thread = new Thread(() => Serve(s));
+                thread.IsBackground = true;
+                thread.Start();
+            }
+        }
+        catch (SocketException)
+        {
+        }
+        catch (ObjectDisposedException)
+        {
+        }
+    }
+
+    private void Serve(Session s)
+    {
+        try
+        {
+            int lastFlow = 0;
+            MsgData msg;
+            while ((msg = NetMgr.ReadFrame(s.stream)) != null)
+            {
+                // Each message's flow is one up from the last; the first one sets the count.
+                if (lastFlow != 0 && msg.flow != lastFlow + 1)
+                {
+                    Write(s, NetAPIDef.eSTC_ERROR_FLOW, msg.flow, null);
+                    break;
+                }
+                lastFlow = msg.flow;
+                Answer(s, msg);
+            }
+        }
+        catch (IOException)
+        {
+        }
+        catch (ObjectDisposedException)
+        {
+        }
+        lock (sessions)
+        {
+            sessions.Remove(s);
+        }
+        s.client.Close();
+    }
+
+    private void Answer(Session s, MsgData msg)
+    {
+        int cmd = msg.cmd;
+        switch (cmd)
+        {
+            case NetAPIDef.eCTS_ACCESS_HEART_PACKET:
+                Write(s, NetAPIDef.eSTC_ACCESS_HEART_PACKET, msg.flow, null);
+                return;
+            case NetAPIDef.eCTS_ACCESS_GET_TIME:
+                // Text, as NetAPI reads it: Unix seconds.
+                Write(s, NetAPIDef.eSTC_ACCESS_GET_TIME, msg.flow, Encoding.UTF8.GetBytes(DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString()));
+                return;
+            case NetAPIDef.eCTS_LOGIN_LOGIN:
+            case NetAPIDef.eCTS_LOGIN_CHECK:
+            case NetAPIDef.eCTS_LOGIN_BIND:
+            case NetAPIDef.eCTS_LOGIN_UPDATE_MAIL:
+            case NetAPIDef.eCTS_LOGIN_GUEST_REGISTER:
+                Write(s, cmd + 1, msg.flow, Login(s, msg).ToByteArray());
+                return;
+            case NetAPIDef.eCTS_GAMESER_GET_GAME_INFO:
+            case NetAPIDef.eCTS_GAMESER_GET_SAVE_INDEX:
+                // A new account's data: every section there, all of them empty.
+                Write(s, cmd + 1, msg.flow, Empty(Login_data.Descriptor, new List<MessageDescriptor>()).ToByteArray());
+                return;
+            case NetAPIDef.eCTS_MESSAGE_WORLD_CHAT_EVENT:
+            case NetAPIDef.eCTS_ALLIANCE_CHAT_EVENT:
+                Chat(s, msg);
+                return;
+        }
+        int reply = cmd == NetAPIDef.eCTS_GAMESER_OBJECT_MERGE ? NetAPIDef.eSTC_GAMESER_OBJECT_MERGE : cmd + 1;
+        MessageDescriptor type;
+        if (!replies.TryGetValue(reply, out type))
+        {
+            type = Game_common_response.Descriptor;
+        }
+        IMessage answer = (IMessage)Activator.CreateInstance(type.ClrType);
+        CarryBack(msg.data, answer);
+        foreach (FieldDescriptor f in type.Fields.InDeclarationOrder())
+        {
+            if (f.FieldType != FieldType.Enum || f.IsRepeated)
+            {
+                continue;
+            }
+            if (f.EnumType.ClrType == typeof(Game_common_status))
+            {
+                f.Accessor.SetValue(answer, Game_common_status.Success);
+            }
+            else if (f.EnumType.ClrType == typeof(ACTIVITY_RESPONSE_TYPE))
+            {
+                f.Accessor.SetValue(answer, ACTIVITY_RESPONSE_TYPE.ReceiveActivityResponseSuccess);
+            }
+        }
+        Write(s, reply, msg.flow, answer.ToByteArray());
+    }
+
+    private Login_response Login(Session s, MsgData msg)
+    {
+        Login_response res = new Login_response();
+        string account;
+        if (msg.cmd == NetAPIDef.eCTS_LOGIN_BIND)
+        {
+            Login_bind_event bind = Login_bind_event.Parser.ParseFrom(msg.data);
+            account = bind.Account;
+            res.Type = bind.Type;
+            res.PlatformUid = bind.PlatformUid;
+            res.Status = Login_status.BindSuccess;
+        }
+        else if (msg.cmd == NetAPIDef.eCTS_LOGIN_UPDATE_MAIL)
+        {
+            account = s.account;
+            res.Status = Login_status.UpdateSuccess;
+        }
+        else
+        {
+            Login_event login = Login_event.Parser.ParseFrom(msg.data);
+            account = login.Account;
+            res.Type = login.Type;
+            res.Password = login.Password;
+            res.Status = msg.cmd == NetAPIDef.eCTS_LOGIN_GUEST_REGISTER ? Login_status.RegisterSuccess : Login_status.LoginSuccess;
+        }
+        lock (accounts)
+        {
+            if (string.IsNullOrEmpty(account))
+            {
+                account = s.account ?? "guest" + (lastUserId + 1);
+            }
+            uint id;
+            if (!accounts.TryGetValue(account, out id))
+            {
+                id = ++lastUserId;
+                accounts[account] = id;
+            }
+            s.account = account;
+            s.userId = id;
+        }
+        res.Account = account;
+        res.UserId = s.userId;
+        return res;
+    }
+
+    // A chat message is acknowledged, then pushed to everyone connected.
+    private void Chat(Session s, MsgData msg)
+    {
+        Chat_event chat = Chat_event.Parser.ParseFrom(msg.data);
+        if (chat.UserId == 0)
+        {
+            chat.UserId = s.userId;
+        }
+        chat.Time = (ulong)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        Write(s, msg.cmd + 1, msg.flow, new Game_common_response { Status = Game_common_status.Success }.ToByteArray());
+        int push = msg.cmd == NetAPIDef.eCTS_MESSAGE_WORLD_CHAT_EVENT ? NetAPIDef.eSTC_MESSAGE_WORLD_CHAT_MSG : NetAPIDef.eSTC_ALLIANCE_CHAT_MSG;
+        Session[] everyone;
+        lock (sessions)
+        {
+            everyone = sessions.ToArray();
+        }
+        foreach (Session other in everyone)
+        {
+            Write(other, push, 0, chat.ToByteArray());
+        }
+    }
+
+    // Copies the request's fields into the reply where the reply has a field of that name and
+    // type. The request is the message named like the reply with _event for _response.
+    private static void CarryBack(byte[] data, IMessage answer)
+    {
+        string name = answer.Descriptor.Name;
+        Type requestType = name.EndsWith("_response") ? typeof(Login_data).Assembly.GetType("GameProto." + name.Substring(0, name.Length - 9) + "_event") : null;
+        if (requestType == null)
+        {
+            return;
+        }
+        IMessage request = (IMessage)Activator.CreateInstance(requestType);
+        try
+        {
+            request.MergeFrom(data);
+        }
+        catch (InvalidProtocolBufferException)
+        {
+            return;
+        }
+        foreach (FieldDescriptor f in answer.Descriptor.Fields.InDeclarationOrder())
+        {
+            FieldDescriptor from = request.Descriptor.FindFieldByName(f.Name);
+            if (from == null || f.IsMap || from.FieldType != f.FieldType || from.IsRepeated != f.IsRepeated
+                || (f.FieldType == FieldType.Message && from.MessageType != f.MessageType)
+                || (f.FieldType == FieldType.Enum && from.EnumType != f.EnumType))
+            {
+                continue;
+            }
+            object value = from.Accessor.GetValue(request);
+            if (f.IsRepeated)
+            {
+                IList list = (IList)f.Accessor.GetValue(answer);
+                foreach (object item in (IList)value)
+                {
+                    list.Add(item);
+                }
+            }
+            else
+            {
+                f.Accessor.SetValue(answer, value);
+            }
+        }
+    }
+
+    // A message with each of its single sub-messages set, empty, down to where a type repeats.
+    private static IMessage Empty(MessageDescriptor type, List<MessageDescriptor> path)
+    {
+        IMessage message = (IMessage)Activator.CreateInstance(type.ClrType);
+        path.Add(type);
+        foreach (FieldDescriptor f in type.Fields.InDeclarationOrder())
+        {
+            if (f.FieldType == FieldType.Message && !f.IsRepeated && !path.Contains(f.MessageType))
+            {
+                f.Accessor.SetValue(message, Empty(f.MessageType, path));
+            }
+        }
+        path.Remove(type);
+        return message;
+    }
+
+    private static void Write(Session s, int cmd, int flow, byte[] payload)
+    {
+        byte[] frame = NetMgr.Pack(cmd, flow, payload);
+        lock (s)
+        {
+            try
+            {
+                s.stream.Write(frame, 0, frame.Length);
+            }
+            catch (IOException)
+            {
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+        }
+    }
+
+    public static void Main(string[] args)
+    {
+        int port = args.Length > 0 ? int.Parse(args[0]) : ConfiguredPort();
+        GameServer server = new GameServer(port);
+        Console.WriteLine("GameServer listening on 127.0.0.1:" + server.Start());
+        Thread.Sleep(Timeout.Infinite);
+    }
+
+    // GameServerPort from config.json: in GAME_RESOURCES_DIR, else the first
+    // 001_GameProto/Resources found walking up from the current folder.
+    private static int ConfiguredPort()
+    {
+        string dir = Environment.GetEnvironmentVariable("GAME_RESOURCES_DIR");
+        for (DirectoryInfo d = new DirectoryInfo(Directory.GetCurrentDirectory()); string.IsNullOrEmpty(dir) && d != null; d = d.Parent)
+        {
+            if (File.Exists(Path.Combine(d.FullName, "001_GameProto", "Resources", "config.json")))
+            {
+                dir = Path.Combine(d.FullName, "001_GameProto", "Resources");
+            }
+        }
+        using (JsonDocument config = JsonDocument.Parse(File.ReadAllText(Path.Combine(dir, "config.json"))))
+        {
+            return config.RootElement.GetProperty("GameServerPort").GetInt32();
+        }
+    }
+}

@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using GameProto;
+using Google.Protobuf;
+using Xunit;
+
+// NetMgr against the game server stand-in on a free loopback port, joined to the reply parser
+// as GameMgr.Awake joins them.
+public class NetTests : IDisposable
+{
+	private static bool joined;
+	private readonly GameServer server = new GameServer(0);
+	private readonly int port;
+
+	public NetTests()
+	{
+		port = server.Start();
+		Join();
+		NetMgr.Init();
+	}
+
+	public void Dispose()
+	{
+		NetMgr.CloseConnect("test over");
+		server.Stop();
+	}
+
+	// NetAPI.Init, as the game calls it; until NetAPI.cs is in the build, a parser of the
+	// replies used here, attached the same way.
+	private static void Join()
+	{
+		if (joined)
+			return;
+		joined = true;
+		Type netApi = typeof(NetMgr).Assembly.GetType("NetAPI");
+		if (netApi != null)
+			netApi.GetMethod("Init").Invoke(null, null);
+		else
+			NetMgr.OnReceiveData += m =>
+			{
+				m.isSucceed = true;
+				if (m.cmd >= NetAPIDef.eSTC_LOGIN_LOGIN && m.cmd <= NetAPIDef.eSTC_LOGIN_GUEST_REGISTER)
+					return Login_response.Parser.ParseFrom(m.data);
+				if (m.cmd == (int)Msg_ID.MsgIdSendWorldChatEvent)
+					return Chat_event.Parser.ParseFrom(m.data);
+				return Game_common_response.Parser.ParseFrom(m.data);
+			};
+	}
+
+	// What GameMgr.Update does each frame, until done.
+	private static void Pump(Func<bool> done)
+	{
+		DateTime end = DateTime.UtcNow.AddSeconds(10);
+		while (!done() && DateTime.UtcNow < end)
+		{
+			NetMgr.Update();
+			Thread.Sleep(2);
+		}
+		Assert.True(done());
+	}
+
+	private void Connect()
+	{
+		bool connected = false;
+		Action onConnect = () => connected = true;
+		NetMgr.Event_CompleteConnect += onConnect;
+		NetMgr.StartConnect("127.0.0.1", port);
+		Pump(() => connected);
+		NetMgr.Event_CompleteConnect -= onConnect;
+	}
+
+	private static Login_response Register(string account)
+	{
+		IMessage reply = null;
+		int answered = 0;
+		bool succeed = false;
+		int number = NetMgr.Send(NetAPIDef.eCTS_LOGIN_GUEST_REGISTER, new Login_event { Account = account }, (id, r, ok) => { answered = id; reply = r; succeed = ok; });
+		Pump(() => reply != null);
+		Assert.Equal(number, answered);
+		Assert.True(succeed);
+		return Assert.IsType<Login_response>(reply);
+	}
+
+	[Fact]
+	public void RequestGetsItsCallbackWithTheParsedReply()
+	{
+		Connect();
+		Login_response login = Register("tester");
+		Assert.Equal("tester", login.Account);
+		Assert.Equal(Login_status.RegisterSuccess, login.Status);
+		Assert.NotEqual(0u, login.UserId);
+	}
+
+	[Fact]
+	public void RegisteredPushReachesItsHandler()
+	{
+		Connect();
+		Register("chatter");
+		Chat_event pushed = null;
+		NetMgr.RegisterServerPushMessage((int)Msg_ID.MsgIdSendWorldChatEvent, (id, r, ok) => pushed = (Chat_event)r);
+		NetMgr.Send(NetAPIDef.eCTS_MESSAGE_WORLD_CHAT_EVENT, new Chat_event { MsgBuf = "hello" }, null);
+		Pump(() => pushed != null);
+		Assert.Equal("hello", pushed.MsgBuf);
+	}
+
+	[Fact]
+	public void ServerClosingRaisesOnDisconnected()
+	{
+		Connect();
+		bool dropped = false;
+		Action onDrop = () => dropped = true;
+		NetMgr.OnDisconnected += onDrop;
+		try
+		{
+			server.Stop();
+			Pump(() => dropped);
+			Assert.Equal(SocketState.Closed, NetMgr.GetClientState());
+		}
+		finally
+		{
+			NetMgr.OnDisconnected -= onDrop;
+		}
+	}
+
+	[Fact]
+	public void CacheSendWaitsForTheLoginThenGoesOutInOrder()
+	{
+		Connect();
+		List<int> replies = new List<int>();
+		Func<MsgData, IMessage> parse = NetMgr.OnReceiveData;
+		NetMgr.OnReceiveData = m => { replies.Add(m.cmd); return parse(m); };
+		try
+		{
+			NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_UPDATE_SIGN, new Update_sign_event { Id = 1 });
+			NetMgr.CacheSend((int)C2S_EVENT_DATA.ModifyBaseInfoEvent, new Modify_base_info_event { Name = "a" });
+			Assert.True(NetMgr.shouldLoadDataFromLocal);
+			Register("orderly");
+			NetMgr.SendString(NetAPIDef.eCTS_GAMESER_SAVE_TUTORIAL, "{}");
+			bool done = false;
+			NetMgr.Send(NetAPIDef.eCTS_GAMESER_RESET_PLUNDER_SHOW, null, (id, r, ok) => done = true);
+			Pump(() => done);
+			Assert.False(NetMgr.shouldLoadDataFromLocal);
+			Assert.Equal(new[] { NetAPIDef.eSTC_LOGIN_GUEST_REGISTER, NetAPIDef.eSTC_GAMESER_UPDATE_SIGN, NetAPIDef.eSTC_GAMESER_MODIFY_BASE_INFO,
+				NetAPIDef.eSTC_GAMESER_SAVE_TUTORIAL, NetAPIDef.eSTC_GAMESER_RESET_PLUNDER_SHOW }, replies);
+		}
+		finally
+		{
+			NetMgr.OnReceiveData = parse;
+		}
+	}
+}
