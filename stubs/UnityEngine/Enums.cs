@@ -1,0 +1,11 @@
+// Stand-in for Unity's text enums (TextAnchor, FontStyle, HorizontalWrapMode, VerticalWrapMode).
+namespace UnityEngine
+{
+    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+
+    public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
+
+    public enum HorizontalWrapMode { Wrap, Overflow }
+
+    public enum VerticalWrapMode { Truncate, Overflow }
+}
