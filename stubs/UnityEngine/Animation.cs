@@ -8,54 +8,20 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         readonly Dictionary<string, object> m_Params = new Dictionary<string, object>();
-        string m_State = "";
-        float m_StateTime;
 
-        public float speed { get; set; } = 1f;
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+        internal string m_State = "";
 
-        public void Play(string stateName) { Play(stateName, -1, 0f); }
-        public void Play(string stateName, int layer) { Play(stateName, layer, 0f); }
-
-        public void Play(string stateName, int layer, float normalizedTime)
-        {
-            m_State = stateName;
-            m_StateTime = Time.time;
-        }
-
-        public void PlayInFixedTime(string stateName, int layer, float fixedTime) { Play(stateName, layer, 0f); }
-
+        public void Play(string stateName, int layer) { m_State = stateName; }
+        public void PlayInFixedTime(string stateName, int layer, float fixedTime) { m_State = stateName; }
         public void SetBool(string name, bool value) { m_Params[name] = value; }
-        public bool GetBool(string name) { return m_Params.TryGetValue(name, out object v) && v is bool b && b; }
-        public void SetInteger(string name, int value) { m_Params[name] = value; }
-        public int GetInteger(string name) { return m_Params.TryGetValue(name, out object v) && v is int i ? i : 0; }
-        public void SetFloat(string name, float value) { m_Params[name] = value; }
-        public float GetFloat(string name) { return m_Params.TryGetValue(name, out object v) && v is float f ? f : 0f; }
         public void SetTrigger(string name) { m_Params[name] = true; }
-        public void ResetTrigger(string name) { m_Params.Remove(name); }
-
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
-        {
-            return new AnimatorStateInfo(m_State, Time.time - m_StateTime);
-        }
     }
 
-    public struct AnimatorStateInfo
-    {
-        readonly string m_Name;
-        readonly float m_Time;
-
-        internal AnimatorStateInfo(string name, float time) { m_Name = name; m_Time = time; }
-
-        public bool IsName(string name) { return name == m_Name; }
-        public float normalizedTime { get { return 1f; } }
-        public float length { get { return 0f; } }
-    }
+    public struct AnimatorStateInfo { }
 
     public abstract class StateMachineBehaviour : ScriptableObject
     {
         public virtual void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
-        public virtual void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
     }
 
     [Serializable]
@@ -73,29 +39,16 @@ namespace UnityEngine
         public Keyframe[] keys = new Keyframe[0];
 
         public AnimationCurve() { }
-        public AnimationCurve(params Keyframe[] keys) { this.keys = keys ?? new Keyframe[0]; Sort(); }
-
-        public int length { get { return keys.Length; } }
+        public AnimationCurve(params Keyframe[] keys)
+        {
+            this.keys = keys ?? new Keyframe[0];
+            Array.Sort(this.keys, (a, b) => a.time.CompareTo(b.time));
+        }
 
         public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
         {
             return new AnimationCurve(new Keyframe(timeStart, valueStart), new Keyframe(timeEnd, valueEnd));
         }
-
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            return Linear(timeStart, valueStart, timeEnd, valueEnd);
-        }
-
-        public int AddKey(float time, float value)
-        {
-            var list = new List<Keyframe>(keys) { new Keyframe(time, value) };
-            keys = list.ToArray();
-            Sort();
-            return Array.FindIndex(keys, k => k.time == time);
-        }
-
-        void Sort() { Array.Sort(keys, (a, b) => a.time.CompareTo(b.time)); }
 
         public float Evaluate(float time)
         {

@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Application: paths (persistentDataPath from GAME_DATA_DIR, default ./persistent;
 // dataPath is the folder holding Resources), Quit (OnApplicationQuit to every script), the log events fed by
-// Debug.Log*, and the device facts (language, reachability) as this machine gives them.
+// Debug.Log*, and the device facts (language English, network reachable) as settable values.
 using System;
 using System.IO;
 
@@ -10,7 +10,6 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
 
         public static string persistentDataPath
@@ -26,24 +25,7 @@ namespace UnityEngine
 
         public static string dataPath { get { return Path.GetDirectoryName(EngineLoop.ResourcesPath.TrimEnd('/', '\\')); } }
 
-        public static string streamingAssetsPath { get { return Path.Combine(dataPath, "StreamingAssets"); } }
-
-        public static string temporaryCachePath
-        {
-            get
-            {
-                string dir = Path.Combine(persistentDataPath, "cache");
-                Directory.CreateDirectory(dir);
-                return dir;
-            }
-        }
-
         public static string identifier { get; set; } = "com.game.proto";
-        public static string version { get; set; } = "1.0.0";
-        public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
-        public static bool isEditor { get { return false; } }
-        public static bool isMobilePlatform { get { return false; } }
-        public static bool isPlaying { get { return true; } }
         public static bool runInBackground { get; set; }
         public static int targetFrameRate { get; set; } = -1;
         public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
@@ -51,21 +33,12 @@ namespace UnityEngine
 
         public static void Quit() { EngineLoop.Quit(); }
 
-        public static void Quit(int exitCode) { EngineLoop.Quit(); }
-
         public static void OpenURL(string url) { Debug.Log("Application.OpenURL: " + url); }
 
         internal static void RaiseLog(string condition, string stackTrace, LogType type)
         {
-            logMessageReceived?.Invoke(condition, stackTrace, type);
             logMessageReceivedThreaded?.Invoke(condition, stackTrace, type);
         }
-    }
-
-    public enum RuntimePlatform
-    {
-        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11,
-        LinuxPlayer = 13, LinuxEditor = 16
     }
 
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }

@@ -9,10 +9,8 @@ namespace UnityEngine
 
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
-        public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
         public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
 
         public bool isPlaying
         {
@@ -25,8 +23,6 @@ namespace UnityEngine
             }
         }
 
-        public float time { get { return m_Playing ? Time.unscaledTime - m_StartTime : 0f; } }
-
         public void Play()
         {
             m_Playing = clip != null;
@@ -34,9 +30,6 @@ namespace UnityEngine
         }
 
         public void PlayOneShot(AudioClip clip) { }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
         public void Stop() { m_Playing = false; }
-        public void Pause() { m_Playing = false; }
-        public void UnPause() { m_Playing = clip != null; }
     }
 }

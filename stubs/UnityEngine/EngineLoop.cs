@@ -296,11 +296,6 @@ namespace UnityEngine
             s_Invokes.RemoveAll(i => i.Target == (object)mb && (method == null || i.Method == method));
         }
 
-        internal static bool IsInvoking(MonoBehaviour mb, string method)
-        {
-            return s_Invokes.Exists(i => i.Target == (object)mb && (method == null || i.Method == method));
-        }
-
         static void RunInvokes()
         {
             foreach (InvokeCall call in s_Invokes.ToArray())

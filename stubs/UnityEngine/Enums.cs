@@ -1,11 +1,5 @@
-// Stand-in for Unity's text enums (TextAnchor, FontStyle, HorizontalWrapMode, VerticalWrapMode).
+// Stand-in for UnityEngine.TextAnchor (UI text alignment).
 namespace UnityEngine
 {
     public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-
-    public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
-
-    public enum HorizontalWrapMode { Wrap, Overflow }
-
-    public enum VerticalWrapMode { Truncate, Overflow }
 }

@@ -91,7 +91,6 @@ namespace UnityEngine
         // Components of the UI (and TMP) live on RectTransforms, as in Unity.
         static bool UsesRectTransform(Type t)
         {
-            string ns = t.Namespace ?? "";
             for (Type b = t; b != null && b != typeof(object); b = b.BaseType)
             {
                 string n = b.Namespace ?? "";
@@ -109,21 +108,6 @@ namespace UnityEngine
                 if (!c.m_Destroyed && type.IsInstanceOfType(c)) return c;
             if (m_IsPlaceholder && !m_Destroyed) return Placeholders.AddMissing(this, type);
             return null;
-        }
-
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in m_Components)
-                if (!c.m_Destroyed && c.GetType().Name == type) return c;
-            return null;
-        }
-
-        public bool TryGetComponent<T>(out T component)
-        {
-            component = default(T);
-            foreach (Component c in m_Components)
-                if (!c.m_Destroyed && c is T t) { component = t; return true; }
-            return false;
         }
 
         public T[] GetComponents<T>()
@@ -214,20 +198,6 @@ namespace UnityEngine
             return default(T);
         }
 
-        public T[] GetComponentsInParent<T>() { return GetComponentsInParent<T>(false); }
-
-        public T[] GetComponentsInParent<T>(bool includeInactive)
-        {
-            var list = new List<T>();
-            for (Transform t = m_Transform; t != null; t = t.m_Parent)
-            {
-                GameObject go = t.m_GameObject;
-                if (!includeInactive && !go.activeInHierarchy) continue;
-                foreach (Component c in go.m_Components) if (!c.m_Destroyed && c is T found) list.Add(found);
-            }
-            return list.ToArray();
-        }
-
         // Finds an active scene object by name, or by path from a root ("Canvas/Panel").
         public static GameObject Find(string name)
         {
@@ -248,21 +218,5 @@ namespace UnityEngine
             return null;
         }
 
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            foreach (GameObject go in EngineLoop.SceneObjects())
-                if (go.activeInHierarchy && go.m_Tag == tag) return go;
-            return null;
-        }
-
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            var list = new List<GameObject>();
-            foreach (GameObject go in EngineLoop.SceneObjects())
-                if (go.activeInHierarchy && go.m_Tag == tag) list.Add(go);
-            return list.ToArray();
-        }
     }
 }

@@ -38,18 +38,11 @@ namespace UnityEngine
             s_KeysDown.Clear();
         }
 
-        public static bool multiTouchEnabled { get; set; } = true;
-
         public static Vector3 mousePosition { get { return s_Pos; } }
 
         public static bool GetMouseButton(int button) { return button == 0 && s_Down; }
         public static bool GetMouseButtonDown(int button) { return button == 0 && s_Down && !s_WasDown; }
-        public static bool GetMouseButtonUp(int button) { return button == 0 && !s_Down && s_WasDown; }
-
-        public static bool anyKeyDown { get { return s_KeysDown.Count > 0 || GetMouseButtonDown(0); } }
         public static bool GetKeyDown(KeyCode key) { return s_KeysDown.Contains(key) || (key == KeyCode.Mouse0 && GetMouseButtonDown(0)); }
-        public static bool GetKey(KeyCode key) { return s_KeysDown.Contains(key) || (key == KeyCode.Mouse0 && s_Down); }
-        public static bool GetKeyUp(KeyCode key) { return key == KeyCode.Mouse0 && GetMouseButtonUp(0); }
 
         public static int touchCount { get { return s_Down || s_WasDown ? 1 : 0; } }
 
@@ -68,8 +61,6 @@ namespace UnityEngine
                 tapCount = 1
             };
         }
-
-        public static Touch[] touches { get { return touchCount == 0 ? new Touch[0] : new[] { GetTouch(0) }; } }
     }
 
     public struct Touch

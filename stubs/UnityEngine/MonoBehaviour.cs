@@ -13,8 +13,6 @@ namespace UnityEngine
         internal bool m_Awoken, m_OnEnabled, m_StartQueued, m_Started;
         internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
 
-        public bool useGUILayout { get; set; } = true;
-
         public static void print(object message) { Debug.Log(message); }
 
         public Coroutine StartCoroutine(IEnumerator routine)
@@ -64,9 +62,5 @@ namespace UnityEngine
         public void CancelInvoke() { EngineLoop.CancelInvoke(this, null); }
 
         public void CancelInvoke(string methodName) { EngineLoop.CancelInvoke(this, methodName); }
-
-        public bool IsInvoking() { return EngineLoop.IsInvoking(this, null); }
-
-        public bool IsInvoking(string methodName) { return EngineLoop.IsInvoking(this, methodName); }
     }
 }

@@ -116,18 +116,6 @@ namespace UnityEngine
             return null;
         }
 
-        public static T[] FindObjectsOfType<T>() where T : Object
-        {
-            var list = new List<T>();
-            foreach (Object o in EngineLoop.FindObjects(typeof(T), false)) list.Add((T)o);
-            return list.ToArray();
-        }
-
-        public static Object[] FindObjectsOfType(Type type)
-        {
-            return new List<Object>(EngineLoop.FindObjects(type, false)).ToArray();
-        }
-
         // A copy of a non-GameObject asset (ScriptableObject, Material, ...) for Instantiate.
         internal Object CloneAsset()
         {

@@ -9,26 +9,22 @@ namespace UnityEngine
         internal MainModule.Values m_Main = new MainModule.Values();
 
         public bool isPlaying { get { return m_Playing && (m_Main.loop || Time.time - m_Start < m_Main.duration); } }
-        public bool isStopped { get { return !isPlaying; } }
-        public float time { get { return m_Playing ? Time.time - m_Start : 0f; } }
 
         public MainModule main { get { return new MainModule(m_Main); } }
 
-        public void Play() { Play(true); }
-        public void Play(bool withChildren)
+        public void Play()
         {
-            m_Playing = true;
-            m_Start = Time.time;
-            if (withChildren) foreach (ParticleSystem p in GetComponentsInChildren<ParticleSystem>()) if (p != this) p.Play(false);
+            foreach (ParticleSystem p in GetComponentsInChildren<ParticleSystem>())
+            {
+                p.m_Playing = true;
+                p.m_Start = Time.time;
+            }
         }
-        public void Stop() { Stop(true); }
-        public void Stop(bool withChildren)
+
+        public void Stop()
         {
-            m_Playing = false;
-            if (withChildren) foreach (ParticleSystem p in GetComponentsInChildren<ParticleSystem>()) if (p != this) p.Stop(false);
+            foreach (ParticleSystem p in GetComponentsInChildren<ParticleSystem>()) p.m_Playing = false;
         }
-        public void Pause() { m_Playing = false; }
-        public void Clear() { }
 
         public struct MainModule
         {
@@ -37,9 +33,6 @@ namespace UnityEngine
                 public float duration = 5f;
                 public bool loop = true;
                 public MinMaxCurve startLifetime = new MinMaxCurve(5f);
-                public MinMaxCurve startSize = new MinMaxCurve(1f);
-                public MinMaxCurve startSpeed = new MinMaxCurve(5f);
-                public float simulationSpeed = 1f;
             }
 
             readonly Values m_Values;
@@ -49,9 +42,6 @@ namespace UnityEngine
             public float duration { get { return m_Values.duration; } set { m_Values.duration = value; } }
             public bool loop { get { return m_Values.loop; } set { m_Values.loop = value; } }
             public MinMaxCurve startLifetime { get { return m_Values.startLifetime; } set { m_Values.startLifetime = value; } }
-            public MinMaxCurve startSize { get { return m_Values.startSize; } set { m_Values.startSize = value; } }
-            public MinMaxCurve startSpeed { get { return m_Values.startSpeed; } set { m_Values.startSpeed = value; } }
-            public float simulationSpeed { get { return m_Values.simulationSpeed; } set { m_Values.simulationSpeed = value; } }
         }
 
         [System.Serializable]

@@ -1,7 +1,6 @@
-// Stand-in for UnityEngine.PlayerPrefs: int/float/string values by key, kept in PlayerPrefs.json under
+// Stand-in for UnityEngine.PlayerPrefs: int and string values by key, kept in PlayerPrefs.json under
 // Application.persistentDataPath (written on each change and on Save).
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Text.Json;
 
@@ -24,11 +23,10 @@ namespace UnityEngine
                 using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(file)))
                     foreach (JsonProperty p in doc.RootElement.EnumerateObject())
                     {
-                        // Each value is stored as [type, value]: "i" int, "f" float, "s" string.
+                        // Each value is stored as [type, value]: "i" int, "s" string.
                         JsonElement[] pair = new List<JsonElement>(p.Value.EnumerateArray()).ToArray();
                         string kind = pair[0].GetString();
                         if (kind == "i") s_Values[p.Name] = pair[1].GetInt32();
-                        else if (kind == "f") s_Values[p.Name] = pair[1].GetSingle();
                         else s_Values[p.Name] = pair[1].GetString();
                     }
                 return s_Values;
@@ -38,21 +36,14 @@ namespace UnityEngine
         internal static void Unload() { s_Values = null; }
 
         public static void SetInt(string key, int value) { Values[key] = value; Save(); }
-        public static void SetFloat(string key, float value) { Values[key] = value; Save(); }
         public static void SetString(string key, string value) { Values[key] = value ?? ""; Save(); }
 
         public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue) { return Values.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static float GetFloat(string key, float defaultValue) { return Values.TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { return Values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
 
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
-
-        public static void DeleteKey(string key) { if (Values.Remove(key)) Save(); }
-
-        public static void DeleteAll() { Values.Clear(); Save(); }
 
         public static void Save()
         {
@@ -65,7 +56,6 @@ namespace UnityEngine
                     {
                         w.WriteStartArray(kv.Key);
                         if (kv.Value is int i) { w.WriteStringValue("i"); w.WriteNumberValue(i); }
-                        else if (kv.Value is float f) { w.WriteStringValue("f"); w.WriteNumberValue(f); }
                         else { w.WriteStringValue("s"); w.WriteStringValue((string)kv.Value); }
                         w.WriteEndArray();
                     }

@@ -28,7 +28,6 @@ namespace UnityEngine.EventSystems
     public interface IDragHandler : IEventSystemHandler { void OnDrag(PointerEventData eventData); }
     public interface IEndDragHandler : IEventSystemHandler { void OnEndDrag(PointerEventData eventData); }
     public interface IDropHandler : IEventSystemHandler { void OnDrop(PointerEventData eventData); }
-    public interface IScrollHandler : IEventSystemHandler { void OnScroll(PointerEventData eventData); }
     public interface ISelectHandler : IEventSystemHandler { void OnSelect(BaseEventData eventData); }
     public interface IDeselectHandler : IEventSystemHandler { void OnDeselect(BaseEventData eventData); }
     public interface ISubmitHandler : IEventSystemHandler { void OnSubmit(BaseEventData eventData); }
@@ -40,20 +39,11 @@ namespace UnityEngine.EventSystems
         internal EventSystem currentInputModule { get; }
         public bool used { get; private set; }
         public void Use() { used = true; }
-        public void Reset() { used = false; }
         public GameObject selectedObject
         {
             get { return EventSystem.current != null ? EventSystem.current.currentSelectedGameObject : null; }
             set { EventSystem.current?.SetSelectedGameObject(value); }
         }
-    }
-
-    public struct RaycastResult
-    {
-        public GameObject gameObject { get; set; }
-        public Vector3 worldPosition { get; set; }
-        public Vector2 screenPosition { get; set; }
-        public bool isValid { get { return gameObject != null; } }
     }
 
     public class PointerEventData : BaseEventData
@@ -66,23 +56,11 @@ namespace UnityEngine.EventSystems
         public Vector2 position { get; set; }
         public Vector2 delta { get; set; }
         public Vector2 pressPosition { get; set; }
-        public Vector2 scrollDelta { get; set; }
         public InputButton button { get; set; }
         public int clickCount { get; set; } = 1;
-        public float clickTime { get; set; }
         public bool dragging { get; set; }
-        public bool eligibleForClick { get; set; } = true;
-        public bool useDragThreshold { get; set; } = true;
-        public GameObject pointerEnter { get; set; }
         public GameObject pointerPress { get; set; }
-        public GameObject rawPointerPress { get; set; }
         public GameObject pointerDrag { get; set; }
-        public RaycastResult pointerCurrentRaycast { get; set; }
-        public RaycastResult pointerPressRaycast { get; set; }
-        public Camera pressEventCamera { get { return null; } }
-        public Camera enterEventCamera { get { return null; } }
-
-        public bool IsPointerMoving() { return delta.sqrMagnitude > 0f; }
     }
 
     public class EventSystem : UIBehaviour
@@ -96,7 +74,6 @@ namespace UnityEngine.EventSystems
         }
 
         public GameObject currentSelectedGameObject { get; private set; }
-        public int pixelDragThreshold { get; set; } = 10;
 
         protected override void OnEnable() { if (!s_Current) s_Current = this; }
 
@@ -110,12 +87,6 @@ namespace UnityEngine.EventSystems
             currentSelectedGameObject = selected;
             if (selected) ExecuteEvents.Execute(selected, data, ExecuteEvents.selectHandler);
         }
-
-        // No screen hit-testing here: the pointer is never over UI that the stand-in could find.
-        public bool IsPointerOverGameObject() { return false; }
-        public bool IsPointerOverGameObject(int pointerId) { return false; }
-
-        public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults) { raycastResults.Clear(); }
     }
 
     public static class ExecuteEvents
@@ -138,7 +109,6 @@ namespace UnityEngine.EventSystems
         public static readonly EventFunction<IDragHandler> dragHandler = (h, d) => h.OnDrag(ValidateEventData<PointerEventData>(d));
         public static readonly EventFunction<IEndDragHandler> endDragHandler = (h, d) => h.OnEndDrag(ValidateEventData<PointerEventData>(d));
         public static readonly EventFunction<IDropHandler> dropHandler = (h, d) => h.OnDrop(ValidateEventData<PointerEventData>(d));
-        public static readonly EventFunction<IScrollHandler> scrollHandler = (h, d) => h.OnScroll(ValidateEventData<PointerEventData>(d));
         public static readonly EventFunction<ISelectHandler> selectHandler = (h, d) => h.OnSelect(d);
         public static readonly EventFunction<IDeselectHandler> deselectHandler = (h, d) => h.OnDeselect(d);
         public static readonly EventFunction<ISubmitHandler> submitHandler = (h, d) => h.OnSubmit(d);

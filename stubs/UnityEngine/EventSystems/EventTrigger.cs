@@ -14,7 +14,7 @@ namespace UnityEngine.EventSystems
 
     public class EventTrigger : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler, IPointerDownHandler, IPointerUpHandler,
         IPointerClickHandler, IInitializePotentialDragHandler, IBeginDragHandler, IDragHandler, IEndDragHandler, IDropHandler,
-        IScrollHandler, ISelectHandler, IDeselectHandler, ISubmitHandler
+        ISelectHandler, IDeselectHandler, ISubmitHandler
     {
         [Serializable]
         public class TriggerEvent : UnityEvent<BaseEventData> { }
@@ -50,7 +50,6 @@ namespace UnityEngine.EventSystems
         public virtual void OnDrag(PointerEventData eventData) { Fire(EventTriggerType.Drag, eventData); }
         public virtual void OnEndDrag(PointerEventData eventData) { Fire(EventTriggerType.EndDrag, eventData); }
         public virtual void OnDrop(PointerEventData eventData) { Fire(EventTriggerType.Drop, eventData); }
-        public virtual void OnScroll(PointerEventData eventData) { Fire(EventTriggerType.Scroll, eventData); }
         public virtual void OnSelect(BaseEventData eventData) { Fire(EventTriggerType.Select, eventData); }
         public virtual void OnDeselect(BaseEventData eventData) { Fire(EventTriggerType.Deselect, eventData); }
         public virtual void OnSubmit(BaseEventData eventData) { Fire(EventTriggerType.Submit, eventData); }

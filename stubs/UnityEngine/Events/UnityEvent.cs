@@ -26,8 +26,6 @@ namespace UnityEngine.Events
         internal Delegate[] Calls() { return m_Calls.ToArray(); }
 
         public void RemoveAllListeners() { m_Calls.Clear(); }
-
-        public int GetPersistentEventCount() { return 0; }
     }
 
     [Serializable]

@@ -2,8 +2,6 @@
 // those kept by DontDestroyOnLoad) at the end of the frame and raises sceneLoaded, where the program that
 // plays Unity's part builds the new scene's objects.
 using System;
-using System.Collections.Generic;
-using UnityEngine;
 
 namespace UnityEngine.SceneManagement
 {
@@ -12,37 +10,24 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public string name { get; internal set; }
-        public int buildIndex { get; internal set; }
-        public bool isLoaded { get { return true; } }
-
-        public GameObject[] GetRootGameObjects()
-        {
-            var list = new List<GameObject>();
-            foreach (GameObject go in EngineLoop.SceneObjects()) if (go.transform.parent == null) list.Add(go);
-            return list.ToArray();
-        }
     }
 
     public static class SceneManager
     {
-        static Scene s_Active = new Scene { name = "Main", buildIndex = 0 };
+        static Scene s_Active = new Scene { name = "Main" };
 
         public static event Action<Scene, LoadSceneMode> sceneLoaded;
 
         public static Scene GetActiveScene() { return s_Active; }
 
-        public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
-
-        public static void LoadScene(int sceneBuildIndex) { LoadScene(sceneBuildIndex.ToString(), LoadSceneMode.Single); }
-
-        public static void LoadScene(string sceneName, LoadSceneMode mode)
+        public static void LoadScene(string sceneName)
         {
-            var scene = new Scene { name = sceneName, buildIndex = int.TryParse(sceneName, out int i) ? i : 0 };
+            var scene = new Scene { name = sceneName };
             EngineLoop.s_PendingSceneLoad = () =>
             {
-                if (mode == LoadSceneMode.Single) EngineLoop.UnloadScene();
+                EngineLoop.UnloadScene();
                 s_Active = scene;
-                sceneLoaded?.Invoke(scene, mode);
+                sceneLoaded?.Invoke(scene, LoadSceneMode.Single);
             };
         }
     }

@@ -18,7 +18,6 @@ namespace UnityEngine.UI
 
             public OptionData() { }
             public OptionData(string text) { this.text = text; }
-            public OptionData(Sprite image) { this.image = image; }
             public OptionData(string text, Sprite image) { this.text = text; this.image = image; }
         }
 
@@ -31,9 +30,6 @@ namespace UnityEngine.UI
 
         public RectTransform template { get; set; }
         public Text captionText { get; set; }
-        public Image captionImage { get; set; }
-        public Text itemText { get; set; }
-        public Image itemImage { get; set; }
         public DropdownEvent onValueChanged { get; set; } = new DropdownEvent();
 
         internal override void OnAddedInternal()
@@ -57,28 +53,19 @@ namespace UnityEngine.UI
         public int value
         {
             get { return m_Value; }
-            set { Set(value, true); }
-        }
-
-        public void SetValueWithoutNotify(int input) { Set(input, false); }
-
-        void Set(int input, bool sendCallback)
-        {
-            if (input == m_Value || m_Options.Count == 0) return;
-            m_Value = Mathf.Clamp(input, 0, m_Options.Count - 1);
-            RefreshShownValue();
-            if (sendCallback) onValueChanged.Invoke(m_Value);
+            set
+            {
+                if (value == m_Value || m_Options.Count == 0) return;
+                m_Value = Mathf.Clamp(value, 0, m_Options.Count - 1);
+                RefreshShownValue();
+                onValueChanged.Invoke(m_Value);
+            }
         }
 
         public void RefreshShownValue()
         {
             OptionData shown = m_Options.Count > 0 ? m_Options[Mathf.Clamp(m_Value, 0, m_Options.Count - 1)] : null;
             if (captionText != null) captionText.text = shown?.text ?? "";
-            if (captionImage != null)
-            {
-                captionImage.sprite = shown?.image;
-                captionImage.enabled = captionImage.sprite != null;
-            }
         }
 
         public void AddOptions(List<OptionData> options) { m_Options.AddRange(options); RefreshShownValue(); }
@@ -86,12 +73,6 @@ namespace UnityEngine.UI
         public void AddOptions(List<string> options)
         {
             foreach (string s in options) m_Options.Add(new OptionData(s));
-            RefreshShownValue();
-        }
-
-        public void AddOptions(List<Sprite> options)
-        {
-            foreach (Sprite s in options) m_Options.Add(new OptionData(s));
             RefreshShownValue();
         }
 

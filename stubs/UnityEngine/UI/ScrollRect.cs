@@ -7,11 +7,8 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
-    public class ScrollRect : UIBehaviour, IInitializePotentialDragHandler, IBeginDragHandler, IDragHandler, IEndDragHandler, IScrollHandler
+    public class ScrollRect : UIBehaviour, IInitializePotentialDragHandler, IBeginDragHandler, IDragHandler, IEndDragHandler
     {
-        public enum MovementType { Unrestricted, Elastic, Clamped }
-        public enum ScrollbarVisibility { Permanent, AutoHide, AutoHideAndExpandViewport }
-
         [Serializable]
         public class ScrollRectEvent : UnityEvent<Vector2> { }
 
@@ -21,13 +18,8 @@ namespace UnityEngine.UI
         public RectTransform viewport { get; set; }
         public bool horizontal { get; set; } = true;
         public bool vertical { get; set; } = true;
-        public MovementType movementType { get; set; } = MovementType.Elastic;
-        public float elasticity { get; set; } = 0.1f;
         public bool inertia { get; set; } = true;
         public float decelerationRate { get; set; } = 0.135f;
-        public float scrollSensitivity { get; set; } = 1f;
-        public Scrollbar horizontalScrollbar { get; set; }
-        public Scrollbar verticalScrollbar { get; set; }
         public Vector2 velocity { get; set; }
         public ScrollRectEvent onValueChanged { get; set; } = new ScrollRectEvent();
 
@@ -79,17 +71,12 @@ namespace UnityEngine.UI
         void MoveContent(Vector2 pos)
         {
             if (content == null || pos == content.anchoredPosition) return;
-            if (movementType != MovementType.Unrestricted)
-            {
-                Vector2 range = Vector2.Max(Range, Vector2.zero);
-                pos.x = Mathf.Clamp(pos.x, -range.x, 0f);
-                pos.y = Mathf.Clamp(pos.y, 0f, range.y);
-            }
+            Vector2 range = Vector2.Max(Range, Vector2.zero);
+            pos.x = Mathf.Clamp(pos.x, -range.x, 0f);
+            pos.y = Mathf.Clamp(pos.y, 0f, range.y);
             content.anchoredPosition = pos;
             onValueChanged.Invoke(normalizedPosition);
         }
-
-        public void StopMovement() { velocity = Vector2.zero; }
 
         public virtual void OnInitializePotentialDrag(PointerEventData eventData) { velocity = Vector2.zero; }
 
@@ -109,16 +96,6 @@ namespace UnityEngine.UI
         {
             m_Dragging = false;
             if (!inertia) velocity = Vector2.zero;
-        }
-
-        public virtual void OnScroll(PointerEventData eventData)
-        {
-            if (content == null) return;
-            Vector2 d = eventData.scrollDelta * scrollSensitivity;
-            d.y = -d.y;
-            if (!horizontal) d.x = 0f;
-            if (!vertical) d.y = 0f;
-            MoveContent(content.anchoredPosition + d);
         }
 
         protected virtual void LateUpdate()

@@ -9,16 +9,10 @@ namespace UnityEngine.UI
         public virtual string text { get { return m_Text; } set { m_Text = value ?? ""; } }
         public Font font { get; set; }
         public int fontSize { get; set; } = 14;
-        public FontStyle fontStyle { get; set; }
         public TextAnchor alignment { get; set; }
-        public bool supportRichText { get; set; } = true;
-        public bool resizeTextForBestFit { get; set; }
-        public float lineSpacing { get; set; } = 1f;
-        public HorizontalWrapMode horizontalOverflow { get; set; }
-        public VerticalWrapMode verticalOverflow { get; set; }
 
         public virtual float preferredWidth { get { return TextSize.Width(m_Text, fontSize); } }
-        public virtual float preferredHeight { get { return TextSize.Height(m_Text, fontSize, lineSpacing, rectTransform != null ? rectTransform.rect.width : 0f); } }
+        public virtual float preferredHeight { get { return TextSize.Height(m_Text, fontSize, rectTransform != null ? rectTransform.rect.width : 0f); } }
     }
 
     // Estimated text sizes: half the font size a character, 1.2 font sizes a line; long lines wrap at width.
@@ -36,7 +30,7 @@ namespace UnityEngine.UI
             return longest * fontSize * 0.5f;
         }
 
-        internal static float Height(string s, float fontSize, float lineSpacing, float wrapWidth)
+        internal static float Height(string s, float fontSize, float wrapWidth)
         {
             int lines = 0;
             foreach (string line in Plain(s).Split('\n'))
@@ -44,7 +38,7 @@ namespace UnityEngine.UI
                 float w = line.Length * fontSize * 0.5f;
                 lines += wrapWidth > 0f && w > wrapWidth ? Mathf.CeilToInt(w / wrapWidth) : 1;
             }
-            return lines * fontSize * 1.2f * lineSpacing;
+            return lines * fontSize * 1.2f;
         }
     }
 }
