@@ -40,6 +40,12 @@ namespace UnityEngine
             return new Vector3(local.x / u + Screen.width / 2f, local.y / u + Screen.height / 2f, local.z);
         }
 
+        public Vector3 WorldToViewportPoint(Vector3 position)
+        {
+            Vector3 s = WorldToScreenPoint(position);
+            return new Vector3(s.x / Screen.width, s.y / Screen.height, s.z);
+        }
+
         public Ray ScreenPointToRay(Vector3 position)
         {
             Vector3 origin = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));

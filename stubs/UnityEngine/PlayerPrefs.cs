@@ -45,6 +45,8 @@ namespace UnityEngine
 
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
 
+        public static void DeleteKey(string key) { if (Values.Remove(key)) Save(); }
+
         public static void Save()
         {
             using (var stream = new MemoryStream())

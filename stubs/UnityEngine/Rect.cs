@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Rect and Ray: plain geometry values.
+// Stand-in for UnityEngine.Rect, Bounds and Ray: plain geometry values.
 using System;
 using System.Globalization;
 
@@ -50,6 +50,19 @@ namespace UnityEngine
         {
             return string.Format(CultureInfo.InvariantCulture, "(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", m_X, m_Y, m_Width, m_Height);
         }
+    }
+
+    [Serializable]
+    public struct Bounds
+    {
+        public Vector3 center;
+        public Vector3 extents;
+
+        public Bounds(Vector3 center, Vector3 size) { this.center = center; extents = size * 0.5f; }
+
+        public Vector3 size { get { return extents * 2f; } set { extents = value * 0.5f; } }
+        public Vector3 min { get { return center - extents; } }
+        public Vector3 max { get { return center + extents; } }
     }
 
     public struct Ray

@@ -8,6 +8,7 @@ namespace UnityEngine
         public static int width { get; private set; } = 1080;
         public static int height { get; private set; } = 1920;
         public static int sleepTimeout { get; set; } = -2;
+        public static Rect safeArea { get { return new Rect(0f, 0f, width, height); } }
 
         public static void SetResolution(int width, int height, bool fullscreen)
         {
