@@ -310,7 +310,7 @@ public static class ShopUIModel
 	/// Buying one building also raises the count of each related building other than itself, so
 	/// their prices rise together.
 	/// </summary>
-	private static void UpdateBuildingBuyCount(int id, GameProto.Point itemPoint, ButItemStorageType type, MapObject mapObject)
+	private static void UpdateBuildingBuyCount(int id, Point itemPoint, ButItemStorageType type, MapObject mapObject)
 	{
 		if (id > 0) {
 			buildShopDataDic [id].buyCount++;
@@ -327,7 +327,7 @@ public static class ShopUIModel
 		}
 	}
 
-	private static void UpdateCommonBuyCount(int id, GameProto.Point itemPoint, ButItemStorageType type, MapObject mapObject)
+	private static void UpdateCommonBuyCount(int id, Point itemPoint, ButItemStorageType type, MapObject mapObject)
 	{
 		if (id > 0) {
 			Shop_type shop_type = Shop_type.ChestShop;
@@ -347,7 +347,7 @@ public static class ShopUIModel
 		}
 	}
 
-	private static void UpdateLimitBuyCount(int id, GameProto.Point itemPoint, ButItemStorageType type, MapObject mapObject)
+	private static void UpdateLimitBuyCount(int id, Point itemPoint, ButItemStorageType type, MapObject mapObject)
 	{
 		// The counter can reach totalCount; sold out is signalled only on the exact match.
 		if (id > 0 && limitDataDic [id].buyCount <= limitDataDic [id].totalCount) {
@@ -528,7 +528,7 @@ public static class ShopUIModel
 		}
 
 		ButItemStorageType storeType;
-		GameProto.Point mapPoint = new GameProto.Point();
+		Point mapPoint = new Point();
 		MapObject mapObject = null;
 
 		var mapData = TableDataMgr.GetSingleMapObjectData(buildingID);
@@ -542,7 +542,7 @@ public static class ShopUIModel
 		} else {
 			List<MapGrid> LandGridlist = new List<MapGrid>();
 			Vector3 pos = CameraGestureMgr.Instance.gameCamera.transform.position;
-			GameProto.Point point = MapMgr.Instance.GetPointByWorldPos(pos);
+			Point point = MapMgr.Instance.GetPointByWorldPos(pos);
 			if (MapMgr.Instance.GetPlacableGrids(point, mapData, null, ref LandGridlist, false)) {
 				mapObject = MapMgr.Instance.AddMapObjectEntity(LandGridlist [0].point, mapData.id);
 				if (tag == ShopTag.BuildShop) {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Point = Xxx.Util.Point;
 
 public class VFXMgr : MonoBehaviour
 {
