@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using TMPro;
 using DG.Tweening;
 using Universal.UIAnimation;
-using Universal.Timer;
 
 /// <summary>
 /// Chest window. It subscribes to ChestModel events in OnCreate and never unsubscribes.

@@ -3,7 +3,6 @@ using EventLib;
 using UnityEngine;
 using Universal.UIAnimation;
 using UnityEngine.UI;
-using Enum2Int;
 /// <summary>
 /// 高级区域解锁界面
 /// </summary>
