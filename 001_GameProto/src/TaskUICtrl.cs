@@ -4,6 +4,7 @@ using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
+using Universal.UIAnimation;
 
 /// <summary>
 /// <功能>基地任务管理界面</功能>

@@ -1,0 +1,12 @@
+/// <summary>
+/// Sorting layer names (used through ToString()).
+/// </summary>
+public enum GameLayer
+{
+    Object,
+    ObjectEffect,
+    MapEffect,
+    UI,
+    UIEffect,
+    UIParticle,
+}
