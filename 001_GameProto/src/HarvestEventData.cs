@@ -8,4 +8,11 @@ public class HarvestEventData
     public int id;
     /// <summary>地基可收获</summary>
     public bool foundationCanHarvest;
+    /// <summary>恢复一次采集的时间（秒）, 0 = 采完消失</summary>
+    public int cooldown;
+    /// <summary>可采集次数</summary>
+    public int collectCount;
+    /// <summary>采集产出的物体id和数量</summary>
+    public int outputId;
+    public int count;
 }

@@ -6,7 +6,7 @@ public static class MapObjectType
     /// <summary>怪物休息的建筑 (SleeperList, SleepTimeMillisecond)</summary>
     public const int RestingBuilding = 301;
     /// <summary>奖励物品 (chapter billing rewards)</summary>
-    public const int RewardItem = 501;
+    public const int RewardItem = 760;
     /// <summary>净化旗: purifies the dead land around it</summary>
     public const int PureFlag = 601;
     /// <summary>连击球 (BatterballMgr)</summary>

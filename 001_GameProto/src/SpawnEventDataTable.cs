@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -5,4 +6,5 @@ using UnityEngine;
 /// </summary>
 public class SpawnEventDataTable : ScriptableObject
 {
+    public List<SpawnEventData> spawnEventDataTable;
 }

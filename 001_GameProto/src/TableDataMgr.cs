@@ -491,6 +491,30 @@ public static class TableDataMgr
     }
     #endregion
 
+    #region 死地表
+    private static Table<DeadLandData> deadLandTable;
+    private static Table<DeadLandData> LoadDeadLand()
+    {
+        return Load(ref deadLandTable, Event_LoadDeadLandDataTable, "DeadLandDataTable", t => t.deadLandDataTable, r => r.id);
+    }
+    public static DeadLandData GetSingleDeadLandData(int id)
+    {
+        return GetSingle(LoadDeadLand(), id);
+    }
+    #endregion
+
+    #region 出生事件表
+    private static Table<SpawnEventData> spawnEventTable;
+    private static Table<SpawnEventData> LoadSpawnEvent()
+    {
+        return Load(ref spawnEventTable, Event_LoadSpawnEventDataTable, "SpawnEventDataTable", t => t.spawnEventDataTable, r => r.id);
+    }
+    public static SpawnEventData GetSingleSpawnEventData(int id)
+    {
+        return GetSingle(LoadSpawnEvent(), id);
+    }
+    #endregion
+
     #region 地表物配置表
     private static Table<MapObjectData> mapObjectTable;
     private static Table<MapObjectData> LoadMapObject()
