@@ -102,7 +102,9 @@ public class FingerMgr : MonoBehaviour
             longPressed = true;
             if (Event_LongPress != null)
             {
-                Event_LongPress(operation, null);
+                LongPressGesture gesture = new LongPressGesture();
+                gesture.Position = pos;
+                Event_LongPress(operation, gesture);
             }
         }
     }
