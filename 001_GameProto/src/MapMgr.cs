@@ -72,7 +72,7 @@ public class MapMgr : MonoBehaviour
     public static MonoBehaviourPool<ClickToCollectTip> clickToCollectTipPool;
     public static MonoBehaviourPool<MapObjectTip> mapObjectTipPool;
     public static MonoBehaviourPool<MonsterTip> MonsterTipPool;
-    public static MonoBehaviourPool<TutorialUIDataEditor> guidanCanvasUI;
+    public static MonoBehaviourPool<Universal.Tutorial.TutorialUIDataEditor> guidanCanvasUI;
     #endregion
 
     public MapGrid[,] MapGrids;
@@ -100,7 +100,7 @@ public class MapMgr : MonoBehaviour
         clickToCollectTipPool = new MonoBehaviourPool<ClickToCollectTip>(ResMgr.Load<ClickToCollectTip>("ClickToCollectTip"), CommonObjectMgr.PoolParent);
         mapObjectTipPool = new MonoBehaviourPool<MapObjectTip>(ResMgr.Load<MapObjectTip>("MapObjectTip"), CommonObjectMgr.PoolParent);
         MonsterTipPool = new MonoBehaviourPool<MonsterTip>(ResMgr.Load<MonsterTip>("MonsterTip"), CommonObjectMgr.PoolParent);
-        guidanCanvasUI = new MonoBehaviourPool<TutorialUIDataEditor>(ResMgr.Load<TutorialUIDataEditor>("TutorialUIDataEditor"), CommonObjectMgr.PoolParent);
+        guidanCanvasUI = new MonoBehaviourPool<Universal.Tutorial.TutorialUIDataEditor>(ResMgr.Load<Universal.Tutorial.TutorialUIDataEditor>("TutorialUIDataEditor"), CommonObjectMgr.PoolParent);
         UIMgr.Event_UIShow += Event_UIShow;
     }
 

@@ -74,13 +74,13 @@ public class MapObject : MonoBehaviour, IFingerResponse
     public Point StaticPos;
     public Point InstantPos { get { return StaticPos; } }
 
-    public event Action Event_StaticPosRefresh;
-    public event Action Event_DailyChestBackPool;
-    public event Action<int, int, int, Point> Event_CollectSuccess;
-    public event Action<MapObject> Event_AttackTargetDead;
-    public event Action<MapObject> Event_SelfDeadBeforAnimation;
-    public event Action<MapObject> Event_DeathAnimationFinish;
-    public event Func<MapObject, float> Event_GetDyingAnimationDuration;
+    public Action Event_StaticPosRefresh;
+    public Action Event_DailyChestBackPool;
+    public Action<int, int, int, Point> Event_CollectSuccess;
+    public Action<MapObject> Event_AttackTargetDead;
+    public Action<MapObject> Event_SelfDeadBeforAnimation;
+    public Action<MapObject> Event_DeathAnimationFinish;
+    public Func<MapObject, float> Event_GetDyingAnimationDuration;
 
     public MAP_OBJECT_STATUS MapObjectStatus = MAP_OBJECT_STATUS.Normal;
     public MapObejctSourcesType mapObjectSourcesType;
@@ -101,6 +101,7 @@ public class MapObject : MonoBehaviour, IFingerResponse
     public Transform derivativeProgressbar;
     public Transform sleepSlider;
     public ClickToCollectTip chapterTip;
+    public ClickToCollectTip clickToCollectTip;
     public MaterialPropertyBlock mpb = new MaterialPropertyBlock();
     public Sequence DyingAnimation;
     #endregion
@@ -329,6 +330,18 @@ public class MapObject : MonoBehaviour, IFingerResponse
         transform.DOMove(transform.position + new Vector3(speed, 0, 0), 10f);
     }
 
+    /// <summary>
+    /// 物体上方的提示: its name over it until the tip is taken back.
+    /// </summary>
+    public void ShowMapObjectTip(SenceTipEnum type)
+    {
+        if (clickToCollectTip == null)
+        {
+            clickToCollectTip = MapMgr.clickToCollectTipPool.GetInstance();
+        }
+        clickToCollectTip.ShowTip(tipMountPosition.position, L10NMgr.GetText(BasicData.name), type, tipMountPosition);
+    }
+
     public void StaticPosRefresh()
     {
         if (Event_StaticPosRefresh != null)
@@ -352,6 +365,11 @@ public class MapObject : MonoBehaviour, IFingerResponse
         {
             MapMgr.clickToCollectTipPool.RecycleInstance(chapterTip);
             chapterTip = null;
+        }
+        if (clickToCollectTip != null && MapMgr.clickToCollectTipPool != null)
+        {
+            MapMgr.clickToCollectTipPool.RecycleInstance(clickToCollectTip);
+            clickToCollectTip = null;
         }
     }
 

@@ -1,36 +1,58 @@
 using System;
+using System.Collections.Generic;
 
 /// <summary>
-/// 产出: a weighted pool of map objects; items[i] comes with weight weights[i] (equal weights when
-/// weights is shorter).
+/// 产出: a weighted pool of map objects (lootList); defaultLoot when the pool is empty.
 /// </summary>
 [Serializable]
 public class OutputData
 {
-    public int[] items;
-    public int[] weights;
+    public Loot defaultLoot;
+    public List<Loot> lootList;
+
+    [Serializable]
+    public class Loot
+    {
+        public int itemIndex;
+        public int weight;
+    }
 
     public MapObjectData GetOutputResult()
     {
-        int total = 0;
-        for (int i = 0; i < items.Length; i++)
-        {
-            total += Weight(i);
-        }
-        int roll = UnityEngine.Random.Range(0, total);
-        for (int i = 0; i < items.Length; i++)
-        {
-            roll -= Weight(i);
-            if (roll < 0)
-            {
-                return TableDataMgr.GetSingleMapObjectData(items[i]);
-            }
-        }
-        return TableDataMgr.GetSingleMapObjectData(items[items.Length - 1]);
+        return GetRandOutputResult(GameProto.Random_action.MergeNormal);
     }
 
-    int Weight(int i)
+    /// <summary>
+    /// One draw from the pool; action names what it is for.
+    /// </summary>
+    public MapObjectData GetRandOutputResult(GameProto.Random_action action)
     {
-        return weights != null && i < weights.Length ? weights[i] : 1;
+        int total = 0;
+        if (lootList != null)
+        {
+            foreach (Loot loot in lootList)
+            {
+                total += loot.weight;
+            }
+        }
+        if (total <= 0)
+        {
+            return defaultLoot == null ? null : TableDataMgr.GetSingleMapObjectData(defaultLoot.itemIndex);
+        }
+        return Draw(total, action);
+    }
+
+    MapObjectData Draw(int total, GameProto.Random_action action)
+    {
+        int roll = RandomMgr.RandomRange(0, total - 1, action, GameProto.Random_result.ObjectId);
+        foreach (Loot loot in lootList)
+        {
+            roll -= loot.weight;
+            if (roll < 0)
+            {
+                return TableDataMgr.GetSingleMapObjectData(loot.itemIndex);
+            }
+        }
+        return null;
     }
 }

@@ -20,6 +20,14 @@ public struct Point
     public Point Left { get { return new Point(x - 1, y); } }
     public Point Right { get { return new Point(x + 1, y); } }
 
+    /// <summary>
+    /// 相邻: one step up, down, left or right.
+    /// </summary>
+    public bool CheckAdjacent(Point other)
+    {
+        return System.Math.Abs(x - other.x) + System.Math.Abs(y - other.y) == 1;
+    }
+
     public static bool operator ==(Point a, Point b)
     {
         return a.x == b.x && a.y == b.y;
