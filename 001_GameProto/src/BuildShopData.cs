@@ -20,4 +20,6 @@ public class BuildShopData
     public int[] increaseRelated;
     /// <summary>解锁所需星数</summary>
     public int unlockStarCount;
+    /// <summary>跳过建造所需钻石</summary>
+    public int skipNeedDiamond;
 }

@@ -12,7 +12,8 @@ public class HarvestEventData
     public int cooldown;
     /// <summary>可采集次数</summary>
     public int collectCount;
-    /// <summary>采集产出的物体id和数量</summary>
+    /// <summary>采集产出的物体id</summary>
     public int outputId;
+    /// <summary>采集产出的数量</summary>
     public int count;
 }
