@@ -1,6 +1,5 @@
 using Google.Protobuf;
 using Universal;
-using Vectrosity;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using Vectrosity;
 using TMPro;
 using GameProto;
 using Google.Protobuf;

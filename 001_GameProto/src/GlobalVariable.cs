@@ -5,7 +5,6 @@ using System.Text;
 using UnityEngine;
 using GameProto;
 using System.Text.RegularExpressions;
-using Vectrosity;
 
 /// <summary>
 /// 游戏全局变量

@@ -4,9 +4,9 @@ namespace com.adjust.sdk
 {
     public class AdjustEvent
     {
-        public string eventToken;
-        public double? revenue;
-        public string currency;
+        internal string eventToken;
+        internal double? revenue;
+        internal string currency;
 
         public AdjustEvent(string eventToken)
         {

@@ -1,6 +1,7 @@
 // Stand-in for DOTween (DG.Tweening): the shortcut extension methods that tween a Unity object's values
 // (ShortcutExtensions for transforms, sprites and sounds; ShortcutExtensions46 for the UI).
 using System;
+using System.Text;
 using DG.Tweening.Core;
 using DG.Tweening.Plugins.Options;
 using UnityEngine;
@@ -115,7 +116,7 @@ namespace DG.Tweening
                 }
                 else
                 {
-                    Vector3 delta = new Vector3(Mathf.DeltaAngle(startEuler.x, endValue.x), Mathf.DeltaAngle(startEuler.y, endValue.y), Mathf.DeltaAngle(startEuler.z, endValue.z));
+                    Vector3 delta = new Vector3(DeltaAngle(startEuler.x, endValue.x), DeltaAngle(startEuler.y, endValue.y), DeltaAngle(startEuler.z, endValue.z));
                     r = Quaternion.Euler(startEuler + delta * p);
                 }
                 if (local)
@@ -124,6 +125,13 @@ namespace DG.Tweening
                     target.rotation = r;
             };
             return MakeFloat(target, getter, setter, 1f, duration);
+        }
+
+        // The short way from angle a to angle b, in -180..180.
+        static float DeltaAngle(float a, float b)
+        {
+            float d = (b - a) % 360f;
+            return d > 180f ? d - 360f : d < -180f ? d + 360f : d;
         }
 
         public static Tweener DOShakePosition(this Transform target, float duration, float strength = 1f, int vibrato = 10, float randomness = 90f, bool snapping = false, bool fadeOut = true)
@@ -225,9 +233,37 @@ namespace DG.Tweening
         public static Tweener DOText(this Text target, string endValue, float duration, bool richTextEnabled = true)
         {
             string text = endValue ?? "";
-            Tweener t = ShortcutExtensions.MakeFloat(target, () => 0f, p => target.text = text.Substring(0, Mathf.Clamp((int)Math.Round(p * text.Length), 0, text.Length)), 1f, duration);
+            int length = text.Length - (richTextEnabled ? TagLength(text) : 0);
+            Tweener t = ShortcutExtensions.MakeFloat(target, () => 0f, p => target.text = Typed(text, (int)Math.Round(p * length), richTextEnabled), 1f, duration);
             t.ease = Ease.Linear;
             return t;
+        }
+
+        // The first `visible` characters of text; with rich text, its <tags> come whole and do not count.
+        static string Typed(string text, int visible, bool richText)
+        {
+            StringBuilder sb = new StringBuilder();
+            int shown = 0;
+            for (int i = 0; i < text.Length; i++)
+            {
+                int close = richText && text[i] == '<' ? text.IndexOf('>', i) : -1;
+                if (close > 0)
+                {
+                    sb.Append(text, i, close - i + 1);
+                    i = close;
+                }
+                else if (shown < visible)
+                {
+                    sb.Append(text[i]);
+                    shown++;
+                }
+            }
+            return sb.ToString();
+        }
+
+        static int TagLength(string text)
+        {
+            return Typed(text, 0, true).Length;
         }
     }
 }
