@@ -116,7 +116,7 @@ namespace DG.Tweening
                 }
                 else
                 {
-                    Vector3 delta = new Vector3(DeltaAngle(startEuler.x, endValue.x), DeltaAngle(startEuler.y, endValue.y), DeltaAngle(startEuler.z, endValue.z));
+                    Vector3 delta = new Vector3(Mathf.DeltaAngle(startEuler.x, endValue.x), Mathf.DeltaAngle(startEuler.y, endValue.y), Mathf.DeltaAngle(startEuler.z, endValue.z));
                     r = Quaternion.Euler(startEuler + delta * p);
                 }
                 if (local)
@@ -125,13 +125,6 @@ namespace DG.Tweening
                     target.rotation = r;
             };
             return MakeFloat(target, getter, setter, 1f, duration);
-        }
-
-        // The short way from angle a to angle b, in -180..180.
-        static float DeltaAngle(float a, float b)
-        {
-            float d = (b - a) % 360f;
-            return d > 180f ? d - 360f : d < -180f ? d + 360f : d;
         }
 
         public static Tweener DOShakePosition(this Transform target, float duration, float strength = 1f, int vibrato = 10, float randomness = 90f, bool snapping = false, bool fadeOut = true)

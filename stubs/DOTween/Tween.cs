@@ -56,7 +56,7 @@ namespace DG.Tweening
             float t = duration > 0f ? Mathf.Clamp01(pos / duration) : 1f;
             if (loopType == LoopType.Yoyo && loop % 2 == 1)
                 t = 1f - t;
-            if (easeCurve != null && easeCurve.keys.Length > 0)
+            if (easeCurve != null && easeCurve.length > 0)
                 return easeCurve.Evaluate(t);
             return EaseFunctions.Evaluate(ease, t);
         }
