@@ -126,6 +126,10 @@ public class GameServer
         catch (ObjectDisposedException)
         {
         }
+        catch (InvalidOperationException)
+        {
+            // Stopped before the first accept.
+        }
     }
 
     private void Serve(Session s)
