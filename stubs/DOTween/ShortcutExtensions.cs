@@ -1,6 +1,7 @@
 // Stand-in for DOTween (DG.Tweening): the shortcut extension methods that tween a Unity object's values
 // (ShortcutExtensions for transforms, sprites and sounds; ShortcutExtensions46 for the UI).
 using System;
+using System.Text;
 using DG.Tweening.Core;
 using DG.Tweening.Plugins.Options;
 using UnityEngine;
@@ -225,9 +226,37 @@ namespace DG.Tweening
         public static Tweener DOText(this Text target, string endValue, float duration, bool richTextEnabled = true)
         {
             string text = endValue ?? "";
-            Tweener t = ShortcutExtensions.MakeFloat(target, () => 0f, p => target.text = text.Substring(0, Mathf.Clamp((int)Math.Round(p * text.Length), 0, text.Length)), 1f, duration);
+            int length = text.Length - (richTextEnabled ? TagLength(text) : 0);
+            Tweener t = ShortcutExtensions.MakeFloat(target, () => 0f, p => target.text = Typed(text, (int)Math.Round(p * length), richTextEnabled), 1f, duration);
             t.ease = Ease.Linear;
             return t;
+        }
+
+        // The first `visible` characters of text; with rich text, its <tags> come whole and do not count.
+        static string Typed(string text, int visible, bool richText)
+        {
+            StringBuilder sb = new StringBuilder();
+            int shown = 0;
+            for (int i = 0; i < text.Length; i++)
+            {
+                int close = richText && text[i] == '<' ? text.IndexOf('>', i) : -1;
+                if (close > 0)
+                {
+                    sb.Append(text, i, close - i + 1);
+                    i = close;
+                }
+                else if (shown < visible)
+                {
+                    sb.Append(text[i]);
+                    shown++;
+                }
+            }
+            return sb.ToString();
+        }
+
+        static int TagLength(string text)
+        {
+            return Typed(text, 0, true).Length;
         }
     }
 }
