@@ -344,7 +344,7 @@ public class CheckActivityPanel : MonoBehaviour
 				checkStageCache.Add(msgID, dic);
 			}
 		}
-		else if (data.Status == CheckActivityModel.RewardStatus.Receive)
+		else if (data.Status == CheckActivityModel.RewardStatus.CannotReceive)
 		{
 			DOTween.Kill(stageRewardPreview);
 
@@ -432,7 +432,7 @@ public class CheckActivityPanel : MonoBehaviour
 			Response_check_reward data = (Response_check_reward)response;
 			foreach (uint item in data.Index)
 			{
-				CheckActivityModel.DailyCheck((int)item);
+				CheckActivityModel.DailyCheck((int)item, false);
 			}
 
 			DailyCheckItem result = null;
