@@ -2,7 +2,6 @@ using DG.Tweening;
 using UnityEngine;
 using Universal.UIAnimation;
 using UnityEngine.UI;
-using Enum2Int;
 /// <summary>
 /// 高级区域解锁界面
 /// </summary>
