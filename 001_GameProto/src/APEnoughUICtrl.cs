@@ -1,6 +1,7 @@
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
+using Universal.UIAnimation;
 
 /// <summary>
 /// Action-point notice panel. Both buttons only close it, and param1 is ignored.

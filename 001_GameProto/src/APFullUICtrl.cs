@@ -1,6 +1,7 @@
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
+using Universal.UIAnimation;
 
 /// <summary>
 /// Panel shown when action points are full. It displays the current AP on each show, and both

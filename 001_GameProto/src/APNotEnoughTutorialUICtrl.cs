@@ -1,6 +1,7 @@
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
+using Universal.UIAnimation;
 
 /// <summary>
 /// Tutorial variant of the low-AP panel. All of its text is fixed and set once in OnCreate, and

@@ -3,6 +3,7 @@ using System;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
+using Universal.UIAnimation;
 
 /// <summary>
 /// Offers to buy the missing action points with gems. needAP must be passed to OnShow as an int.

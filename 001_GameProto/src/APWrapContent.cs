@@ -40,8 +40,6 @@ public class APWrapContent : MonoBehaviour, IBeginDragHandler
 
     private List<GameObject> itemObjectList = new List<GameObject>();
 
-    private Dictionary<GameObject, APWrapContentItem> itemDic = new Dictionary<GameObject, APWrapContentItem>();
-
     /// <summary>
     /// Offset and length of each row's line along the scroll direction.
     /// </summary>
@@ -151,19 +149,11 @@ public class APWrapContent : MonoBehaviour, IBeginDragHandler
             {
                 Event_OnRefreshWrapContentItem(go, i);
             }
-            APWrapContentItem item = GetItemComponent(go);
-            if (item != null)
-            {
-                item.Index = i;
-            }
+            SetIndex(go, i);
         }
         for (int i = dataCount; i < itemObjectList.Count; i++)
         {
-            APWrapContentItem item = GetItemComponent(itemObjectList[i]);
-            if (item != null)
-            {
-                item.Index = -1;
-            }
+            SetIndex(itemObjectList[i], -1);
             itemObjectList[i].SetActive(false);
         }
         Layout();
@@ -220,18 +210,35 @@ public class APWrapContent : MonoBehaviour, IBeginDragHandler
         }
     }
 
+    /// <summary>
+    /// The item component of a row's object: the list item class the screen uses, else the plain
+    /// APWrapContentItem.
+    /// </summary>
     private APWrapContentItem GetItemComponent(GameObject go)
     {
-        APWrapContentItem item;
-        if (!itemDic.TryGetValue(go, out item) || item == null)
+        APWrapContentItem[] items = go.GetComponents<APWrapContentItem>();
+        foreach (APWrapContentItem item in items)
         {
-            item = go.GetComponent<APWrapContentItem>();
-            if (item != null)
+            if (item.GetType() != typeof(APWrapContentItem))
             {
-                itemDic[go] = item;
+                return item;
             }
         }
-        return item;
+        return items.Length > 0 ? items[0] : go.GetComponent<APWrapContentItem>();
+    }
+
+    private void SetIndex(GameObject go, int index)
+    {
+        APWrapContentItem[] items = go.GetComponents<APWrapContentItem>();
+        if (items.Length == 0)
+        {
+            APWrapContentItem item = go.GetComponent<APWrapContentItem>();
+            items = item != null ? new APWrapContentItem[] { item } : items;
+        }
+        foreach (APWrapContentItem item in items)
+        {
+            item.Index = index;
+        }
     }
 
     private void Layout()

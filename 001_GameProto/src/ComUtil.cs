@@ -92,8 +92,8 @@ public static class ComUtil
     /// </summary>
     public static Vector2 WorldToCanvasPosition(RectTransform canvasRect, Camera camera, Vector3 worldPosition)
     {
-        Vector3 viewport = camera.WorldToViewportPoint(worldPosition);
-        Vector2 size = canvasRect.sizeDelta;
-        return new Vector2((viewport.x - 0.5f) * size.x, (viewport.y - 0.5f) * size.y);
+        Vector3 screen = camera.WorldToScreenPoint(worldPosition);
+        Vector2 size = canvasRect.rect.size;
+        return new Vector2((screen.x / Screen.width - 0.5f) * size.x, (screen.y / Screen.height - 0.5f) * size.y);
     }
 }

@@ -6,6 +6,7 @@ using System;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
+using Universal.UIAnimation;
 
 /// <summary>
 /// Detail panel for a map item or creature. An int parameter opens it read-only; a shop entry

@@ -39,7 +39,7 @@ public static class UIMgr
                 if (go == null)
                 {
                     go = new GameObject(UI_Root_Name);
-                    go.AddComponent<Canvas>().renderMode = RenderMode.ScreenSpaceOverlay;
+                    go.AddComponent<Canvas>();
                     UnityEngine.Object.DontDestroyOnLoad(go);
                 }
                 root = go.transform;

@@ -54,7 +54,7 @@ public static class UIUtil
         {
             return;
         }
-        Vector3 size = spriteRenderer.sprite.bounds.size;
+        Vector2 size = spriteRenderer.sprite.rect.size / spriteRenderer.sprite.pixelsPerUnit;
         if (size.x <= 0f || size.y <= 0f)
         {
             return;

@@ -58,6 +58,8 @@ namespace UnityEngine
     {
         public Rect rect { get; internal set; } = new Rect(0f, 0f, 100f, 100f);
         public Texture2D texture { get; internal set; } = new Texture2D();
+        public Vector2 pivot { get; internal set; } = new Vector2(50f, 50f);
+        public float pixelsPerUnit { get; internal set; } = 100f;
     }
 
     public class Material : Object

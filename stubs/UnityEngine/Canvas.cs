@@ -2,8 +2,11 @@
 // interactable off makes the Selectables under it not interactable, as in Unity.
 namespace UnityEngine
 {
+    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
+
     public class Canvas : Behaviour
     {
+        public RenderMode renderMode { get; set; }
         public Camera worldCamera { get; set; }
         public bool overrideSorting { get; set; }
         public string sortingLayerName { get; set; } = "Default";
