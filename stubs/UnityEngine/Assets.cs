@@ -60,6 +60,7 @@ namespace UnityEngine
         public Texture2D texture { get; internal set; } = new Texture2D();
         public Vector2 pivot { get; internal set; } = new Vector2(50f, 50f);
         public float pixelsPerUnit { get; internal set; } = 100f;
+        public Bounds bounds { get { return new Bounds(Vector3.zero, new Vector3(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit, 0f)); } }
     }
 
     public class Material : Object
