@@ -361,7 +361,7 @@ namespace Universal.Tutorial
 
         public static void Deserialize(string path)
         {
-            TextAsset html = ResMgr.Load<TextAsset>(path);
+            TextAsset html = ResMgr.Load<TextAsset>("Guide/" + path);
             if (html != null)
             {
                 bothLoadData = SimpleJson.SimpleJson.DeserializeObject<List<TutorialUIData>>(html.text);
