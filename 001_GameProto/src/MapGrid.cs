@@ -15,8 +15,8 @@ public class MapGrid
     /// <summary>站在格子上的物体</summary>
     public MapObject Entity;
 
-    /// <summary>枯萎地上的植被</summary>
-    public MapObject Vegetation;
+    /// <summary>植被 (grows on dead land and stays when it is cured)</summary>
+    public Plant Vegetation;
     public int vegetationId;
 
     /// <summary>枯萎地的等级数据, null on cured land</summary>
@@ -41,6 +41,9 @@ public class MapGrid
         get { return status; }
     }
 
+    /// <summary>
+    /// Cured land keeps no dead land row; MapMgr.unlockAndCuredTerrainList follows.
+    /// </summary>
     public void SetStatus(MapGridState state)
     {
         status = state;
@@ -48,11 +51,22 @@ public class MapGrid
         {
             deadLandData = null;
             CurPurificationValue = 0;
-            if (Vegetation != null)
+            if (!MapMgr.unlockAndCuredTerrainList.Contains(this))
             {
-                Object.Destroy(Vegetation.gameObject);
-                Vegetation = null;
+                MapMgr.unlockAndCuredTerrainList.Add(this);
             }
         }
+        else
+        {
+            MapMgr.unlockAndCuredTerrainList.Remove(this);
+        }
+    }
+
+    /// <summary>
+    /// 植被: its VegetationData row is VegetationId.
+    /// </summary>
+    public class Plant : MonoBehaviour
+    {
+        public int VegetationId;
     }
 }

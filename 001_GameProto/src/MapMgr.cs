@@ -118,6 +118,10 @@ public class MapMgr : MonoBehaviour
         {
             InitBaseCamp();
         }
+        else if (ui.Name == "ChapterSceneUI" && GlobalVariable.GameState != GameState.LevelModel)
+        {
+            InitChapterMap();
+        }
     }
 
     void Update()
@@ -779,17 +783,6 @@ public class MapMgr : MonoBehaviour
     void SetGridState(MapGrid grid, MapGridState state)
     {
         grid.SetStatus(state);
-        if (state == MapGridState.UnlockAndCured)
-        {
-            if (!unlockAndCuredTerrainList.Contains(grid))
-            {
-                unlockAndCuredTerrainList.Add(grid);
-            }
-        }
-        else
-        {
-            unlockAndCuredTerrainList.Remove(grid);
-        }
     }
     #endregion
 
@@ -966,6 +959,49 @@ public class MapMgr : MonoBehaviour
         FinishLoading();
     }
 
+    public const string CHAPTER_MAP = "ChapterMap";
+
+    /// <summary>
+    /// 关卡地图: the chapter as it was left (ChapterModel's cache), else its map
+    /// Resources/ChapterMap{index} (ChapterMap for any chapter without its own); GameState
+    /// becomes LevelModel. Its trophy balls wait in TrophyBallMgr.ChapterEmptyBallDic.
+    /// </summary>
+    public void InitChapterMap()
+    {
+        ClearBaseCampOrPlunderData();
+        GlobalVariable.GameState = GameState.LevelModel;
+        LocalChapterInfo info = ChapterModel.CurrentChapterInfo;
+        MapDataCache map;
+        List<MapObjectGameData> entities = new List<MapObjectGameData>();
+        MapGridPurificationDataCache purification = null;
+        if (ChapterModel.IsCache && info.map_data != null)
+        {
+            map = info.map_data;
+            if (info.entity_data != null)
+            {
+                entities = info.entity_data.entityList;
+            }
+            purification = info.purification_data;
+        }
+        else
+        {
+            TextAsset text = ResMgr.Load<TextAsset>(CHAPTER_MAP + ChapterModel.CurrentChapterIndex) ?? ResMgr.Load<TextAsset>(CHAPTER_MAP);
+            map = SimpleJson.SimpleJson.DeserializeObject<MapDataCache>(text.text);
+        }
+        cacheMonsterPosDic.Clear();
+        BuildMap(map, entities, new List<int[]>(), purification);
+        List<MapObjectGameData> balls;
+        if (TrophyBallMgr.ChapterEmptyBallDic.TryGetValue(ChapterModel.CurrentChapterIndex, out balls))
+        {
+            TrophyBallMgr.ChapterEmptyBallDic.Remove(ChapterModel.CurrentChapterIndex);
+            foreach (MapObjectGameData ball in balls)
+            {
+                PlaceTrophyBall(ball, TrophyBallMgr.INIT_POS);
+            }
+        }
+        FinishLoading();
+    }
+
     /// <summary>
     /// 掠夺: the other player's camp.
     /// </summary>
@@ -1045,11 +1081,12 @@ public class MapMgr : MonoBehaviour
                 }
             }
             SetGridState(grid, state);
-            if (cell.hasVegetation > 0 && state == MapGridState.UnlockButDead)
+            if (grid.Terrain != null && (cell.hasVegetation > 0 || (grid.deadLandData != null && GlobalVariable.GameState == GameState.LevelModel)))
             {
-                grid.Vegetation = GetEntityMapObject(cell.hasVegetation);
-                RecycleFromLists(grid.Vegetation);
-                grid.Vegetation.transform.position = grid.Terrain.transform.position;
+                grid.vegetationId = Math.Max(cell.hasVegetation, 1);
+                grid.Vegetation = new GameObject("Vegetation").AddComponent<MapGrid.Plant>();
+                grid.Vegetation.VegetationId = grid.vegetationId;
+                grid.Vegetation.transform.SetParent(grid.Terrain.transform, false);
             }
             ReportLoading(++done, total);
         }
@@ -1097,6 +1134,12 @@ public class MapMgr : MonoBehaviour
                 obj.InitializeGameData(data);
                 SetMapObjectEntity(new Point(data.x, data.y), obj);
             }
+            else if (row.detachGrid)
+            {
+                MapObject obj = GetEntityMapObject(data.id);
+                obj.InitializeGameData(data);
+                obj.transform.position = GetWorldPosByPointCenter(new Point(data.x, data.y));
+            }
             ReportLoading(++done, total);
         }
         if (!haveEntityStates)
@@ -1111,15 +1154,6 @@ public class MapMgr : MonoBehaviour
         }
         ReportLoading(total, total);
         isMapInitialzeLoading = false;
-    }
-
-    static void RecycleFromLists(MapObject obj)
-    {
-        entityMapObjectDic[obj.Id].Remove(obj);
-        if (entityMapObjectDic[obj.Id].Count == 0)
-        {
-            entityMapObjectDic.Remove(obj.Id);
-        }
     }
 
     static void ReportLoading(int current, int total)
@@ -1168,6 +1202,10 @@ public class MapMgr : MonoBehaviour
         {
             BaseCampLocaCacheChange();
         }
+        else if (GlobalVariable.GameState == GameState.LevelModel && Instance.MapGrids != null)
+        {
+            TrophyBallMgr.KeepChapterBalls(ChapterModel.CurrentChapterIndex);
+        }
         ClearPurificationList();
         foreach (List<MapObject> list in new List<List<MapObject>>(entityMapObjectDic.Values))
         {
@@ -1193,10 +1231,6 @@ public class MapMgr : MonoBehaviour
                 if (grid.sealLock != null)
                 {
                     Destroy(grid.sealLock);
-                }
-                if (grid.Vegetation != null)
-                {
-                    Destroy(grid.Vegetation.gameObject);
                 }
             }
         }

@@ -147,6 +147,28 @@ public static class TrophyBallMgr
         RecordBallPos();
     }
 
+    /// <summary>
+    /// The balls left in a chapter wait there for the next visit.
+    /// </summary>
+    public static void KeepChapterBalls(int index)
+    {
+        List<MapObjectGameData> balls = new List<MapObjectGameData>();
+        foreach (List<MapObject> objects in MapMgr.entityMapObjectDic.Values)
+        {
+            foreach (MapObject obj in objects)
+            {
+                if (obj.IsTrophyBall && obj.TrophyBallData != null)
+                {
+                    balls.Add(DataConvert.ConverLocaCacheMapObjectData(obj));
+                }
+            }
+        }
+        if (balls.Count > 0)
+        {
+            ChapterEmptyBallDic[index] = balls;
+        }
+    }
+
     public static void InitDataFromServer(RepeatedField<Map_object_data> floating)
     {
         BaseCampTrophyBallList.Clear();
