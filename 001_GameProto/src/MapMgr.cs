@@ -371,6 +371,10 @@ public class MapMgr : MonoBehaviour
         {
             sleepBuildingList.Add(obj);
         }
+        if (!isMapInitialzeLoading && data != null)
+        {
+            HandbookModel.UnlockOneHandBook(data);
+        }
         return obj;
     }
 
@@ -432,6 +436,10 @@ public class MapMgr : MonoBehaviour
         obj.transform.position = GetSpatialPostion(obj);
         entityRenderer.ReOrder(point.x, point.y, obj.gameObject);
         obj.StaticPosRefresh();
+        if (!isMapInitialzeLoading && GlobalVariable.GameState == GameState.LevelModel)
+        {
+            ChapterModel.CheckGameSucceed();
+        }
     }
 
     /// <summary>
@@ -494,6 +502,10 @@ public class MapMgr : MonoBehaviour
             }
         }
         sleepBuildingList.Remove(obj);
+        if (obj.ObjectType == MapObjectType.Batterball)
+        {
+            BatterballMgr.DeleteBatterBall(obj.Id, obj.MonsterOnlyId);
+        }
         if (obj.IsMonster && AllBaseCampMonsterDic.ContainsKey(obj.MonsterOnlyId) && AllBaseCampMonsterDic[obj.MonsterOnlyId] == obj)
         {
             AllBaseCampMonsterDic.Remove(obj.MonsterOnlyId);
@@ -762,6 +774,7 @@ public class MapMgr : MonoBehaviour
         }
         SetGridState(grid, MapGridState.UnlockAndCured);
         VFXMgr.PlayDeadLandCuredVFX(grid);
+        TaskModel.TryCompleteTaskWithTaskType(TaskType.PurifyTerrain);
     }
 
     /// <summary>

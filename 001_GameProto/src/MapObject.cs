@@ -523,6 +523,7 @@ public class MapObject : MonoBehaviour, IFingerResponse
     void LifeOver()
     {
         int next = BasicData.liveTime.Length > 1 ? BasicData.liveTime[1] : 0;
+        TaskModel.TryCompleteTaskWithTaskTag(TaskType.NaturalDeath, Id);
         Point point = StaticPos;
         bool onGrid = StaticMapGridList.Count > 0;
         DataConvert.StartAddObjectUpdate(this, false);
@@ -714,6 +715,7 @@ public class MapObject : MonoBehaviour, IFingerResponse
     void ClickOutput()
     {
         ClickOutPutCurrentMount--;
+        TaskModel.TryCompleteTaskWithTaskTag(TaskType.Click, Id);
         if (tapData.materialType > 0 && tapData.count > 0)
         {
             MATERIAL_TYPE type = (MATERIAL_TYPE)tapData.materialType;
@@ -959,6 +961,8 @@ public class MapObject : MonoBehaviour, IFingerResponse
         }
         VFXMgr.PlaySynthesisVFX(point);
         MergeMgr.AddScore(Math.Max(1, nextData.level) * results);
+        TaskModel.TryCompleteTaskWithTaskTag(group.Count + 1 >= 5 ? TaskType.FiveMerge : TaskType.Merge, self.Id);
+        TaskModel.TryCompleteTaskWithTaskTag(TaskType.Get, nextId, results);
         return first;
     }
 
@@ -1051,6 +1055,7 @@ public class MapObject : MonoBehaviour, IFingerResponse
         target.currentCollectMount--;
         CurrentAP = Math.Max(0, CurrentAP - 1);
         HarvestEventData harvest = target.harvestData;
+        TaskModel.TryCompleteTaskWithTaskTag(TaskType.Collect, target.Id);
         Point point = target.StaticPos;
         bool spent = target.currentCollectMount <= 0 && harvest.cooldown <= 0;
         if (spent)
