@@ -49,11 +49,9 @@ public class MapMgr : MonoBehaviour
     public static MapDataCache mapDataCache = new MapDataCache();
     public static EntityAndMonsterDataCache entityAndMonsterDataCache = new EntityAndMonsterDataCache();
     public static MapGridPurificationDataCache mapGridPurificationDataCache = new MapGridPurificationDataCache();
-    /// <summary>base_camp_grid rows: x, y, state, dead_level, cure_count</summary>
+    /// <summary>the server's grid states: x, y, state, dead_level, cure_count</summary>
     static List<int[]> cacheGridRows = new List<int[]>();
-    /// <summary>base_camp_floating rows, placed at their world position</summary>
-    static List<KeyValuePair<Vector3, MapObjectGameData>> cacheFloatingList = new List<KeyValuePair<Vector3, MapObjectGameData>>();
-    /// <summary>monster rows: world position by only id</summary>
+    /// <summary>where the monsters were, by only id</summary>
     static Dictionary<int, Vector3> cacheMonsterPosDic = new Dictionary<int, Vector3>();
     static HashSet<int> unlockedAreaSet = new HashSet<int>();
     #endregion
@@ -862,8 +860,11 @@ public class MapMgr : MonoBehaviour
     }
 
     /// <summary>
-    /// 本地缓存: base_camp_map_data (cells, object states, purification), base_camp_grid,
-    /// monster, base_camp_floating and map_unlock_data. Without a saved camp, the starting map.
+    /// 本地缓存: base_camp_map_data (cells, the states of the objects, monsters and floating
+    /// objects, purification) and map_unlock_data; without a saved camp, the starting map.
+    /// base_camp_grid, base_camp_object, base_camp_floating and monster are not read back: SaveAllData
+    /// writes them from whatever map is shown (a chapter's too), while base_camp_map_data is always
+    /// the camp (BaseCampLocaCacheChange).
     /// </summary>
     public static void LoadGameDataFromLocalCache()
     {
@@ -885,39 +886,6 @@ public class MapMgr : MonoBehaviour
         if (!string.IsNullOrEmpty(pureJson))
         {
             mapGridPurificationDataCache = SimpleJson.SimpleJson.DeserializeObject<MapGridPurificationDataCache>(pureJson);
-        }
-        foreach (DataRow r in LocalCache.LoadTable("base_camp_grid").Rows)
-        {
-            if (r["state"] is DBNull)
-            {
-                continue;
-            }
-            cacheGridRows.Add(new int[] { Convert.ToInt32(r["x"]), Convert.ToInt32(r["y"]), Convert.ToInt32(r["state"]), Convert.ToInt32(r["dead_level"]), Convert.ToInt32(r["cure_count"]) });
-        }
-        foreach (DataRow r in LocalCache.LoadTable("monster").Rows)
-        {
-            cacheMonsterPosDic[Convert.ToInt32(r["only_id"])] = new Vector3(Convert.ToSingle(r["x"]), Convert.ToSingle(r["y"]), 0);
-        }
-        foreach (DataRow r in LocalCache.LoadTable("base_camp_floating").Rows)
-        {
-            int id = Convert.ToInt32(r["id"]);
-            if (TrophyBallMgr.IsTrophyBall(id))
-            {
-                continue;
-            }
-            MapObjectGameData data = new MapObjectGameData();
-            data.id = id;
-            data.dead_time = Convert.ToInt32(r["dead_time"]) / 1000;
-            string included = Convert.ToString(r["included_objects"]);
-            if (!string.IsNullOrEmpty(included))
-            {
-                foreach (int includedId in SimpleJson.SimpleJson.DeserializeObject<LocalCache.CacheIntArry>(included).allId)
-                {
-                    data.object_list.Add(DataConvert.ConvetTrophyBallDataById(includedId));
-                }
-            }
-            Vector3 pos = new Vector3(Convert.ToSingle(r["x"]) / 10000f, Convert.ToSingle(r["y"]) / 10000f, 0);
-            cacheFloatingList.Add(new KeyValuePair<Vector3, MapObjectGameData>(pos, data));
         }
         foreach (DataRow r in LocalCache.LoadTable("map_unlock_data").Rows)
         {
@@ -943,7 +911,6 @@ public class MapMgr : MonoBehaviour
         entityAndMonsterDataCache = new EntityAndMonsterDataCache();
         mapGridPurificationDataCache = new MapGridPurificationDataCache();
         cacheGridRows.Clear();
-        cacheFloatingList.Clear();
         cacheMonsterPosDic.Clear();
         unlockedAreaSet.Clear();
     }
@@ -958,12 +925,6 @@ public class MapMgr : MonoBehaviour
         GlobalVariable.GameState = GameState.MainSceneMode;
         BuildMap(mapDataCache, entityAndMonsterDataCache.entityList, cacheGridRows, mapGridPurificationDataCache);
         isMapInitialzeLoading = true;
-        foreach (var pair in cacheFloatingList)
-        {
-            MapObject obj = GetEntityMapObject(pair.Value.id);
-            obj.InitializeGameData(pair.Value);
-            obj.transform.position = pair.Key;
-        }
         foreach (MapObjectGameData data in TrophyBallMgr.BaseCampTrophyBallList)
         {
             PlaceTrophyBall(data, new Vector3(data.x / 10000f, data.y / 10000f, 0));
@@ -1138,7 +1099,12 @@ public class MapMgr : MonoBehaviour
                 MapObject monster = GetEntityMapObject(data.id, data.only_id);
                 monster.InitializeGameData(data);
                 Vector3 pos;
-                monster.transform.position = cacheMonsterPosDic.TryGetValue(data.only_id, out pos) ? pos : RandomLandPosition();
+                MapGrid cell = GetMapGridData(new Point(data.x, data.y));
+                if (!cacheMonsterPosDic.TryGetValue(data.only_id, out pos))
+                {
+                    pos = cell != null && cell.Status == MapGridState.UnlockAndCured ? GetWorldPosByPointCenter(cell.point) : RandomLandPosition();
+                }
+                monster.transform.position = pos;
             }
             else if (!row.detachGrid && IsInBouds(new Point(data.x, data.y)))
             {
@@ -1296,9 +1262,20 @@ public class MapMgr : MonoBehaviour
             }
             map.playerDataList.Add(data);
         }
-        foreach (MapObject monster in AllBaseCampMonsterDic.Values)
+        foreach (List<MapObject> list in entityMapObjectDic.Values)
         {
-            entities.entityList.Add(DataConvert.ConverLocaCacheMapObjectData(monster));
+            foreach (MapObject obj in list)
+            {
+                if (obj.StaticMapGridList.Count == 0 && !obj.IsTrophyBall)
+                {
+                    obj.TemporarySaveTimerTime();
+                    MapObjectGameData data = DataConvert.ConverLocaCacheMapObjectData(obj);
+                    Point point = Instance.GetPointByWorldPos(obj.transform.position);
+                    data.x = point.x;
+                    data.y = point.y;
+                    entities.entityList.Add(data);
+                }
+            }
         }
         mapDataCache = map;
         entityAndMonsterDataCache = entities;
@@ -1308,18 +1285,6 @@ public class MapMgr : MonoBehaviour
         foreach (MapObject monster in AllBaseCampMonsterDic.Values)
         {
             cacheMonsterPosDic[monster.MonsterOnlyId] = monster.transform.position;
-        }
-        cacheFloatingList.Clear();
-        foreach (List<MapObject> list in entityMapObjectDic.Values)
-        {
-            foreach (MapObject obj in list)
-            {
-                if (obj.BasicData.detachGrid && !obj.IsMonster && !obj.IsTrophyBall)
-                {
-                    obj.TemporarySaveTimerTime();
-                    cacheFloatingList.Add(new KeyValuePair<Vector3, MapObjectGameData>(obj.transform.position, DataConvert.ConverLocaCacheMapObjectData(obj)));
-                }
-            }
         }
         TrophyBallMgr.RecordBaseCampBalls();
     }
