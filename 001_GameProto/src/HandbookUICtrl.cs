@@ -313,7 +313,7 @@ public class HandbookUICtrl : UIBase
         if (item.Data.Status == HandbookModel.HandbookStatus.UnlockButNoClick)
         {
             isPlayingUnlockAnim = true;
-            Update_sign_event updateMsg = new Update_sign_event();
+            GameProto.Update_sign_event updateMsg = new GameProto.Update_sign_event();
             updateMsg.Id = (uint)item.Data.TableData.id;
             updateMsg.Type = GameProto.Act_sign_type.View;
             // The View message is sent at the start of the animation, before the model status

@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using GameProto;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The plunder line-up, chat and daily trade models, on the base camp loaded from a new cache
+/// as MapTests loads it (starting map: eggs 50801 at (8,7), (9,6), (9,7)).
+/// </summary>
+public class ModelsTests : IDisposable
+{
+	const int uid = 70707;
+	readonly string db = Path.Combine(Application.persistentDataPath, uid + ".db");
+
+	public ModelsTests()
+	{
+		EngineLoop.Reset();
+		File.Delete(db);
+		TableDataEventMgr.BindAllEvent();
+		new GameObject("LeafMgr").AddComponent<LeafMgr>();
+		new GameObject("MapMgr").AddComponent<MapMgr>();
+		EngineLoop.Frame();
+		LocalCache.Init(uid);
+		LoadGameDataMgr.InitFromLocalCache();
+		MapMgr.Instance.InitBaseCamp();
+		EngineLoop.Frame();
+	}
+
+	public void Dispose()
+	{
+		LocalCache.CloseDBConnection();
+		File.Delete(db);
+		NetMgr.ClearAllMessages();
+		GlobalVariable.GameState = GameState.LoginModel;
+		EngineLoop.Reset();
+	}
+
+	// The signed-in account, which LocalCache keys the trade row on (LoginUIModel sets it at login).
+	static void SignIn(AccountData account)
+	{
+		const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static;
+		FieldInfo field = typeof(LoginUIModel).GetField("UserAccount", all);
+		if (field != null)
+			field.SetValue(null, account);
+		else
+			typeof(LoginUIModel).GetProperty("UserAccount", all).SetValue(null, account);
+	}
+
+	static void Save(string method) =>
+		typeof(LocalCache).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+
+	[Fact]
+	public void BattleLineUpKeepsItsFightingValueThroughTheCacheAndLosesAMonsterThatLeftTheCamp()
+	{
+		MapObject weak = MapMgr.GetEntityMapObject(50101);
+		MapMgr.GetEntityMapObject(50103);
+		// PlunderUICtrl.OnShow, the attack line-up button, then PlunderllineUpUICtrl.Open and a
+		// click on each listed creature (Event_ClickItem), then save.
+		PlunderUIModel.InitData();
+		PlunderUIModel.uiState = PlunderUIEnum.PlunderBattleUI;
+		PlunderUIModel.GetAllMonsterData();
+		foreach (PlunderLineUpData data in PlunderUIModel.OperateMonsterList.ToList())
+		{
+			data.lineUpState = BiologicalState.Battle;
+			PlunderUIModel.battleLineUpList[PlunderUIModel.FindLineUpPostion()] = data;
+		}
+		PlunderUIModel.uiState = PlunderUIEnum.PlunderMainUI;
+		PlunderUIModel.RefreshLineUpList();
+		Assert.Equal(20 + 60, PlunderUIModel.GetBattleLineUpFightingValue());
+		Assert.True(PlunderUIModel.ShowDefensiveRedDot);
+		Assert.False(PlunderUIModel.ShowBattleRedDot);
+
+		Save("SavePlunderCacheData");
+		Array.Clear(PlunderUIModel.battleLineUpList, 0, PlunderUIModel.LINE_UP_MOUNT);
+		PlunderUIModel.LoadPlunderFromLocalCache();
+		Assert.Equal(2, PlunderUIModel.GetCurrentBattleLineUpMount());
+
+		MapMgr.Instance.RemoveMapObjectEntity(weak);
+		PlunderUIModel.InitData();
+		Assert.Equal(60, PlunderUIModel.GetBattleLineUpFightingValue());
+	}
+
+	[Fact]
+	public void AnotherPlayersChatPushRaisesTheUnreadCountUnlessRemindIsOff()
+	{
+		PlayerModel.InitializeAccountData(new AccountData { userID = uid });
+		int shown = -1;
+		Action<int> onUnread = count => shown = count;
+		ChatUIModel.Event_ChatUnreadMountUpdate += onUnread;
+		try
+		{
+			ChatUIModel.RequestWorldChatMsgFromSql((int)Msg_ID.MsgIdSendWorldChatEvent, new Chat_event { UserId = uid + 1, MsgBuf = "hi", Time = 1 }, true);
+			ChatUIModel.RequestWorldChatMsgFromSql((int)Msg_ID.MsgIdSendWorldChatEvent, new Chat_event { UserId = uid, MsgBuf = ChatUIModel.EXPRESSION_PREFIX + "smile" }, true);
+			Assert.Equal(1, shown);
+			Assert.Equal(1, ChatUIModel.MsgMount);
+			PlayerChatData mine = ChatUIModel.GetChatList(ChatUIType.World)[1];
+			Assert.Equal(ChatStringAttributes.Image, mine.type);
+			Assert.Equal("smile", mine.currentString);
+
+			ChatUIModel.RemindOpen = false;
+			Assert.Equal(0, ChatUIModel.MsgMount);
+		}
+		finally
+		{
+			ChatUIModel.Event_ChatUnreadMountUpdate -= onUnread;
+		}
+	}
+
+	[Fact]
+	public void FinishingATradeTakesItsGoodsAndItsRewardComesInABall()
+	{
+		SignIn(new AccountData { userID = uid });
+		DailyTransaction trade = DailyTransactionModel.DailyTransaction;
+		trade.needProductID = 50801;
+		trade.needCount = 2;
+		trade.rewardID = 74001;
+		trade.rewardCount = 2;
+		List<int> ids = new List<int> { 74001, 74001 };
+		int balls = MapMgr.GetMapObjectEntityCountByID(TrophyBallMgr.GetTrophyBallID(ids));
+
+		DailyTransactionModel.FinishTrade();
+		Assert.Equal(1, MapMgr.GetMapObjectEntityCountByID(50801));
+		DailyTransactionModel.GetTransactionReward();
+		DailyTransactionModel.GetTransactionReward();
+
+		Assert.Equal(balls + 1, MapMgr.GetMapObjectEntityCountByID(TrophyBallMgr.GetTrophyBallID(ids)));
+		DailyTransactionModel.InitDailyTransactionDataFromCache();
+		Assert.Equal(TransactionState.GetTransactionReward, DailyTransactionModel.DailyTransaction.state);
+		Assert.Equal(1, DailyTransactionModel.DailyTransaction.totalHelpCount);
+		Assert.Equal(trade.endTaskTime, DailyTransactionModel.DailyTransaction.endTaskTime);
+	}
+}
