@@ -49,11 +49,9 @@ public class MapMgr : MonoBehaviour
     public static MapDataCache mapDataCache = new MapDataCache();
     public static EntityAndMonsterDataCache entityAndMonsterDataCache = new EntityAndMonsterDataCache();
     public static MapGridPurificationDataCache mapGridPurificationDataCache = new MapGridPurificationDataCache();
-    /// <summary>base_camp_grid rows: x, y, state, dead_level, cure_count</summary>
+    /// <summary>the server's grid states: x, y, state, dead_level, cure_count</summary>
     static List<int[]> cacheGridRows = new List<int[]>();
-    /// <summary>base_camp_floating rows, placed at their world position</summary>
-    static List<KeyValuePair<Vector3, MapObjectGameData>> cacheFloatingList = new List<KeyValuePair<Vector3, MapObjectGameData>>();
-    /// <summary>monster rows: world position by only id</summary>
+    /// <summary>where the monsters were, by only id</summary>
     static Dictionary<int, Vector3> cacheMonsterPosDic = new Dictionary<int, Vector3>();
     static HashSet<int> unlockedAreaSet = new HashSet<int>();
     #endregion
@@ -117,6 +115,10 @@ public class MapMgr : MonoBehaviour
         if (ui.Name == "MainUI" && GlobalVariable.GameState != GameState.MainSceneMode)
         {
             InitBaseCamp();
+        }
+        else if (ui.Name == "ChapterSceneUI" && GlobalVariable.GameState != GameState.LevelModel)
+        {
+            InitChapterMap();
         }
     }
 
@@ -367,6 +369,10 @@ public class MapMgr : MonoBehaviour
         {
             sleepBuildingList.Add(obj);
         }
+        if (!isMapInitialzeLoading && data != null)
+        {
+            HandbookModel.UnlockOneHandBook(data);
+        }
         return obj;
     }
 
@@ -428,6 +434,10 @@ public class MapMgr : MonoBehaviour
         obj.transform.position = GetSpatialPostion(obj);
         entityRenderer.ReOrder(point.x, point.y, obj.gameObject);
         obj.StaticPosRefresh();
+        if (!isMapInitialzeLoading && GlobalVariable.GameState == GameState.LevelModel)
+        {
+            ChapterModel.CheckGameSucceed();
+        }
     }
 
     /// <summary>
@@ -490,6 +500,10 @@ public class MapMgr : MonoBehaviour
             }
         }
         sleepBuildingList.Remove(obj);
+        if (obj.ObjectType == MapObjectType.Batterball)
+        {
+            BatterballMgr.DeleteBatterBall(obj.Id, obj.MonsterOnlyId);
+        }
         if (obj.IsMonster && AllBaseCampMonsterDic.ContainsKey(obj.MonsterOnlyId) && AllBaseCampMonsterDic[obj.MonsterOnlyId] == obj)
         {
             AllBaseCampMonsterDic.Remove(obj.MonsterOnlyId);
@@ -758,6 +772,7 @@ public class MapMgr : MonoBehaviour
         }
         SetGridState(grid, MapGridState.UnlockAndCured);
         VFXMgr.PlayDeadLandCuredVFX(grid);
+        TaskModel.TryCompleteTaskWithTaskType(TaskType.PurifyTerrain);
     }
 
     /// <summary>
@@ -779,17 +794,6 @@ public class MapMgr : MonoBehaviour
     void SetGridState(MapGrid grid, MapGridState state)
     {
         grid.SetStatus(state);
-        if (state == MapGridState.UnlockAndCured)
-        {
-            if (!unlockAndCuredTerrainList.Contains(grid))
-            {
-                unlockAndCuredTerrainList.Add(grid);
-            }
-        }
-        else
-        {
-            unlockAndCuredTerrainList.Remove(grid);
-        }
     }
     #endregion
 
@@ -856,8 +860,11 @@ public class MapMgr : MonoBehaviour
     }
 
     /// <summary>
-    /// 本地缓存: base_camp_map_data (cells, object states, purification), base_camp_grid,
-    /// monster, base_camp_floating and map_unlock_data. Without a saved camp, the starting map.
+    /// 本地缓存: base_camp_map_data (cells, the states of the objects, monsters and floating
+    /// objects, purification) and map_unlock_data; without a saved camp, the starting map.
+    /// base_camp_grid, base_camp_object, base_camp_floating and monster are not read back: SaveAllData
+    /// writes them from whatever map is shown (a chapter's too), while base_camp_map_data is always
+    /// the camp (BaseCampLocaCacheChange).
     /// </summary>
     public static void LoadGameDataFromLocalCache()
     {
@@ -879,39 +886,6 @@ public class MapMgr : MonoBehaviour
         if (!string.IsNullOrEmpty(pureJson))
         {
             mapGridPurificationDataCache = SimpleJson.SimpleJson.DeserializeObject<MapGridPurificationDataCache>(pureJson);
-        }
-        foreach (DataRow r in LocalCache.LoadTable("base_camp_grid").Rows)
-        {
-            if (r["state"] is DBNull)
-            {
-                continue;
-            }
-            cacheGridRows.Add(new int[] { Convert.ToInt32(r["x"]), Convert.ToInt32(r["y"]), Convert.ToInt32(r["state"]), Convert.ToInt32(r["dead_level"]), Convert.ToInt32(r["cure_count"]) });
-        }
-        foreach (DataRow r in LocalCache.LoadTable("monster").Rows)
-        {
-            cacheMonsterPosDic[Convert.ToInt32(r["only_id"])] = new Vector3(Convert.ToSingle(r["x"]), Convert.ToSingle(r["y"]), 0);
-        }
-        foreach (DataRow r in LocalCache.LoadTable("base_camp_floating").Rows)
-        {
-            int id = Convert.ToInt32(r["id"]);
-            if (TrophyBallMgr.IsTrophyBall(id))
-            {
-                continue;
-            }
-            MapObjectGameData data = new MapObjectGameData();
-            data.id = id;
-            data.dead_time = Convert.ToInt32(r["dead_time"]) / 1000;
-            string included = Convert.ToString(r["included_objects"]);
-            if (!string.IsNullOrEmpty(included))
-            {
-                foreach (int includedId in SimpleJson.SimpleJson.DeserializeObject<LocalCache.CacheIntArry>(included).allId)
-                {
-                    data.object_list.Add(DataConvert.ConvetTrophyBallDataById(includedId));
-                }
-            }
-            Vector3 pos = new Vector3(Convert.ToSingle(r["x"]) / 10000f, Convert.ToSingle(r["y"]) / 10000f, 0);
-            cacheFloatingList.Add(new KeyValuePair<Vector3, MapObjectGameData>(pos, data));
         }
         foreach (DataRow r in LocalCache.LoadTable("map_unlock_data").Rows)
         {
@@ -937,7 +911,6 @@ public class MapMgr : MonoBehaviour
         entityAndMonsterDataCache = new EntityAndMonsterDataCache();
         mapGridPurificationDataCache = new MapGridPurificationDataCache();
         cacheGridRows.Clear();
-        cacheFloatingList.Clear();
         cacheMonsterPosDic.Clear();
         unlockedAreaSet.Clear();
     }
@@ -952,17 +925,54 @@ public class MapMgr : MonoBehaviour
         GlobalVariable.GameState = GameState.MainSceneMode;
         BuildMap(mapDataCache, entityAndMonsterDataCache.entityList, cacheGridRows, mapGridPurificationDataCache);
         isMapInitialzeLoading = true;
-        foreach (var pair in cacheFloatingList)
-        {
-            MapObject obj = GetEntityMapObject(pair.Value.id);
-            obj.InitializeGameData(pair.Value);
-            obj.transform.position = pair.Key;
-        }
         foreach (MapObjectGameData data in TrophyBallMgr.BaseCampTrophyBallList)
         {
             PlaceTrophyBall(data, new Vector3(data.x / 10000f, data.y / 10000f, 0));
         }
         isMapInitialzeLoading = false;
+        FinishLoading();
+    }
+
+    public const string CHAPTER_MAP = "ChapterMap";
+
+    /// <summary>
+    /// 关卡地图: the chapter as it was left (ChapterModel's cache), else its map
+    /// Resources/ChapterMap{index} (ChapterMap for any chapter without its own); GameState
+    /// becomes LevelModel. Its trophy balls wait in TrophyBallMgr.ChapterEmptyBallDic.
+    /// </summary>
+    public void InitChapterMap()
+    {
+        ClearBaseCampOrPlunderData();
+        GlobalVariable.GameState = GameState.LevelModel;
+        LocalChapterInfo info = ChapterModel.CurrentChapterInfo;
+        MapDataCache map;
+        List<MapObjectGameData> entities = new List<MapObjectGameData>();
+        MapGridPurificationDataCache purification = null;
+        if (ChapterModel.IsCache && info.map_data != null)
+        {
+            map = info.map_data;
+            if (info.entity_data != null)
+            {
+                entities = info.entity_data.entityList;
+            }
+            purification = info.purification_data;
+        }
+        else
+        {
+            TextAsset text = ResMgr.Load<TextAsset>(CHAPTER_MAP + ChapterModel.CurrentChapterIndex) ?? ResMgr.Load<TextAsset>(CHAPTER_MAP);
+            map = SimpleJson.SimpleJson.DeserializeObject<MapDataCache>(text.text);
+        }
+        cacheMonsterPosDic.Clear();
+        BuildMap(map, entities, new List<int[]>(), purification);
+        List<MapObjectGameData> balls;
+        if (TrophyBallMgr.ChapterEmptyBallDic.TryGetValue(ChapterModel.CurrentChapterIndex, out balls))
+        {
+            TrophyBallMgr.ChapterEmptyBallDic.Remove(ChapterModel.CurrentChapterIndex);
+            foreach (MapObjectGameData ball in balls)
+            {
+                PlaceTrophyBall(ball, TrophyBallMgr.INIT_POS);
+            }
+        }
         FinishLoading();
     }
 
@@ -1045,11 +1055,12 @@ public class MapMgr : MonoBehaviour
                 }
             }
             SetGridState(grid, state);
-            if (cell.hasVegetation > 0 && state == MapGridState.UnlockButDead)
+            if (grid.Terrain != null && (cell.hasVegetation > 0 || (grid.deadLandData != null && GlobalVariable.GameState == GameState.LevelModel)))
             {
-                grid.Vegetation = GetEntityMapObject(cell.hasVegetation);
-                RecycleFromLists(grid.Vegetation);
-                grid.Vegetation.transform.position = grid.Terrain.transform.position;
+                grid.vegetationId = Math.Max(cell.hasVegetation, 1);
+                grid.Vegetation = new GameObject("Vegetation").AddComponent<MapGrid.Plant>();
+                grid.Vegetation.VegetationId = grid.vegetationId;
+                grid.Vegetation.transform.SetParent(grid.Terrain.transform, false);
             }
             ReportLoading(++done, total);
         }
@@ -1088,7 +1099,12 @@ public class MapMgr : MonoBehaviour
                 MapObject monster = GetEntityMapObject(data.id, data.only_id);
                 monster.InitializeGameData(data);
                 Vector3 pos;
-                monster.transform.position = cacheMonsterPosDic.TryGetValue(data.only_id, out pos) ? pos : RandomLandPosition();
+                MapGrid cell = GetMapGridData(new Point(data.x, data.y));
+                if (!cacheMonsterPosDic.TryGetValue(data.only_id, out pos))
+                {
+                    pos = cell != null && cell.Status == MapGridState.UnlockAndCured ? GetWorldPosByPointCenter(cell.point) : RandomLandPosition();
+                }
+                monster.transform.position = pos;
             }
             else if (!row.detachGrid && IsInBouds(new Point(data.x, data.y)))
             {
@@ -1096,6 +1112,12 @@ public class MapMgr : MonoBehaviour
                 MapObject obj = GetEntityMapObject(data.id);
                 obj.InitializeGameData(data);
                 SetMapObjectEntity(new Point(data.x, data.y), obj);
+            }
+            else if (row.detachGrid)
+            {
+                MapObject obj = GetEntityMapObject(data.id);
+                obj.InitializeGameData(data);
+                obj.transform.position = GetWorldPosByPointCenter(new Point(data.x, data.y));
             }
             ReportLoading(++done, total);
         }
@@ -1111,15 +1133,6 @@ public class MapMgr : MonoBehaviour
         }
         ReportLoading(total, total);
         isMapInitialzeLoading = false;
-    }
-
-    static void RecycleFromLists(MapObject obj)
-    {
-        entityMapObjectDic[obj.Id].Remove(obj);
-        if (entityMapObjectDic[obj.Id].Count == 0)
-        {
-            entityMapObjectDic.Remove(obj.Id);
-        }
     }
 
     static void ReportLoading(int current, int total)
@@ -1168,6 +1181,10 @@ public class MapMgr : MonoBehaviour
         {
             BaseCampLocaCacheChange();
         }
+        else if (GlobalVariable.GameState == GameState.LevelModel && Instance.MapGrids != null)
+        {
+            TrophyBallMgr.KeepChapterBalls(ChapterModel.CurrentChapterIndex);
+        }
         ClearPurificationList();
         foreach (List<MapObject> list in new List<List<MapObject>>(entityMapObjectDic.Values))
         {
@@ -1193,10 +1210,6 @@ public class MapMgr : MonoBehaviour
                 if (grid.sealLock != null)
                 {
                     Destroy(grid.sealLock);
-                }
-                if (grid.Vegetation != null)
-                {
-                    Destroy(grid.Vegetation.gameObject);
                 }
             }
         }
@@ -1249,9 +1262,20 @@ public class MapMgr : MonoBehaviour
             }
             map.playerDataList.Add(data);
         }
-        foreach (MapObject monster in AllBaseCampMonsterDic.Values)
+        foreach (List<MapObject> list in entityMapObjectDic.Values)
         {
-            entities.entityList.Add(DataConvert.ConverLocaCacheMapObjectData(monster));
+            foreach (MapObject obj in list)
+            {
+                if (obj.StaticMapGridList.Count == 0 && !obj.IsTrophyBall)
+                {
+                    obj.TemporarySaveTimerTime();
+                    MapObjectGameData data = DataConvert.ConverLocaCacheMapObjectData(obj);
+                    Point point = Instance.GetPointByWorldPos(obj.transform.position);
+                    data.x = point.x;
+                    data.y = point.y;
+                    entities.entityList.Add(data);
+                }
+            }
         }
         mapDataCache = map;
         entityAndMonsterDataCache = entities;
@@ -1261,18 +1285,6 @@ public class MapMgr : MonoBehaviour
         foreach (MapObject monster in AllBaseCampMonsterDic.Values)
         {
             cacheMonsterPosDic[monster.MonsterOnlyId] = monster.transform.position;
-        }
-        cacheFloatingList.Clear();
-        foreach (List<MapObject> list in entityMapObjectDic.Values)
-        {
-            foreach (MapObject obj in list)
-            {
-                if (obj.BasicData.detachGrid && !obj.IsMonster && !obj.IsTrophyBall)
-                {
-                    obj.TemporarySaveTimerTime();
-                    cacheFloatingList.Add(new KeyValuePair<Vector3, MapObjectGameData>(obj.transform.position, DataConvert.ConverLocaCacheMapObjectData(obj)));
-                }
-            }
         }
         TrophyBallMgr.RecordBaseCampBalls();
     }
