@@ -930,6 +930,11 @@ public class MapMgr : MonoBehaviour
             PlaceTrophyBall(data, new Vector3(data.x / 10000f, data.y / 10000f, 0));
         }
         isMapInitialzeLoading = false;
+        if (CameraGestureMgr.Instance != null)
+        {
+            Transform cam = CameraGestureMgr.Instance.gameCamera.transform;
+            CameraGestureMgr.Instance.MoveCameraInstant(new Vector3(TrophyBallMgr.INIT_POS.x, TrophyBallMgr.INIT_POS.y, cam.position.z));
+        }
         FinishLoading();
     }
 
