@@ -69,7 +69,9 @@ public class ClickObjectMgr : MonoBehaviour
         }
         if (Event_ClickObject != null)
         {
-            Event_ClickObject(screenPos, obj != null && obj ? obj : null);
+            List<MapObject> list;
+            bool onMap = obj != null && MapMgr.entityMapObjectDic.TryGetValue(obj.Id, out list) && list.Contains(obj);
+            Event_ClickObject(screenPos, onMap ? obj : null);
         }
     }
 }

@@ -139,7 +139,7 @@ public class MapObject : MonoBehaviour, IFingerResponse
     /// <summary>还能被怪物采集</summary>
     public bool CanBeCollected
     {
-        get { return harvestData != null && IsEntity && currentCollectMount > 0 && CurrentItemStatus == ItemStatus.None && !(GlobalVariable.GameState == GameState.MainSceneMode && harvestData.foundationCanHarvest); }
+        get { return harvestData != null && IsEntity && IsPurified && currentCollectMount > 0 && CurrentItemStatus == ItemStatus.None && !(GlobalVariable.GameState == GameState.MainSceneMode && harvestData.foundationCanHarvest); }
     }
 
     public int DerivativeCurrentMount;
@@ -738,6 +738,10 @@ public class MapObject : MonoBehaviour, IFingerResponse
             if (output != null && !output.BasicData.detachGrid)
             {
                 DataConvert.addList.Add(output);
+            }
+            else if (output != null && output.IsMonster)
+            {
+                DataConvert.AddMonsterToServer(output);
             }
         }
         if (destroy)
