@@ -8,6 +8,7 @@ using Xunit;
 /// TutorialModel's step rules on rows written here, with ids that no guide file shows (so no
 /// overlay is made): Save 500, 510, 520 (520 resumes at 500), NewOwner 600.
 /// </summary>
+[Collection("Engine")]
 public class TutorialTests : IDisposable
 {
 	static readonly TutorialTableData[] rows =
