@@ -1009,7 +1009,7 @@ public class MainUICtrl : UIBase
     private void OnShieldButtonClick()
     {
         TDGAModel.UserDefineEvent(SelfEvent.MAINUI_CLICK_SHIELD, string.Empty);
-        UIMgr.ShowUI("ShieldShopUICtrl");
+        UIMgr.ShowUI("ShieldShopUI");
     }
 
     private void OnExpandButtonClick()

@@ -51,7 +51,7 @@ public class ShieldShopUI : UIBase
     /// </summary>
     public override void OnCreate()
     {
-        AnimMgr.PlayRayRotationAnimation(light1, null, null, null, null, "ShieldShopUICtrl", topping);
+        AnimMgr.PlayRayRotationAnimation(light1, null, null, null, null, "ShieldShopUI", topping);
         titleText.text = L10NMgr.GetText(29800001);
         shieldHelpButton.onClick.AddListener(OnShieldHelpButtonClick);
         closeButton.onClick.AddListener(OnCloseButtonClick);
