@@ -1,0 +1,82 @@
+using System;
+using System.Reflection;
+using GameProto;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The screens opened by name, shown through UIMgr as their callers show them.
+public class ScreensTests : IDisposable
+{
+	public ScreensTests()
+	{
+		EngineLoop.Reset();
+	}
+
+	public void Dispose()
+	{
+		UIMgr.HideAllUI();
+		EngineLoop.Reset();
+	}
+
+	[Fact]
+	public void MailListShowsTheReplyAndReceivingAddsTheReward()
+	{
+		Get_mail_list_response reply = new Get_mail_list_response { List = new Mail_data_list() };
+		reply.List.List.Add(new Mail_data { Identity = new Mail_identity { OnlyId = 1 }, TitleEn = "Note", Status = MAIL_STATUS.Read });
+		Mail_data gift = new Mail_data { Identity = new Mail_identity { OnlyId = 2 }, TitleEn = "Gift", Status = MAIL_STATUS.NotRead };
+		gift.RewardList.Add(new Common_item { Id = 3, Count = 50 });
+		reply.List.List.Add(gift);
+		// The reply as NetMgr hands it to the model (MainUICtrl's mail button then opens the screen).
+		typeof(AnnouncementsAndMailUIModel).GetMethod("RequestMailListCallback", BindingFlags.NonPublic | BindingFlags.Static)
+			.Invoke(null, new object[] { 33281, reply, true });
+
+		AnnouncementsAndMailUICtrl ui = (AnnouncementsAndMailUICtrl)UIMgr.ShowUI("AnnouncementsAndMailUI", AnnouncementsAndMailType.Mail);
+		Assert.Equal(new[] { "Gift", "Note" }, ui.mailContent.ItemList.ConvertAll(i => ((MailItem)i).titleText.text));
+
+		int gems = PlayerModel.Data.CurrentGem;
+		ui.receiveButton.onClick.Invoke();
+		Assert.Equal(gems + 50, PlayerModel.Data.CurrentGem);
+		Assert.False(ui.receiveButton.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void ConfirmAnswersItsCallbackAndCloses()
+	{
+		ConfirmUI ui = (ConfirmUI)UIMgr.ShowUI("ConfirmUI");
+		bool? answer = null;
+		ui.SetCallback(yes => answer = yes);
+		ui.noButton.onClick.Invoke();
+		Assert.False(answer);
+		Assert.False(UIMgr.IsOpen("ConfirmUI"));
+	}
+
+	[Fact]
+	public void CurrencyShortageLeadsToTheShop()
+	{
+		GlobalVariable.GameState = GameState.MainSceneMode;
+		CurrencyNotEnoughUICtrl ui = (CurrencyNotEnoughUICtrl)UIMgr.ShowUI("CurrencyNotEnoughUI", PlayerDataType.CurrentGold);
+		ui.goStoreButton.onClick.Invoke();
+		Assert.False(UIMgr.IsOpen("CurrencyNotEnoughUI"));
+		Assert.True(UIMgr.IsOpen("ShopUI"));
+	}
+
+	[Fact]
+	public void LanguageChoiceSetsTheGameLanguage()
+	{
+		L10NMgr.SetGameLanguageType(LanguageTypeEnum.English);
+		// The scene's map tip, which confirms the switch.
+		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("MapSceneMgr"));
+		try
+		{
+			ChooseLanguageUICtrl ui = (ChooseLanguageUICtrl)UIMgr.ShowUI("ChooseLanguageUI", LanguageChoose.Game);
+			ui.languageContent.Content.GetChild(0).GetComponent<Button>().onClick.Invoke();
+			Assert.Equal(LanguageTypeEnum.Chinese, L10NMgr.GetGameLanguageType());
+			Assert.False(UIMgr.IsOpen("ChooseLanguageUI"));
+		}
+		finally
+		{
+			L10NMgr.SetGameLanguageType(LanguageTypeEnum.English);
+		}
+	}
+}
