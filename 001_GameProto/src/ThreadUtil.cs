@@ -12,12 +12,9 @@ public static class ThreadUtil
 
     private static MainThreadRunner runner;
 
-    // The thread that first uses this class; in the start chain that is the main thread
-    // (ResUpdateMgr.Init, WebServiceUtil), before any network thread exists.
-    private static readonly int mainThreadId = Environment.CurrentManagedThreadId;
-
     /// <summary>
-    /// Safe to call from any thread.
+    /// Safe to call from any thread once the runner exists: the main thread makes it with its
+    /// first call (ResUpdateMgr and WebServiceUtil queue one before their work starts).
     /// </summary>
     public static void QueueActionToMainThread(Action action)
     {
@@ -30,9 +27,7 @@ public static class ThreadUtil
     /// </summary>
     private static void EnsureRunner()
     {
-        // A call from a worker thread can't make objects; the runner made earlier on the main
-        // thread still empties the queue.
-        if (runner == null && Environment.CurrentManagedThreadId == mainThreadId)
+        if (runner == null)
         {
             GameObject go = new GameObject("ThreadUtil");
             UnityEngine.Object.DontDestroyOnLoad(go);
