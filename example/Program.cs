@@ -1,0 +1,258 @@
+// The start: does Unity's part for the game and no more. It makes the boot scene's objects (GameMgr and the
+// scene singletons the code reaches through Instance), runs the frame loop (EngineLoop) and gives a person
+// the screens in a terminal: after each command it prints the open screens (children of UIMgr's root) and
+// the tips, with their texts, buttons, toggles and input fields by path. Commands, from the keyboard or a
+// piped file (end of input = quit):
+//   click PATH | type PATH TEXT | tap X Y | drag X1 Y1 X2 Y2 | wait SECONDS | quit
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.Text;
+using System.Threading;
+using TMPro;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+static class Program
+{
+    const string TIP_CANVAS = "TipCanvas_ScreenSpace";
+
+    static void Main()
+    {
+        BuildBootScene();
+        Settle();
+        Print();
+        string line;
+        while (!EngineLoop.QuitRequested && (line = Console.ReadLine()) != null)
+        {
+            line = line.Trim();
+            if (line.Length == 0 || line.StartsWith("#"))
+                continue;
+            if (Console.IsInputRedirected)
+                Console.WriteLine("> " + line);
+            string[] w = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+            try
+            {
+                if (w[0] == "quit")
+                    break;
+                else if (w[0] == "click" && w.Length > 1)
+                    Click(string.Join(" ", w, 1, w.Length - 1));
+                else if (w[0] == "type" && w.Length > 1)
+                    Type(w[1], w.Length > 2 ? w[2] : "");
+                else if (w[0] == "tap" && w.Length > 2)
+                    Pointer(Num(w[1], w[2]), Num(w[1], w[2]));
+                else if (w[0] == "drag" && w.Length > 2)
+                {
+                    string[] n = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    Pointer(Num(n[1], n[2]), Num(n[3], n[4]));
+                }
+                else if (w[0] == "wait" && w.Length > 1)
+                    Run(float.Parse(w[1], CultureInfo.InvariantCulture));
+                else
+                    Console.WriteLine("commands: click PATH | type PATH TEXT | tap X Y | drag X1 Y1 X2 Y2 | wait SECONDS | quit");
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("! " + e.Message);
+            }
+            Settle();
+            Print();
+        }
+        EngineLoop.Quit();
+        EngineLoop.Frame();
+    }
+
+    // ---- the boot scene ----
+
+    static void BuildBootScene()
+    {
+        GameObject camera = new GameObject("Main Camera");
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>().orthographic = true;
+        GameObject uiRoot = new GameObject(UIMgr.UI_Root_Name);
+        uiRoot.AddComponent<Canvas>();
+        new GameObject("EventSystem").AddComponent<EventSystem>();
+        // The map's input, on the scene as MapMgr expects it (the camera gesture takes Camera.main).
+        new GameObject("CameraGestureMgr").AddComponent<CameraGestureMgr>();
+        new GameObject("FingerMgr").AddComponent<FingerMgr>();
+        new GameObject("ClickObjectMgr").AddComponent<ClickObjectMgr>();
+        new GameObject("DragObjectMgr").AddComponent<DragObjectMgr>();
+        // Scene objects with serialized fields: the stand-in's placeholder of each, carrying its script.
+        foreach (string name in new[] { "MapMgr", "AnimMgr", "VFXMgr", "TipFlyMgr", "LeafMgr", "MapSceneMgr", "PlunderMgr",
+            "PlunderFightingMgr", "BatterballMgr", "NotificationMgr", "SplashScreenAnimation" })
+            Spawn(name, null);
+        Spawn("TutorialMgr", uiRoot.transform);
+        GameObject debugUI = Spawn("DebugUI", null);
+        GameObject reporter = new GameObject("Reporter");
+        reporter.AddComponent<Reporter>();
+        reporter.AddComponent<ReporterGUI>();
+
+        GameObject boot = new GameObject("GameMgr");
+        boot.SetActive(false);
+        GameMgr gameMgr = boot.AddComponent<GameMgr>();
+        gameMgr.loadingCoverCanvas = Child(boot, "LoadingCoverCanvas");
+        gameMgr.splashScreenBottomMask = Child(boot, "SplashScreenBottomMask");
+        gameMgr.uidVersionTimestampText = Child(boot, "UidVersionTimestampText").AddComponent<TextMeshProUGUI>();
+        gameMgr.debugUI = debugUI;
+        gameMgr.logReporter = reporter;
+        boot.SetActive(true);
+    }
+
+    static GameObject Spawn(string name, Transform parent)
+    {
+        GameObject go = UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name), parent, false);
+        go.name = name;
+        return go;
+    }
+
+    static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.SetParent(parent.transform, false);
+        return go;
+    }
+
+    // ---- the frame loop ----
+
+    // Frames, with a little real time for the network, until the screens stop changing (at most 20 s).
+    static void Settle()
+    {
+        string last = Snapshot();
+        int still = 0;
+        for (int i = 0; i < 600 && still < 3; i++)
+        {
+            Run(10 * EngineLoop.FrameStep);
+            string now = Snapshot();
+            still = now == last ? still + 1 : 0;
+            last = now;
+        }
+    }
+
+    static void Run(float seconds)
+    {
+        for (float t = 0; t < seconds - 1e-4f && !EngineLoop.QuitRequested; t += EngineLoop.FrameStep)
+        {
+            EngineLoop.Frame();
+            Thread.Sleep(1);
+        }
+    }
+
+    // ---- commands ----
+
+    static void Click(string path)
+    {
+        GameObject go = Resolve(path);
+        PointerEventData data = new PointerEventData(EventSystem.current) { button = PointerEventData.InputButton.Left, pointerPress = go };
+        ExecuteEvents.Execute(go, data, ExecuteEvents.pointerDownHandler);
+        ExecuteEvents.Execute(go, data, ExecuteEvents.pointerUpHandler);
+        if (!ExecuteEvents.Execute(go, data, ExecuteEvents.pointerClickHandler))
+            Console.WriteLine("! nothing to click at " + path);
+    }
+
+    static void Type(string path, string text)
+    {
+        InputField field = Resolve(path).GetComponent<InputField>();
+        if (field == null || !field.IsActive() || !field.IsInteractable())
+            throw new Exception("no input field at " + path);
+        field.text = text;
+        field.onEndEdit.Invoke(field.text);
+    }
+
+    static Vector2 Num(string x, string y)
+    {
+        return new Vector2(float.Parse(x, CultureInfo.InvariantCulture), float.Parse(y, CultureInfo.InvariantCulture));
+    }
+
+    // A press at from, moved in steps to to, released there (a tap when both are the same).
+    static void Pointer(Vector2 from, Vector2 to)
+    {
+        EngineLoop.SetMouse(from, true);
+        EngineLoop.Frame();
+        for (int i = 1; i <= 10 && from != to; i++)
+        {
+            EngineLoop.SetMouse(Vector2.Lerp(from, to, i / 10f), true);
+            EngineLoop.Frame();
+        }
+        EngineLoop.SetMouse(to, false);
+        EngineLoop.Frame();
+    }
+
+    // ---- the printout ----
+
+    static List<KeyValuePair<string, GameObject>> Items()
+    {
+        var items = new List<KeyValuePair<string, GameObject>>();
+        Walk(UIMgr.Root, "", items);
+        GameObject tips = GameObject.Find(TIP_CANVAS);
+        if (tips != null)
+            Walk(tips.transform, TIP_CANVAS + "/", items);
+        return items;
+    }
+
+    // Active children by path; a name repeated among siblings gets [n].
+    static void Walk(Transform parent, string prefix, List<KeyValuePair<string, GameObject>> items)
+    {
+        var seen = new Dictionary<string, int>();
+        for (int i = 0; i < parent.childCount; i++)
+        {
+            GameObject go = parent.GetChild(i).gameObject;
+            int n;
+            seen[go.name] = n = seen.TryGetValue(go.name, out n) ? n + 1 : 1;
+            if (!go.activeInHierarchy)
+                continue;
+            string path = prefix + go.name + (n > 1 ? "[" + n + "]" : "");
+            items.Add(new KeyValuePair<string, GameObject>(path, go));
+            if (go.GetComponent<InputField>() == null)
+                Walk(go.transform, path + "/", items);
+        }
+    }
+
+    static GameObject Resolve(string path)
+    {
+        foreach (var item in Items())
+            if (item.Key == path)
+                return item.Value;
+        throw new Exception("no active object at " + path);
+    }
+
+    static string Describe(string path, GameObject go)
+    {
+        InputField input = go.GetComponent<InputField>();
+        if (input != null)
+            return "[input] " + path + " = \"" + input.text + "\"" + (input.IsInteractable() ? "" : " (disabled)");
+        Toggle toggle = go.GetComponent<Toggle>();
+        if (toggle != null)
+            return "[toggle] " + path + (toggle.isOn ? " on" : " off") + (toggle.IsInteractable() ? "" : " (disabled)");
+        Button button = go.GetComponent<Button>();
+        if (button != null && button.enabled)
+            return "[button] " + path + (button.IsInteractable() ? "" : " (disabled)");
+        Text text = go.GetComponent<Text>();
+        string s = text != null && text.enabled ? text.text : null;
+        TMP_Text tmp = go.GetComponent<TMP_Text>();
+        if (tmp != null && tmp.enabled)
+            s = tmp.text;
+        return string.IsNullOrEmpty(s) ? null : path + ": \"" + s.Replace("\n", "\\n") + "\"";
+    }
+
+    static string Snapshot()
+    {
+        StringBuilder sb = new StringBuilder();
+        foreach (var item in Items())
+        {
+            if (item.Value.transform.parent == UIMgr.Root || item.Value.transform.parent.name == TIP_CANVAS)
+                sb.Append("=== ").Append(item.Key).Append(" ===\n");
+            string d = Describe(item.Key, item.Value);
+            if (d != null)
+                sb.Append("  ").Append(d).Append('\n');
+        }
+        return sb.ToString();
+    }
+
+    static void Print()
+    {
+        Console.Write(Snapshot());
+        Console.WriteLine("---");
+    }
+}
