@@ -27,27 +27,28 @@ static class Program
         string line;
         while (!EngineLoop.QuitRequested && (line = Console.ReadLine()) != null)
         {
-            line = line.Trim();
-            if (line.Length == 0 || line.StartsWith("#"))
+            line = line.TrimStart();
+            string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (w.Length == 0 || w[0].StartsWith("#"))
                 continue;
             if (Console.IsInputRedirected)
                 Console.WriteLine("> " + line);
-            string[] w = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
             try
             {
                 if (w[0] == "quit")
                     break;
                 else if (w[0] == "click" && w.Length > 1)
-                    Click(string.Join(" ", w, 1, w.Length - 1));
+                    Click(line.Substring(6).Trim());
                 else if (w[0] == "type" && w.Length > 1)
-                    Type(w[1], w.Length > 2 ? w[2] : "");
+                {
+                    // The text is the rest of the line as typed, spaces included.
+                    int at = line.IndexOf(w[1], 5) + w[1].Length + 1;
+                    Type(w[1], at < line.Length ? line.Substring(at) : "");
+                }
                 else if (w[0] == "tap" && w.Length > 2)
                     Pointer(Num(w[1], w[2]), Num(w[1], w[2]));
-                else if (w[0] == "drag" && w.Length > 2)
-                {
-                    string[] n = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-                    Pointer(Num(n[1], n[2]), Num(n[3], n[4]));
-                }
+                else if (w[0] == "drag" && w.Length > 4)
+                    Pointer(Num(w[1], w[2]), Num(w[3], w[4]));
                 else if (w[0] == "wait" && w.Length > 1)
                     Run(float.Parse(w[1], CultureInfo.InvariantCulture));
                 else
@@ -116,16 +117,18 @@ static class Program
 
     // ---- the frame loop ----
 
-    // Frames, with a little real time for the network, until the screens stop changing (at most 20 s).
+    // Frames, at about four times real speed so that the network keeps up, until the screens have not
+    // changed for 0.4 s of real time (at most 10 s).
     static void Settle()
     {
         string last = Snapshot();
-        int still = 0;
-        for (int i = 0; i < 600 && still < 3; i++)
+        Stopwatch total = Stopwatch.StartNew(), still = Stopwatch.StartNew();
+        while (still.ElapsedMilliseconds < 400 && total.ElapsedMilliseconds < 10000 && !EngineLoop.QuitRequested)
         {
-            Run(10 * EngineLoop.FrameStep);
+            Run(5 * EngineLoop.FrameStep);
             string now = Snapshot();
-            still = now == last ? still + 1 : 0;
+            if (now != last)
+                still.Restart();
             last = now;
         }
     }
@@ -135,7 +138,7 @@ static class Program
         for (float t = 0; t < seconds - 1e-4f && !EngineLoop.QuitRequested; t += EngineLoop.FrameStep)
         {
             EngineLoop.Frame();
-            Thread.Sleep(1);
+            Thread.Sleep((int)(EngineLoop.FrameStep * 250));
         }
     }
 
@@ -153,7 +156,7 @@ static class Program
 
     static void Type(string path, string text)
     {
-        InputField field = Resolve(path).GetComponent<InputField>();
+        InputField field = Get<InputField>(Resolve(path));
         if (field == null || !field.IsActive() || !field.IsInteractable())
             throw new Exception("no input field at " + path);
         field.text = text;
@@ -204,7 +207,7 @@ static class Program
                 continue;
             string path = prefix + go.name + (n > 1 ? "[" + n + "]" : "");
             items.Add(new KeyValuePair<string, GameObject>(path, go));
-            if (go.GetComponent<InputField>() == null)
+            if (Get<InputField>(go) == null)
                 Walk(go.transform, path + "/", items);
         }
     }
@@ -217,20 +220,27 @@ static class Program
         throw new Exception("no active object at " + path);
     }
 
+    // A component of the object, without the placeholder's answer of a blank one when there is none.
+    static T Get<T>(GameObject go) where T : class
+    {
+        T[] found = go.GetComponents<T>();
+        return found.Length > 0 ? found[0] : null;
+    }
+
     static string Describe(string path, GameObject go)
     {
-        InputField input = go.GetComponent<InputField>();
+        InputField input = Get<InputField>(go);
         if (input != null)
             return "[input] " + path + " = \"" + input.text + "\"" + (input.IsInteractable() ? "" : " (disabled)");
-        Toggle toggle = go.GetComponent<Toggle>();
+        Toggle toggle = Get<Toggle>(go);
         if (toggle != null)
             return "[toggle] " + path + (toggle.isOn ? " on" : " off") + (toggle.IsInteractable() ? "" : " (disabled)");
-        Button button = go.GetComponent<Button>();
+        Button button = Get<Button>(go);
         if (button != null && button.enabled)
             return "[button] " + path + (button.IsInteractable() ? "" : " (disabled)");
-        Text text = go.GetComponent<Text>();
+        Text text = Get<Text>(go);
         string s = text != null && text.enabled ? text.text : null;
-        TMP_Text tmp = go.GetComponent<TMP_Text>();
+        TMP_Text tmp = Get<TMP_Text>(go);
         if (tmp != null && tmp.enabled)
             s = tmp.text;
         return string.IsNullOrEmpty(s) ? null : path + ": \"" + s.Replace("\n", "\\n") + "\"";
