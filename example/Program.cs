@@ -118,12 +118,12 @@ static class Program
     // ---- the frame loop ----
 
     // Frames, at about four times real speed so that the network keeps up, until the screens have not
-    // changed for 0.4 s of real time (at most 10 s).
+    // changed for 0.4 s of real time (at most 4 s).
     static void Settle()
     {
         string last = Snapshot();
         Stopwatch total = Stopwatch.StartNew(), still = Stopwatch.StartNew();
-        while (still.ElapsedMilliseconds < 400 && total.ElapsedMilliseconds < 10000 && !EngineLoop.QuitRequested)
+        while (still.ElapsedMilliseconds < 400 && total.ElapsedMilliseconds < 4000 && !EngineLoop.QuitRequested)
         {
             Run(5 * EngineLoop.FrameStep);
             string now = Snapshot();

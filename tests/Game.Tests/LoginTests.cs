@@ -5,7 +5,6 @@ using Xunit;
 
 // The login: guest registration and login through LoginUIModel and NetMgr against the game server
 // stand-in, the name panel's check, and the saved account read back at the next start.
-[Collection("Engine")]
 public class LoginTests : IDisposable
 {
 	private static bool joined;
