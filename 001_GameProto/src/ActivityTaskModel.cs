@@ -38,7 +38,7 @@ public class ActivityTaskData
         {
             if (this.data.ActivityType == ACTIVITY_TYPE.ActivityPrizePool)
             {
-                if ((this.data.PrizepoolData.PauseTime - TimerMgr.GetSeconds() >= 0))
+                if (((int)this.data.PrizepoolData.PauseTime - TimerMgr.GetSeconds() >= 0))
                 {
                     return false;
                 }

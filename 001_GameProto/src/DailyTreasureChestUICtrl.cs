@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
 using System.Collections.Generic;
+using GameProto;
 
 /// <summary>
 /// Map chest button: greys out during cooldown, counts down, and on claim places the box on the map

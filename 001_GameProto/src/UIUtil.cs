@@ -67,4 +67,16 @@ public static class UIUtil
     {
         text.text = value.ToString();
     }
+
+    /// <summary>
+    /// Puts the object and all its children on the named layer.
+    /// </summary>
+    public static void SetLayerRecursively(this GameObject gameObject, string layerName)
+    {
+        int layer = LayerMask.NameToLayer(layerName);
+        foreach (Transform child in gameObject.GetComponentsInChildren<Transform>(true))
+        {
+            child.gameObject.layer = layer;
+        }
+    }
 }

@@ -109,9 +109,10 @@ namespace Universal.UIAnimation
             return this;
         }
 
-        internal void SetMaskEnable(bool enable)
+        internal UIAnimation SetMaskEnable(bool enable)
         {
             maskEnable = enable;
+            return this;
         }
 
         internal void AddCompleteAction(Action action)
