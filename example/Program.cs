@@ -203,9 +203,12 @@ static class Program
             GameObject go = parent.GetChild(i).gameObject;
             int n;
             seen[go.name] = n = seen.TryGetValue(go.name, out n) ? n + 1 : 1;
+            string path = prefix + go.name + (n > 1 ? "[" + n + "]" : "");
+            // A blank group holding only one object of its name (as the stand-in's placeholders make) is that object.
+            if (go.GetComponents<Component>().Length == 1 && go.transform.childCount == 1 && go.transform.GetChild(0).name == go.name)
+                go = go.transform.GetChild(0).gameObject;
             if (!go.activeInHierarchy)
                 continue;
-            string path = prefix + go.name + (n > 1 ? "[" + n + "]" : "");
             items.Add(new KeyValuePair<string, GameObject>(path, go));
             if (Get<InputField>(go) == null)
                 Walk(go.transform, path + "/", items);

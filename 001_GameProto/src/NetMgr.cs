@@ -66,14 +66,15 @@ public static class NetMgr
     private static readonly Queue<(int cmd, byte[] data)> cacheQueue = new Queue<(int, byte[])>();
 
     /// <summary>
-    /// True while CacheSend messages wait for a link to go out on: the local cache holds changes
-    /// the server has not had yet, so the game data loads from the local cache.
+    /// True while CacheSend messages wait for a link to go out on (the local cache holds changes
+    /// the server has not had yet), or when the user's local cache holds a saved game: the game
+    /// data then loads from the local cache. Read after LocalCache.Init, as GameMgr does.
     /// </summary>
     public static bool shouldLoadDataFromLocal
     {
         get
         {
-            return cacheQueue.Count > 0;
+            return cacheQueue.Count > 0 || LocalCache.LoadTable("user_data").Rows.Count > 0;
         }
     }
 

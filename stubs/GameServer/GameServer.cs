@@ -1,7 +1,8 @@
 // Stands in for the game server: a plain TCP server on 127.0.0.1 that speaks NetMgr's framing
 // (NetMgr.Pack / NetMgr.ReadFrame). It answers each request with the reply id and the reply
 // message NetAPI.OnReceiveData parses for it, status Success, carrying back the request's fields
-// where the reply has them. It keeps only the user id of each account, for its run.
+// where the reply has them (lists the client reads unchecked there, empty). It keeps no game state: only the
+// user id of each account, for its run (a guest account's id is read back from its name).
 // Start: dotnet run --project stubs/GameServer [port]
 // (the port defaults to GameServerPort in 001_GameProto/Resources/config.json).
 using GameProto;
@@ -55,6 +56,11 @@ public class GameServer
         { NetAPIDef.eSTC_UPDATE_ACTIVITY_INFO, Act_activity_data_response.Descriptor },
         { NetAPIDef.eSTC_GET_ACTIVITY_REWARD, Act_activity_data_response.Descriptor },
         { NetAPIDef.eSTC_GET_SINGLE_ACTIVITY, Get_single_activity_data_response.Descriptor },
+    };
+
+    private static readonly HashSet<MessageDescriptor> filled = new HashSet<MessageDescriptor>
+    {
+        Notice_data_response.Descriptor, Get_mail_list_response.Descriptor, Friend_list_response.Descriptor, Rank_response.Descriptor,
     };
 
     private class Session
@@ -198,8 +204,14 @@ public class GameServer
         {
             type = Game_common_response.Descriptor;
         }
-        IMessage answer = (IMessage)Activator.CreateInstance(type.ClrType);
+        // Replies whose lists the client reads without a check carry them, empty; in others a missing
+        // section means none (e.g. the sign-in sections).
+        IMessage answer = filled.Contains(type) ? Empty(type, new List<MessageDescriptor>()) : (IMessage)Activator.CreateInstance(type.ClrType);
         CarryBack(msg.data, answer);
+        if (answer is Rank_response rank)
+        {
+            rank.Data.Type = Rank_event.Parser.ParseFrom(msg.data).Type;
+        }
         foreach (FieldDescriptor f in type.Fields.InDeclarationOrder())
         {
             if (f.FieldType != FieldType.Enum || f.IsRepeated)
@@ -252,7 +264,12 @@ public class GameServer
             uint id;
             if (!accounts.TryGetValue(account, out id))
             {
-                id = ++lastUserId;
+                // A guest account made here carries its id in its name, so a restarted server gives it the same id.
+                if (!account.StartsWith("guest") || !uint.TryParse(account.Substring(5), out id))
+                {
+                    id = lastUserId + 1;
+                }
+                lastUserId = Math.Max(lastUserId, id);
                 accounts[account] = id;
             }
             s.account = account;

@@ -1,7 +1,12 @@
 // Part of the Unity stand-in (not Unity API): blank placeholders for the prefabs and art that exist only in the
 // Unity project. A placeholder prefab carries its script; the script's serialized references are filled with
-// blank child objects named after the fields (depth-limited); lookups on a placeholder (Find by path,
-// GetChild, GetComponent of a missing concrete type) answer with new blank placeholders, so the scripts run.
+// blank objects named after the fields (depth-limited), each in a blank group of the same name, so that a
+// field object's parent is its own group, not the screen. A component field takes that component from the
+// object itself or its parents when one is there; else a new field object carries it. A panel script that
+// shows and hides itself (ShowUI and HideUI) starts inactive, as it waits hidden in a prefab. Arrays and lists
+// of objects or [Serializable] classes get ArrayLength items; of an abstract script type, one item of each of
+// its concrete subclasses in name order. Lookups on a placeholder (Find by path, GetChild, GetComponent of a
+// missing concrete type) answer with new blank placeholders, so the scripts run.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -78,31 +83,38 @@ namespace UnityEngine
         static object Make(Type ft, string name, GameObject go, int nest)
         {
             if (ft == typeof(string)) return "";
-            if (ft == typeof(GameObject)) return AddChild(go, name);
-            if (ft == typeof(Transform) || ft == typeof(RectTransform)) return AddChild(go, name).m_Transform;
+            if (ft == typeof(GameObject)) return FieldObject(go, name);
+            if (ft == typeof(Transform) || ft == typeof(RectTransform)) return FieldObject(go, name).m_Transform;
             if (typeof(Component).IsAssignableFrom(ft))
             {
+                for (Transform p = go.m_Transform; p != null; p = p.m_Parent)
+                    foreach (Component c in p.m_GameObject.m_Components)
+                        if (ft.IsInstanceOfType(c) && !c.m_Destroyed) return c;
                 Type t = Concrete(ft);
-                return t == null ? null : AddChild(go, name).AddComponent(t);
+                if (t == null) return null;
+                GameObject fo = FieldObject(go, name);
+                fo.m_ActiveSelf = !(t.GetMember("ShowUI").Length > 0 && t.GetMember("HideUI").Length > 0);
+                return fo.AddComponent(t);
             }
             if (typeof(Object).IsAssignableFrom(ft)) return Blank(ft, name);
             if (ft == typeof(AnimationCurve)) return AnimationCurve.Linear(0f, 0f, 1f, 1f);
             if (typeof(Events.UnityEventBase).IsAssignableFrom(ft)) return Cloner.NewInstance(ft);
-            if (ft.IsArray)
+            bool isList = ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>);
+            if (ft.IsArray || isList)
             {
-                Type e = ft.GetElementType();
-                bool fill = typeof(Object).IsAssignableFrom(e);
-                Array arr = Array.CreateInstance(e, fill ? ArrayLength : 0);
-                for (int i = 0; i < arr.Length; i++) arr.SetValue(Make(e, name + i, go, nest), i);
-                return arr;
-            }
-            if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
-            {
-                Type e = ft.GetGenericArguments()[0];
-                var list = (IList)Activator.CreateInstance(ft);
-                if (typeof(Object).IsAssignableFrom(e))
-                    for (int i = 0; i < ArrayLength; i++) list.Add(Make(e, name + i, go, nest));
-                return list;
+                Type e = ft.IsArray ? ft.GetElementType() : ft.GetGenericArguments()[0];
+                List<Type> kinds = new List<Type>();
+                if (e.IsAbstract && typeof(MonoBehaviour).IsAssignableFrom(e) && e.Assembly != typeof(Object).Assembly)
+                    kinds = Subclasses(e);
+                else if (typeof(Object).IsAssignableFrom(e) || (e.IsClass && e != typeof(string) && Cloner.IsSerializable(e, 1)))
+                    for (int i = 0; i < ArrayLength; i++) kinds.Add(e);
+                IList items = ft.IsArray ? Array.CreateInstance(e, kinds.Count) : (IList)Activator.CreateInstance(ft);
+                for (int i = 0; i < kinds.Count; i++)
+                {
+                    object v = Make(kinds[i], name + i, go, nest);
+                    if (ft.IsArray) items[i] = v; else items.Add(v);
+                }
+                return items;
             }
             if (nest < MaxDepth && ft.IsClass && !ft.IsAbstract)
             {
@@ -111,6 +123,32 @@ namespace UnityEngine
                 return obj;
             }
             return null;
+        }
+
+        // A blank object for a field, alone in a blank group of the same name inside the placeholder.
+        static GameObject FieldObject(GameObject go, string name)
+        {
+            GameObject group = AddChild(go, name);
+            group.m_PlaceholderDepth = go.m_PlaceholderDepth;
+            return AddChild(group, name);
+        }
+
+        // The concrete script classes deriving from an abstract one, in name order.
+        static List<Type> Subclasses(Type baseType)
+        {
+            var found = new List<Type>();
+            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                string an = a.GetName().Name;
+                if (a.IsDynamic || an.StartsWith("System") || an.StartsWith("Microsoft") || an == "netstandard") continue;
+                Type[] types;
+                try { types = a.GetTypes(); }
+                catch (ReflectionTypeLoadException e) { types = e.Types; }
+                foreach (Type t in types)
+                    if (t != null && baseType.IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters) found.Add(t);
+            }
+            found.Sort((x, y) => string.CompareOrdinal(x.Name, y.Name));
+            return found;
         }
 
         // A blank asset (Sprite, Material, AudioClip, Font, ScriptableObject...) named after what asked for it.
