@@ -24,6 +24,10 @@ trap 'kill $SERVERS 2>/dev/null' EXIT
 for port in $GAME_PORT $ASSET_PORT; do
 	for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.1; done
 done
+# A server that could not take its port (another run holds it) has ended: stop rather than talk to another's.
+for pid in $SERVERS; do
+	kill -0 $pid 2>/dev/null || { echo "a server did not start (port $GAME_PORT or $ASSET_PORT in use?): see $RUN/*server.log"; exit 1; }
+done
 
 echo "run folder: $RUN (game log: $RUN/game.log)"
 GAME_DATA_DIR="$RUN/data" dotnet example/bin/Debug/net10.0/Example.dll 2> "$RUN/game.log"

@@ -53,16 +53,23 @@ namespace UnityEngine
             return t;
         }
 
+        // A script a lookup asks for gets its fields filled at any depth (its field objects' scripts keep the limit).
+        [ThreadStatic] static bool s_Asked;
+
         internal static Component AddMissing(GameObject go, Type type)
         {
             Type t = Concrete(type);
             if (t == null) return null;
-            return go.AddComponent(t);
+            s_Asked = true;
+            try { return go.AddComponent(t); }
+            finally { s_Asked = false; }
         }
 
         internal static void Fill(Component c)
         {
-            if (c.m_GameObject.m_PlaceholderDepth >= MaxDepth) return;
+            bool asked = s_Asked;
+            s_Asked = false;
+            if (c.m_GameObject.m_PlaceholderDepth >= MaxDepth && !asked) return;
             FillFields(c, c.m_GameObject, 0);
         }
 

@@ -1,15 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Threading;
 using GameProto;
 using Google.Protobuf;
+using Mono.Data.Sqlite;
+using UnityEngine;
 using Xunit;
 
 // NetMgr against the game server stand-in on a free loopback port, joined to the reply parser
 // as GameMgr.Awake joins them.
 public class NetTests : IDisposable
 {
-	private static bool joined;
 	private readonly GameServer server = new GameServer(0);
 	private readonly int port;
 
@@ -26,26 +28,18 @@ public class NetTests : IDisposable
 		server.Stop();
 	}
 
-	// NetAPI.Init, as the game calls it; until NetAPI.cs is in the build, a parser of the
-	// replies used here, attached the same way.
+	// NetAPI.Init, as the game calls it once.
 	private static void Join()
 	{
-		if (joined)
-			return;
-		joined = true;
-		Type netApi = typeof(NetMgr).Assembly.GetType("NetAPI");
-		if (netApi != null)
-			netApi.GetMethod("Init").Invoke(null, null);
-		else
-			NetMgr.OnReceiveData += m =>
-			{
-				m.isSucceed = true;
-				if (m.cmd >= NetAPIDef.eSTC_LOGIN_LOGIN && m.cmd <= NetAPIDef.eSTC_LOGIN_GUEST_REGISTER)
-					return Login_response.Parser.ParseFrom(m.data);
-				if (m.cmd == (int)Msg_ID.MsgIdSendWorldChatEvent)
-					return Chat_event.Parser.ParseFrom(m.data);
-				return Game_common_response.Parser.ParseFrom(m.data);
-			};
+		if (NetMgr.OnReceiveData == null)
+			NetAPI.Init();
+	}
+
+	// The user's local cache, new, opened as GameMgr opens it before it asks where the game data loads from.
+	private static void FreshCache(int uid)
+	{
+		File.Delete(Path.Combine(Application.persistentDataPath, uid + ".db"));
+		LocalCache.Init(uid);
 	}
 
 	// What GameMgr.Update does each frame, until done.
@@ -140,6 +134,7 @@ public class NetTests : IDisposable
 			bool done = false;
 			NetMgr.Send(NetAPIDef.eCTS_GAMESER_RESET_PLUNDER_SHOW, null, (id, r, ok) => done = true);
 			Pump(() => done);
+			FreshCache(70701);
 			Assert.False(NetMgr.shouldLoadDataFromLocal);
 			Assert.Equal(new[] { NetAPIDef.eSTC_LOGIN_GUEST_REGISTER, NetAPIDef.eSTC_GAMESER_UPDATE_SIGN, NetAPIDef.eSTC_GAMESER_MODIFY_BASE_INFO,
 				NetAPIDef.eSTC_GAMESER_SAVE_TUTORIAL, NetAPIDef.eSTC_GAMESER_RESET_PLUNDER_SHOW }, replies);
@@ -147,6 +142,29 @@ public class NetTests : IDisposable
 		finally
 		{
 			NetMgr.OnReceiveData = parse;
+			LocalCache.CloseDBConnection();
+		}
+	}
+
+	[Fact]
+	public void ASavedGameInTheUsersLocalCacheLoadsFromThere()
+	{
+		FreshCache(70702);
+		try
+		{
+			Assert.False(NetMgr.shouldLoadDataFromLocal);
+			// The row the last quit's save left.
+			using (var db = new SqliteConnection("Data Source=" + Path.Combine(Application.persistentDataPath, "70702.db")))
+			{
+				db.Open();
+				using (var insert = new SqliteCommand("INSERT INTO user_data DEFAULT VALUES", db))
+					insert.ExecuteNonQuery();
+			}
+			Assert.True(NetMgr.shouldLoadDataFromLocal);
+		}
+		finally
+		{
+			LocalCache.CloseDBConnection();
 		}
 	}
 }
