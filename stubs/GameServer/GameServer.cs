@@ -2,7 +2,8 @@
 // (NetMgr.Pack / NetMgr.ReadFrame). It answers each request with the reply id and the reply
 // message NetAPI.OnReceiveData parses for it, status Success, carrying back the request's fields
 // where the reply has them (lists the client reads unchecked there, empty). It keeps no game state: only the
-// user id of each account, for its run (a guest account's id is read back from its name).
+// user id of each account, for its run (a guest account's id is read back from its name), and the
+// name a connection's player took, for that connection.
 // Start: dotnet run --project stubs/GameServer [port]
 // (the port defaults to GameServerPort in 001_GameProto/Resources/config.json).
 using GameProto;
@@ -68,6 +69,7 @@ public class GameServer
         public TcpClient client;
         public NetworkStream stream;
         public string account;
+        public string name;
         public uint userId;
     }
 
@@ -190,9 +192,15 @@ public class GameServer
                 return;
             case NetAPIDef.eCTS_GAMESER_GET_GAME_INFO:
             case NetAPIDef.eCTS_GAMESER_GET_SAVE_INDEX:
-                // A new account's data: every section there, all of them empty.
-                Write(s, cmd + 1, msg.flow, Empty(Login_data.Descriptor, new List<MessageDescriptor>()).ToByteArray());
+                // A new account's data: every section there, all of them empty, but for the name
+                // the player took on this connection (Modify_base_info), handed back as a server does.
+                Login_data data = (Login_data)Empty(Login_data.Descriptor, new List<MessageDescriptor>());
+                data.PlayerData.Name = s.name ?? string.Empty;
+                Write(s, cmd + 1, msg.flow, data.ToByteArray());
                 return;
+            case NetAPIDef.eCTS_GAMESER_MODIFY_BASE_INFO:
+                s.name = Modify_base_info_event.Parser.ParseFrom(msg.data).Name;
+                break;
             case NetAPIDef.eCTS_MESSAGE_WORLD_CHAT_EVENT:
             case NetAPIDef.eCTS_ALLIANCE_CHAT_EVENT:
                 Chat(s, msg);
