@@ -20,14 +20,15 @@ dotnet stubs/GameServer/bin/Debug/net10.0/GameServer.dll "$GAME_PORT" > "$RUN/ga
 SERVERS=$!
 python3 -m http.server --bind 127.0.0.1 --directory "$RUN/assets" "$ASSET_PORT" > "$RUN/assetserver.log" 2>&1 &
 SERVERS="$SERVERS $!"
-trap 'kill $SERVERS 2>/dev/null' EXIT
-for port in $GAME_PORT $ASSET_PORT; do
-	for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.1; done
-done
-# A server that could not take its port (another run holds it) has ended: stop rather than talk to another's.
+trap 'kill $SERVERS 2>/dev/null; wait $SERVERS 2>/dev/null' EXIT
+# Ready when the game server says it listens and the asset server answers; a server that could not take
+# its port (another start holds it) has ended: stop rather than talk to another's.
+for i in $(seq 100); do grep -q listening "$RUN/gameserver.log" && break; sleep 0.1; done
+for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$ASSET_PORT) 2>/dev/null && break; sleep 0.1; done
 for pid in $SERVERS; do
 	kill -0 $pid 2>/dev/null || { echo "a server did not start (port $GAME_PORT or $ASSET_PORT in use?): see $RUN/*server.log"; exit 1; }
 done
+grep -q listening "$RUN/gameserver.log" || { echo "the game server did not start: see $RUN/gameserver.log"; exit 1; }
 
 echo "run folder: $RUN (game log: $RUN/game.log)"
 GAME_DATA_DIR="$RUN/data" dotnet example/bin/Debug/net10.0/Example.dll 2> "$RUN/game.log"

@@ -81,6 +81,8 @@ public class GameServer
     public GameServer(int port)
     {
         listener = new TcpListener(IPAddress.Loopback, port);
+        // A restart takes the port again while the last run's connections linger in TIME_WAIT.
+        listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
     }
 
     /// <summary>

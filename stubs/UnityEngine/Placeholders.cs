@@ -3,7 +3,8 @@
 // blank objects named after the fields (depth-limited), each in a blank group of the same name, so that a
 // field object's parent is its own group, not the screen. A component field takes that component from the
 // object itself or its parents when one is there; else a new field object carries it. A panel script that
-// shows and hides itself (ShowUI and HideUI) starts inactive, as it waits hidden in a prefab. Arrays and lists
+// shows and hides itself (ShowUI and HideUI) is one per prefab, at its top level beside the other panels
+// (the fields of its type share it), and starts inactive, as it waits hidden in a prefab. Arrays and lists
 // of objects or [Serializable] classes get ArrayLength items; of an abstract script type, one item of each of
 // its concrete subclasses in name order. Lookups on a placeholder (Find by path, GetChild, GetComponent of a
 // missing concrete type) answer with new blank placeholders, so the scripts run.
@@ -99,8 +100,16 @@ namespace UnityEngine
                         if (ft.IsInstanceOfType(c) && !c.m_Destroyed) return c;
                 Type t = Concrete(ft);
                 if (t == null) return null;
+                bool panel = t.GetMember("ShowUI").Length > 0 && t.GetMember("HideUI").Length > 0;
+                if (panel)
+                {
+                    while (go.m_Transform.m_Parent != null && go.m_Transform.m_Parent.m_GameObject.m_IsPlaceholder)
+                        go = go.m_Transform.m_Parent.m_GameObject;
+                    Component shared = Find(go, t);
+                    if (shared != null) return shared;
+                }
                 GameObject fo = FieldObject(go, name);
-                fo.m_ActiveSelf = !(t.GetMember("ShowUI").Length > 0 && t.GetMember("HideUI").Length > 0);
+                fo.m_ActiveSelf = !panel;
                 return fo.AddComponent(t);
             }
             if (typeof(Object).IsAssignableFrom(ft)) return Blank(ft, name);
@@ -128,6 +137,18 @@ namespace UnityEngine
                 object obj = Cloner.NewInstance(ft);
                 FillFields(obj, go, nest + 1);
                 return obj;
+            }
+            return null;
+        }
+
+        static Component Find(GameObject go, Type t)
+        {
+            foreach (Component c in go.m_Components)
+                if (t.IsInstanceOfType(c) && !c.m_Destroyed) return c;
+            foreach (Transform child in go.m_Transform.m_Children)
+            {
+                Component c = Find(child.m_GameObject, t);
+                if (c != null) return c;
             }
             return null;
         }
