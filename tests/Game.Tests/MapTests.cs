@@ -16,20 +16,30 @@ public class MapTests : IDisposable
 	{
 		EngineLoop.Reset();
 		File.Delete(db);
+		// The boot scene's camera and map objects (as example/Program.cs makes them), the tables bound as
+		// GameMgr.Awake binds them, the account the login sets, then the game data and the camp.
+		GameObject cam = new GameObject("Main Camera");
+		cam.tag = "MainCamera";
+		cam.AddComponent<Camera>().orthographic = true;
+		foreach (string name in new[] { "MapMgr", "AnimMgr", "VFXMgr", "TipFlyMgr", "LeafMgr", "MapSceneMgr", "PlunderMgr", "PlunderFightingMgr", "BatterballMgr" })
+			UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name)).name = name;
 		TableDataEventMgr.BindAllEvent();
-		new GameObject("LeafMgr").AddComponent<LeafMgr>();
-		new GameObject("MapMgr").AddComponent<MapMgr>();
 		EngineLoop.Frame();
+		LoginUIModel.UserAccount = new AccountData { userID = uid };
+		PlayerModel.InitializeAccountData(LoginUIModel.UserAccount);
 		LocalCache.Init(uid);
 		LoadGameDataMgr.InitFromLocalCache();
+		LeaderboardModel.InitDataFromServer();
 		MapMgr.Instance.InitBaseCamp();
 		EngineLoop.Frame();
+		NetMgr.ClearAllMessages();
 	}
 
 	public void Dispose()
 	{
 		LocalCache.CloseDBConnection();
 		File.Delete(db);
+		NetMgr.ClearAllMessages();
 		GlobalVariable.GameState = GameState.LoginModel;
 		EngineLoop.Reset();
 	}
@@ -65,6 +75,10 @@ public class MapTests : IDisposable
 		Assert.Equal(50802, At(8, 6).Id);
 		Assert.Equal(0, MapMgr.GetMapObjectEntityCountByID(50801));
 		Assert.Null(At(9, 6));
+		// the 12817 update waits for the server; the pause's save writes the new egg to the user's file
+		Assert.True(NetMgr.shouldLoadDataFromLocal);
+		LocalCache.SaveAllData();
+		Assert.Contains(LocalCache.LoadTable("base_camp_object").Select(), r => Convert.ToInt32(r["id"]) == 50802 && Convert.ToInt32(r["x"]) == 8 && Convert.ToInt32(r["y"]) == 6);
 	}
 
 	[Fact]
