@@ -1,7 +1,8 @@
 // The start: does Unity's part for the game and no more. It makes the boot scene's objects (GameMgr and the
 // scene singletons the code reaches through Instance), runs the frame loop (EngineLoop) and gives a person
 // the screens in a terminal: after each command it prints the open screens (children of UIMgr's root) and
-// the tips, with their texts, buttons, toggles and input fields by path. Commands, from the keyboard or a
+// the tips, with their texts, buttons, toggles and input fields by path, then the map's objects with the screen
+// points that tap and drag take. Commands, from the keyboard or a
 // piped file (end of input = quit):
 //   click PATH | type PATH TEXT | tap X Y | drag X1 Y1 X2 Y2 | wait SECONDS | quit
 using System;
@@ -263,6 +264,23 @@ static class Program
     static void Print()
     {
         Console.Write(Snapshot());
+        PrintMap();
         Console.WriteLine("---");
+    }
+
+    // The map's objects, which no screen lists: table id, name, cell and the screen point that tap and drag take.
+    static void PrintMap()
+    {
+        if (MapMgr.Instance == null || MapMgr.Instance.MapGrids == null || GlobalVariable.GameState == GameState.LoginModel)
+            return;
+        Camera cam = CameraGestureMgr.Instance.gameCamera;
+        Console.WriteLine("=== map (" + GlobalVariable.GameState + ", screen " + Screen.width + "x" + Screen.height + ") ===");
+        foreach (var pair in MapMgr.entityMapObjectDic)
+            foreach (MapObject obj in pair.Value)
+            {
+                Vector3 at = cam.WorldToScreenPoint(obj.transform.position);
+                Console.WriteLine("  " + obj.Id + " " + L10NMgr.GetText(obj.BasicData.name) + " cell " + MapMgr.Instance.GetPointByWorldPos(obj.transform.position)
+                    + " at " + at.x.ToString("0", CultureInfo.InvariantCulture) + " " + at.y.ToString("0", CultureInfo.InvariantCulture));
+            }
     }
 }
