@@ -72,7 +72,10 @@ static class Program
     {
         GameObject camera = new GameObject("Main Camera");
         camera.tag = "MainCamera";
-        camera.AddComponent<Camera>().orthographic = true;
+        Camera cam = camera.AddComponent<Camera>();
+        cam.orthographic = true;
+        // The map camera's size at the start, as the game sets it back (ComUtil.Camera_InitSize).
+        cam.orthographicSize = ComUtil.Camera_InitSize;
         GameObject uiRoot = new GameObject(UIMgr.UI_Root_Name);
         uiRoot.AddComponent<Canvas>();
         new GameObject("EventSystem").AddComponent<EventSystem>();

@@ -20,7 +20,9 @@ public class MapTests : IDisposable
 		// GameMgr.Awake binds them, the account the login sets, then the game data and the camp.
 		GameObject cam = new GameObject("Main Camera");
 		cam.tag = "MainCamera";
-		cam.AddComponent<Camera>().orthographic = true;
+		Camera camera = cam.AddComponent<Camera>();
+		camera.orthographic = true;
+		camera.orthographicSize = ComUtil.Camera_InitSize;
 		foreach (string name in new[] { "MapMgr", "AnimMgr", "VFXMgr", "TipFlyMgr", "LeafMgr", "MapSceneMgr", "PlunderMgr", "PlunderFightingMgr", "BatterballMgr" })
 			UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name)).name = name;
 		TableDataEventMgr.BindAllEvent();
