@@ -88,6 +88,11 @@ static class Program
         foreach (string name in new[] { "MapMgr", "AnimMgr", "VFXMgr", "TipFlyMgr", "LeafMgr", "MapSceneMgr", "PlunderMgr",
             "PlunderFightingMgr", "BatterballMgr", "NotificationMgr", "SplashScreenAnimation" })
             Spawn(name, null);
+        // The tip fly's scene values (TipFly: 600 canvas units with Distance 300 and Time 0.5 fly in 1 s).
+        TipFlyMgr tipFlyMgr = UnityEngine.Object.FindObjectOfType<TipFlyMgr>();
+        tipFlyMgr.distance = 300f;
+        tipFlyMgr.time = 0.5f;
+        tipFlyMgr.delayTime = 0.1f;
         Spawn("TutorialMgr", uiRoot.transform);
         GameObject debugUI = Spawn("DebugUI", null);
         GameObject reporter = new GameObject("Reporter");

@@ -74,6 +74,7 @@ public class GameServer
     }
 
     private readonly TcpListener listener;
+    private const uint NewAccountResourceLimit = 1000;
     private readonly List<Session> sessions = new List<Session>();
     private readonly Dictionary<string, uint> accounts = new Dictionary<string, uint>();
     private uint lastUserId = 10000;
@@ -198,6 +199,10 @@ public class GameServer
                 // the player took on this connection (Modify_base_info), handed back as a server does.
                 Login_data data = (Login_data)Empty(Login_data.Descriptor, new List<MessageDescriptor>());
                 data.PlayerData.Name = s.name ?? string.Empty;
+                // The resource ceilings, which only the server sets: at 0 the game keeps nothing
+                // the player collects.
+                data.GameData.LimitMoney = NewAccountResourceLimit;
+                data.GameData.LimitStone = NewAccountResourceLimit;
                 Write(s, cmd + 1, msg.flow, data.ToByteArray());
                 return;
             case NetAPIDef.eCTS_GAMESER_MODIFY_BASE_INFO:
