@@ -18,7 +18,8 @@ namespace UnityEngine
     internal static class Placeholders
     {
         internal const int MaxDepth = 3;
-        internal const int ArrayLength = 10;
+        // The screens' fixed slot lists (the line-ups' five) are paired item by item with five-entry arrays.
+        internal const int ArrayLength = 5;
 
         static readonly Dictionary<string, Type> s_ScriptTypes = new Dictionary<string, Type>();
 
