@@ -203,6 +203,9 @@ public class GameServer
                 // the player collects.
                 data.GameData.LimitMoney = NewAccountResourceLimit;
                 data.GameData.LimitStone = NewAccountResourceLimit;
+                // The base camp's first tasks, which only the server hands out (the game makes each
+                // later one from its predecessor): the heads of the level-0 task chains.
+                data.GameData.CampData.TaskData.Add(StartingTasks());
                 Write(s, cmd + 1, msg.flow, data.ToByteArray());
                 return;
             case NetAPIDef.eCTS_GAMESER_MODIFY_BASE_INFO:
@@ -403,9 +406,41 @@ public class GameServer
         Thread.Sleep(Timeout.Infinite);
     }
 
-    // GameServerPort from config.json: in GAME_RESOURCES_DIR, else the first
-    // 001_GameProto/Resources found walking up from the current folder.
+    // The level-0 tasks of TaskDataTable that no other task names as its next one.
+    private static List<Task_data> StartingTasks()
+    {
+        List<Task_data> heads = new List<Task_data>();
+        using (JsonDocument table = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), "TaskDataTable.json"))))
+        {
+            JsonElement rows = table.RootElement.GetProperty("taskDataTable");
+            HashSet<int> next = new HashSet<int>();
+            foreach (JsonElement row in rows.EnumerateArray())
+            {
+                next.Add(row.GetProperty("nextTask").GetInt32());
+            }
+            foreach (JsonElement row in rows.EnumerateArray())
+            {
+                int id = row.GetProperty("id").GetInt32();
+                if (row.GetProperty("level").GetInt32() == 0 && !next.Contains(id))
+                {
+                    heads.Add(new Task_data { Id = (uint)id });
+                }
+            }
+        }
+        return heads;
+    }
+
+    // GameServerPort from config.json.
     private static int ConfiguredPort()
+    {
+        using (JsonDocument config = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), "config.json"))))
+        {
+            return config.RootElement.GetProperty("GameServerPort").GetInt32();
+        }
+    }
+
+    // GAME_RESOURCES_DIR, else the first 001_GameProto/Resources found walking up from the current folder.
+    private static string ResourcesDir()
     {
         string dir = Environment.GetEnvironmentVariable("GAME_RESOURCES_DIR");
         for (DirectoryInfo d = new DirectoryInfo(Directory.GetCurrentDirectory()); string.IsNullOrEmpty(dir) && d != null; d = d.Parent)
@@ -415,9 +450,6 @@ public class GameServer
                 dir = Path.Combine(d.FullName, "001_GameProto", "Resources");
             }
         }
-        using (JsonDocument config = JsonDocument.Parse(File.ReadAllText(Path.Combine(dir, "config.json"))))
-        {
-            return config.RootElement.GetProperty("GameServerPort").GetInt32();
-        }
+        return dir;
     }
 }

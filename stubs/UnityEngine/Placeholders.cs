@@ -5,7 +5,8 @@
 // object itself or its parents when one is there; else a new field object carries it. A panel script that
 // shows and hides itself (ShowUI and HideUI) is one per prefab, at its top level beside the other panels
 // (the fields of its type share it), and starts inactive, as it waits hidden in a prefab. Arrays and lists
-// of objects or [Serializable] classes get ArrayLength items; of an abstract script type, one item of each of
+// of objects or [Serializable] classes get ArrayLength items, or as many as <Resources>/PrefabListLengths.json
+// gives for "Script.field" (the prefabs' fixed slot lists that the code pairs with data); of an abstract script type, one item of each of
 // its concrete subclasses in name order. Lookups on a placeholder (Find by path, GetChild, GetComponent of a
 // missing concrete type) answer with new blank placeholders, so the scripts run.
 using System;
@@ -18,10 +19,22 @@ namespace UnityEngine
     internal static class Placeholders
     {
         internal const int MaxDepth = 3;
-        // The screens' fixed slot lists (the line-ups' five) are paired item by item with five-entry arrays.
-        internal const int ArrayLength = 5;
+        internal const int ArrayLength = 10;
 
         static readonly Dictionary<string, Type> s_ScriptTypes = new Dictionary<string, Type>();
+        static Dictionary<string, int> s_Lengths;
+
+        static int Length(FieldInfo f)
+        {
+            if (s_Lengths == null)
+            {
+                string file = System.IO.Path.Combine(EngineLoop.ResourcesPath, "PrefabListLengths.json");
+                s_Lengths = System.IO.File.Exists(file)
+                    ? System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, int>>(System.IO.File.ReadAllText(file))
+                    : new Dictionary<string, int>();
+            }
+            return s_Lengths.TryGetValue(f.DeclaringType.Name + "." + f.Name, out int n) ? n : ArrayLength;
+        }
 
         internal static GameObject MakePrefab(string name, Type script)
         {
@@ -83,13 +96,13 @@ namespace UnityEngine
                 object v = f.GetValue(target);
                 if (v == null || (v is Object o && !o))
                 {
-                    v = Make(f.FieldType, f.Name, go, nest);
+                    v = Make(f.FieldType, f.Name, go, nest, Length(f));
                     if (v != null) f.SetValue(target, v);
                 }
             }
         }
 
-        static object Make(Type ft, string name, GameObject go, int nest)
+        static object Make(Type ft, string name, GameObject go, int nest, int length = ArrayLength)
         {
             if (ft == typeof(string)) return "";
             if (ft == typeof(GameObject)) return FieldObject(go, name);
@@ -124,7 +137,7 @@ namespace UnityEngine
                 if (e.IsAbstract && typeof(MonoBehaviour).IsAssignableFrom(e) && e.Assembly != typeof(Object).Assembly)
                     kinds = Subclasses(e);
                 else if (typeof(Object).IsAssignableFrom(e) || (e.IsClass && e != typeof(string) && Cloner.IsSerializable(e, 1)))
-                    for (int i = 0; i < ArrayLength; i++) kinds.Add(e);
+                    for (int i = 0; i < length; i++) kinds.Add(e);
                 IList items = ft.IsArray ? Array.CreateInstance(e, kinds.Count) : (IList)Activator.CreateInstance(ft);
                 for (int i = 0; i < kinds.Count; i++)
                 {
