@@ -350,10 +350,11 @@ public class MapMgr : MonoBehaviour
         go.name = id.ToString();
         go.transform.SetParent(Instance.mapRoot, false);
         go.SetActive(true);
-        MapObject obj = go.GetComponent<MapObject>();
+        Type type = TrophyBallMgr.IsTrophyBall(id) ? typeof(TrophyBall) : typeof(MapObject);
+        MapObject obj = (MapObject)go.GetComponent(type);
         if (obj == null)
         {
-            obj = TrophyBallMgr.IsTrophyBall(id) ? go.AddComponent<TrophyBall>() : go.AddComponent<MapObject>();
+            obj = (MapObject)go.AddComponent(type);
         }
         obj.InitBasicData(data);
         if (obj.IsMonster)

@@ -23,7 +23,13 @@ public class ModelsTests : IDisposable
 		TableDataEventMgr.BindAllEvent();
 		new GameObject("LeafMgr").AddComponent<LeafMgr>();
 		new GameObject("MapMgr").AddComponent<MapMgr>();
+		// The plunder scene objects, as example/Program.cs's boot scene spawns them.
+		foreach (string name in new[] { "PlunderMgr", "PlunderFightingMgr" })
+			UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name));
 		EngineLoop.Frame();
+		// The account as LoginUIModel's login reply sets it, then GameMgr.RequestGameData.
+		LoginUIModel.UserAccount = new AccountData { userID = uid };
+		PlayerModel.InitializeAccountData(LoginUIModel.UserAccount);
 		LocalCache.Init(uid);
 		LoadGameDataMgr.InitFromLocalCache();
 		MapMgr.Instance.InitBaseCamp();
@@ -37,17 +43,6 @@ public class ModelsTests : IDisposable
 		NetMgr.ClearAllMessages();
 		GlobalVariable.GameState = GameState.LoginModel;
 		EngineLoop.Reset();
-	}
-
-	// The signed-in account, which LocalCache keys the trade row on (LoginUIModel sets it at login).
-	static void SignIn(AccountData account)
-	{
-		const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static;
-		FieldInfo field = typeof(LoginUIModel).GetField("UserAccount", all);
-		if (field != null)
-			field.SetValue(null, account);
-		else
-			typeof(LoginUIModel).GetProperty("UserAccount", all).SetValue(null, account);
 	}
 
 	static void Save(string method) =>
@@ -87,7 +82,6 @@ public class ModelsTests : IDisposable
 	[Fact]
 	public void AnotherPlayersChatPushRaisesTheUnreadCountUnlessRemindIsOff()
 	{
-		PlayerModel.InitializeAccountData(new AccountData { userID = uid });
 		int shown = -1;
 		Action<int> onUnread = count => shown = count;
 		ChatUIModel.Event_ChatUnreadMountUpdate += onUnread;
@@ -113,7 +107,6 @@ public class ModelsTests : IDisposable
 	[Fact]
 	public void FinishingATradeTakesItsGoodsAndItsRewardComesInABall()
 	{
-		SignIn(new AccountData { userID = uid });
 		DailyTransaction trade = DailyTransactionModel.DailyTransaction;
 		trade.needProductID = 50801;
 		trade.needCount = 2;
