@@ -53,6 +53,10 @@ public class MapSceneMgr : MonoBehaviour {
     /// <param name="content"></param>
     public static void ShowTip(string content)
     {
+        if (instance.fullSceneMask == null)
+        {
+            Init();
+        }
         // Kills fades from an earlier tip so a new message is shown at full opacity at once.
         DOTween.Kill(instance.tipText, false); 
         DOTween.Kill(instance.tipBackGround, false);
@@ -69,8 +73,7 @@ public class MapSceneMgr : MonoBehaviour {
 
         SoundMgr.PlayError();
 
-        // Scaling to 1 only serves as a 2 s delay before the 0.5 s fade out; it also assumes Init
-        // has already run.
+        // Scaling to 1 only serves as a 2 s delay before the 0.5 s fade out.
         instance.tipBackGround.transform.DOScale(1, 2f).OnComplete(() => 
         {
             instance.tipBackGround.DOColor(ComUtil.Color_A, 0.5f);

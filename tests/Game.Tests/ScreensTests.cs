@@ -11,6 +11,7 @@ public class ScreensTests : IDisposable
 	public ScreensTests()
 	{
 		EngineLoop.Reset();
+		TableDataEventMgr.BindAllEvent();
 	}
 
 	public void Dispose()
@@ -54,7 +55,11 @@ public class ScreensTests : IDisposable
 	[Fact]
 	public void CurrencyShortageLeadsToTheShop()
 	{
+		// On the base camp, the handbook and the shop loaded with a new account's game data
+		// (LoadGameDataMgr.LoadServerGameData).
 		GlobalVariable.GameState = GameState.MainSceneMode;
+		HandbookModel.LoadGameDataFromServer(new Google.Protobuf.Collections.RepeatedField<Sign_data>());
+		ShopUIModel.InitAllShopDataFromServer(new Shop_data());
 		CurrencyNotEnoughUICtrl ui = (CurrencyNotEnoughUICtrl)UIMgr.ShowUI("CurrencyNotEnoughUI", PlayerDataType.CurrentGold);
 		ui.goStoreButton.onClick.Invoke();
 		Assert.False(UIMgr.IsOpen("CurrencyNotEnoughUI"));
@@ -65,8 +70,8 @@ public class ScreensTests : IDisposable
 	public void LanguageChoiceSetsTheGameLanguage()
 	{
 		L10NMgr.SetGameLanguageType(LanguageTypeEnum.English);
-		// The scene's map tip, which confirms the switch.
-		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("MapSceneMgr"));
+		// The scene's map tip, which confirms the switch (its tip UI is built from its prefab on first use).
+		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("MapSceneMgr")).GetComponent<MapSceneMgr>().fullSceneMask = null;
 		try
 		{
 			ChooseLanguageUICtrl ui = (ChooseLanguageUICtrl)UIMgr.ShowUI("ChooseLanguageUI", LanguageChoose.Game);
