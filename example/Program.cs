@@ -93,6 +93,8 @@ static class Program
         tipFlyMgr.distance = 300f;
         tipFlyMgr.time = 0.5f;
         tipFlyMgr.delayTime = 0.1f;
+        // The scene leaves the map tip's parts empty: MapSceneMgr.Init builds them from its prefab.
+        UnityEngine.Object.FindObjectOfType<MapSceneMgr>().fullSceneMask = null;
         Spawn("TutorialMgr", uiRoot.transform);
         GameObject debugUI = Spawn("DebugUI", null);
         GameObject reporter = new GameObject("Reporter");
