@@ -15,10 +15,12 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using Universal.Tutorial;
 
 static class Program
 {
     const string TIP_CANVAS = "TipCanvas_ScreenSpace";
+    const string GUIDE = "guide";
 
     static void Main()
     {
@@ -195,6 +197,13 @@ static class Program
         GameObject tips = GameObject.Find(TIP_CANVAS);
         if (tips != null)
             Walk(tips.transform, TIP_CANVAS + "/", items);
+        // The guide's overlay (one a section), which waits in a pool, not under UIMgr's root.
+        foreach (var guide in TutorialUIModel.tutorialUIDic.Values)
+            if (guide.gameObject.activeInHierarchy)
+            {
+                items.Add(new KeyValuePair<string, GameObject>(GUIDE, guide.gameObject));
+                Walk(guide.transform, GUIDE + "/", items);
+            }
         return items;
     }
 
@@ -260,10 +269,24 @@ static class Program
         {
             if (item.Value.transform.parent == UIMgr.Root || item.Value.transform.parent.name == TIP_CANVAS)
                 sb.Append("=== ").Append(item.Key).Append(" ===\n");
+            if (item.Key == GUIDE)
+                sb.Append(Guide(item.Value.GetComponent<TutorialUIDataEditor>()));
             string d = Describe(item.Key, item.Value);
             if (d != null)
                 sb.Append("  ").Append(d).Append('\n');
         }
+        return sb.ToString();
+    }
+
+    // The guide's step; its dialogue box is art the stand-in leaves blank, so the texts its data puts there.
+    static string Guide(TutorialUIDataEditor guide)
+    {
+        StringBuilder sb = new StringBuilder("=== guide: " + guide.intervalId + " step " + guide.tutorialId + " (" + guide.tutorialType + ") ===\n");
+        TutorialUIData data = TutorialUIModel.FindUIdata(guide.intervalId, guide.tutorialId);
+        if (data != null && (guide.tutorialType == TutorialType.Dialogue || guide.tutorialType == TutorialType.Dialogue_Click))
+            foreach (RefreshUIData text in data.dialogue.dataList)
+                if (text.type != 0 && text.display == 1)
+                    sb.Append("  ").Append(TutorialUIModel.LoadTextString(guide.intervalId, guide.tutorialId, text.mark)).Append('\n');
         return sb.ToString();
     }
 

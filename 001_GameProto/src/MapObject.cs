@@ -967,6 +967,7 @@ public class MapObject : MonoBehaviour, IFingerResponse
         MergeMgr.AddScore(Math.Max(1, nextData.level) * results);
         TaskModel.TryCompleteTaskWithTaskTag(group.Count + 1 >= 5 ? TaskType.FiveMerge : TaskType.Merge, self.Id);
         TaskModel.TryCompleteTaskWithTaskTag(TaskType.Get, nextId, results);
+        TutorialMgr.CheckMergeItem(nextId);
         return first;
     }
 
