@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 using Universal.Tutorial;
 using Xunit;
 
 /// <summary>
 /// TutorialModel's step rules on rows written here, with ids that no guide file shows (so no
-/// overlay is made): Save 500, 510, 520 (520 resumes at 500), NewOwner 600.
+/// overlay is made): Save 500, 510, 520 (520 resumes at 500), NewOwner 600; and the guide's own
+/// rows on the starting camp.
 /// </summary>
 [Collection("Engine")]
 public class TutorialTests : IDisposable
@@ -43,6 +45,9 @@ public class TutorialTests : IDisposable
 	{
 		TutorialModel.Event_GetTableData -= LoadRows;
 		TutorialModel.Event_SaveGameData -= Saved;
+		LocalCache.CloseDBConnection();
+		NetMgr.ClearAllMessages();
+		GlobalVariable.GameState = GameState.LoginModel;
 		EngineLoop.Reset();
 	}
 
@@ -112,5 +117,47 @@ public class TutorialTests : IDisposable
 		TutorialModel.InitTutorialData("{\"VERSION\":\"0\",\"Save\":510}");
 		Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.Save));
 		Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.NewOwner));
+	}
+
+	[Fact]
+	public void OnTheStartingCampMergingTheEggsFinishesSaveAndTheCacheKeepsIt()
+	{
+		// The guide's rows; the camp as example/Program.cs and the login make it (as MapTests does).
+		TutorialModel.Event_GetTableData -= LoadRows;
+		TutorialModel.LoadTableData(ResMgr.Load<TutorialTableDataTable>("TutorialTableDataTable"));
+		Camera camera = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+		camera.orthographic = true;
+		camera.orthographicSize = ComUtil.Camera_InitSize;
+		foreach (string name in new[] { "MapMgr", "AnimMgr", "VFXMgr", "TipFlyMgr", "LeafMgr", "MapSceneMgr", "PlunderMgr", "PlunderFightingMgr", "BatterballMgr" })
+			UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name)).name = name;
+		EngineLoop.Frame();
+		File.Delete(Path.Combine(Application.persistentDataPath, "80809.db"));
+		LoginUIModel.UserAccount = new AccountData { userID = 80809 };
+		PlayerModel.InitializeAccountData(LoginUIModel.UserAccount);
+		LocalCache.Init(80809);
+		LoadGameDataMgr.InitFromLocalCache();
+		LeaderboardModel.InitDataFromServer();
+		MapMgr.Instance.InitBaseCamp();
+		EngineLoop.Frame();
+		// A new account's guide data (empty) and the unlock that TutorialMgr gives Save on the camp.
+		TutorialModel.InitTutorialData(null);
+		TutorialModel.UnLockTutorial(TutorialSection.Save);
+		Assert.True(TutorialUIModel.IsUIActive(TutorialSection.Save));
+		TutorialModel.NextStep(TutorialSection.Save, 10);
+
+		Camera cam = CameraGestureMgr.Instance.gameCamera;
+		Vector2 from = cam.WorldToScreenPoint(MapMgr.Instance.GetWorldPosByPoint(new Point(8, 7)));
+		Vector2 to = cam.WorldToScreenPoint(MapMgr.Instance.GetWorldPosByPoint(new Point(8, 6)));
+		for (int i = 0; i <= 6; i++)
+		{
+			EngineLoop.SetMouse(Vector2.Lerp(from, to, Math.Min(i, 5) / 5f), i < 6);
+			EngineLoop.Frame();
+		}
+		Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.Save));
+
+		LocalCache.SaveAllData();
+		TutorialModel.InitTutorialData(TutorialModel.LoadCacheData());
+		Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.Save));
+		Assert.Equal(1050, TutorialModel.GetSectionIndex(TutorialSection.NewOwner));
 	}
 }
