@@ -861,6 +861,12 @@ public class MapObject : MonoBehaviour, IFingerResponse
         {
             open.Enqueue(grid);
             seen.Add(grid);
+            // A like object on the cell it is dropped onto merges with it too.
+            MapObject under = grid.Entity;
+            if (under != null && under != this && under.CurrentMergeState == MergeState.CanMerge && MergeMgr.IsObjectTypeEqual(under, this) && under.IsPurified && !group.Contains(under))
+            {
+                group.Add(under);
+            }
         }
         while (open.Count > 0)
         {
