@@ -827,7 +827,8 @@ public class MapObject : MonoBehaviour, IFingerResponse
             Merge(tagert);
             return;
         }
-        MapGrid place = allowed && canPutInto ? tagert : lastEffectiveArea;
+        // A drop the guide refuses goes back; elsewhere the last cell that took it is used.
+        MapGrid place = tagert != null && !allowed ? null : canPutInto ? tagert : lastEffectiveArea;
         if (place != null && place.Entity != this && MapMgr.Instance.CanPlace(place.point, Area, StaticMapGridList))
         {
             DataConvert.StartAddObjectUpdate(this);
