@@ -827,7 +827,8 @@ public class MapObject : MonoBehaviour, IFingerResponse
             Merge(tagert);
             return;
         }
-        MapGrid place = allowed && canPutInto ? tagert : lastEffectiveArea;
+        // A drop the guide refuses goes back; elsewhere the last cell that took it is used.
+        MapGrid place = tagert != null && !allowed ? null : canPutInto ? tagert : lastEffectiveArea;
         if (place != null && place.Entity != this && MapMgr.Instance.CanPlace(place.point, Area, StaticMapGridList))
         {
             DataConvert.StartAddObjectUpdate(this);
@@ -861,6 +862,12 @@ public class MapObject : MonoBehaviour, IFingerResponse
         {
             open.Enqueue(grid);
             seen.Add(grid);
+            // A like object on the cell it is dropped onto merges with it too.
+            MapObject under = grid.Entity;
+            if (under != null && under != this && under.CurrentMergeState == MergeState.CanMerge && MergeMgr.IsObjectTypeEqual(under, this) && under.IsPurified && !group.Contains(under))
+            {
+                group.Add(under);
+            }
         }
         while (open.Count > 0)
         {
@@ -967,6 +974,7 @@ public class MapObject : MonoBehaviour, IFingerResponse
         MergeMgr.AddScore(Math.Max(1, nextData.level) * results);
         TaskModel.TryCompleteTaskWithTaskTag(group.Count + 1 >= 5 ? TaskType.FiveMerge : TaskType.Merge, self.Id);
         TaskModel.TryCompleteTaskWithTaskTag(TaskType.Get, nextId, results);
+        TutorialMgr.CheckMergeItem(nextId);
         return first;
     }
 
