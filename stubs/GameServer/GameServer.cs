@@ -75,6 +75,8 @@ public class GameServer
 
     private readonly TcpListener listener;
     private const uint NewAccountResourceLimit = 1000;
+    // Gems, as a reward's id (DirectPlayerDataType.Gem).
+    private const uint CheckInGem = 3;
     private readonly List<Session> sessions = new List<Session>();
     private readonly Dictionary<string, uint> accounts = new Dictionary<string, uint>();
     private uint lastUserId = 10000;
@@ -207,6 +209,15 @@ public class GameServer
                 // later one from its predecessor): the heads of the level-0 task chains.
                 data.GameData.CampData.TaskData.Add(StartingTasks());
                 Write(s, cmd + 1, msg.flow, data.ToByteArray());
+                return;
+            case NetAPIDef.eCTS_GET_SIGNIN_DATA:
+                Write(s, cmd + 1, msg.flow, CheckActivity().ToByteArray());
+                return;
+            case NetAPIDef.eCTS_ACT_SIGNIN_DATA:
+                // The days or stages claimed, handed back as taken.
+                Response_check_reward taken = new Response_check_reward { Status = Game_common_status.Success, Timestamp = (ulong)DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
+                taken.Index.Add(Recive_check_reward_event.Parser.ParseFrom(msg.data).IdList);
+                Write(s, cmd + 1, msg.flow, taken.ToByteArray());
                 return;
             case NetAPIDef.eCTS_GAMESER_MODIFY_BASE_INFO:
                 s.name = Modify_base_info_event.Parser.ParseFrom(msg.data).Name;
@@ -404,6 +415,30 @@ public class GameServer
         GameServer server = new GameServer(port);
         Console.WriteLine("GameServer listening on 127.0.0.1:" + server.Start());
         Thread.Sleep(Timeout.Infinite);
+    }
+
+    // The month's check-in, as the server sets it: a day's reward for each day of this month (UTC),
+    // the first day's weekday (Monday 1), the month's end; rewards for 7, 14 and 21 days checked in.
+    // Nothing is kept of what was claimed.
+    private static Response_get_check_activity CheckActivity()
+    {
+        DateTime today = DateTime.UtcNow.Date;
+        DateTime first = new DateTime(today.Year, today.Month, 1, 0, 0, 0, DateTimeKind.Utc);
+        Daily_check_data daily = new Daily_check_data
+        {
+            DayOfWeek = (uint)((int)first.DayOfWeek == 0 ? 7 : (int)first.DayOfWeek),
+            Timestamp = (ulong)new DateTimeOffset(first.AddMonths(1)).ToUnixTimeSeconds(),
+        };
+        for (int day = 0; day < DateTime.DaysInMonth(today.Year, today.Month); day++)
+        {
+            daily.RewardList.Add(new Sign_in_common_data { Reward = { new Common_item { Id = CheckInGem, Count = 5 } } });
+        }
+        Daily_check_stage_data stages = new Daily_check_stage_data();
+        foreach (uint days in new uint[] { 7, 14, 21 })
+        {
+            stages.RewardList.Add(new Sign_in_common_data { Count = days, Reward = { new Common_item { Id = CheckInGem, Count = 20 } } });
+        }
+        return new Response_get_check_activity { Status = Game_common_status.Success, DailyCheck = daily, DailyCheckStage = stages };
     }
 
     // The level-0 tasks of TaskDataTable that no other task names as its next one.
