@@ -169,30 +169,32 @@ namespace DG.Tweening
         }
     }
 
+    // As in DOTween, these take a tween that is null (never made) and then do nothing.
     public static class TweenExtensions
     {
         public static void Kill(this Tween t, bool complete = false)
         {
-            t.DoKill(complete);
+            if (t != null)
+                t.DoKill(complete);
         }
 
         public static T Pause<T>(this T t) where T : Tween
         {
-            if (t.active)
+            if (t != null && t.active)
                 t.isPlaying = false;
             return t;
         }
 
         public static T Play<T>(this T t) where T : Tween
         {
-            if (t.active && !t.isComplete)
+            if (t != null && t.active && !t.isComplete)
                 t.isPlaying = true;
             return t;
         }
 
         public static void Restart(this Tween t, bool includeDelay = true)
         {
-            if (!t.active || t.sequenceParent != null)
+            if (t == null || !t.active || t.sequenceParent != null)
                 return;
             t.Rewind(includeDelay);
             t.isPlaying = true;
@@ -200,7 +202,7 @@ namespace DG.Tweening
 
         public static bool IsPlaying(this Tween t)
         {
-            return t.active && t.isPlaying;
+            return t != null && t.active && t.isPlaying;
         }
     }
 }
