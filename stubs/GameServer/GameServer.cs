@@ -208,6 +208,10 @@ public class GameServer
                 // The base camp's first tasks, which only the server hands out (the game makes each
                 // later one from its predecessor): the heads of the level-0 task chains.
                 data.GameData.CampData.TaskData.Add(StartingTasks());
+                // The avatars and frames every player has from the start (unlock type 1, Default):
+                // the game takes the server's unlocks as they are.
+                data.GameData.AvatarData.IndexData.Add(DefaultIcons("HeadIconDataTable", "headIconDataTable"));
+                data.GameData.AvatarData.FrameData.Add(DefaultIcons("HeadBoxDataTable", "headBoxDataTable"));
                 Write(s, cmd + 1, msg.flow, data.ToByteArray());
                 return;
             case NetAPIDef.eCTS_GET_SIGNIN_DATA:
@@ -439,6 +443,23 @@ public class GameServer
             stages.RewardList.Add(new Sign_in_common_data { Count = days, Reward = { new Common_item { Id = CheckInGem, Count = 20 } } });
         }
         return new Response_get_check_activity { Status = Game_common_status.Success, DailyCheck = daily, DailyCheckStage = stages };
+    }
+
+    // The rows of an avatar or frame table unlocked by default (unlockType 1), as unlocked.
+    private static List<Icon_data> DefaultIcons(string table, string rowsName)
+    {
+        List<Icon_data> icons = new List<Icon_data>();
+        using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), table + ".json"))))
+        {
+            foreach (JsonElement row in doc.RootElement.GetProperty(rowsName).EnumerateArray())
+            {
+                if (row.GetProperty("unlockType").GetInt32() == 1)
+                {
+                    icons.Add(new Icon_data { Id = (uint)row.GetProperty("id").GetInt32(), FinishFlag = true });
+                }
+            }
+        }
+        return icons;
     }
 
     // The level-0 tasks of TaskDataTable that no other task names as its next one.
