@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -39,6 +40,8 @@ public class CampScreensTests : IDisposable
 	public void Dispose()
 	{
 		UIMgr.HideAllUI();
+		// the screens' handlers on UIMgr go with the scene
+		typeof(UIMgr).GetField("Event_UIHide", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		LocalCache.CloseDBConnection();
 		File.Delete(db);
 		NetMgr.ClearAllMessages();
@@ -74,5 +77,25 @@ public class CampScreensTests : IDisposable
 		shop.payTagComponent.wrapContent.ItemList[0].GetComponent<PaidGoodsItem>().goodsButton.onClick.Invoke();
 		EngineLoop.Run(1f);
 		Assert.Equal(gems, PlayerModel.Data.CurrentGem);
+	}
+
+	[Fact]
+	public void VipShopItemBoughtComesInATrophyBall()
+	{
+		// the shop as the VIP data's reply (12291) sets it up
+		VIPModel.InitData();
+		VIPUICtrl vip = (VIPUICtrl)UIMgr.ShowUI("VIPUI");
+		VIPShopItem item = vip.vIPShopAPWrapContent.ItemList.ConvertAll(i => i.GetComponent<VIPShopItem>()).Find(i => i.VIPShopData != null);
+		RandomShopData data = item.VIPShopData.data;
+		PlayerModel.ChangePlayerData(PlayerDataType.GoldCeiling, 1000);
+		PlayerModel.ChangePlayerData(PlayerDataType.StoneCeiling, 1000);
+		PlayerModel.ChangePlayerData((PlayerDataType)data.currency, 100);
+		int balls = MapMgr.GetMapObjectEntityCountByID(72901);
+		item.buyItemButton.onClick.Invoke();
+		UnityEngine.Object.FindObjectOfType<MapObjectMsgUI>().buyItemButton.onClick.Invoke();
+
+		Assert.Equal(100 - data.basePrice, PlayerModel.GetCurrencyCountByType(data.currency));
+		Assert.True(item.VIPShopData.isBuy);
+		Assert.Equal(balls + 1, MapMgr.GetMapObjectEntityCountByID(72901));
 	}
 }
