@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Reflection;
+using GameProto;
+using Google.Protobuf.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -13,10 +15,12 @@ public class CampScreensTests : IDisposable
 {
 	const int uid = 90909;
 	readonly string db = Path.Combine(Application.persistentDataPath, uid + ".db");
+	static bool bound;
 
 	public CampScreensTests()
 	{
 		EngineLoop.Reset();
+		DropHandlersOfDestroyedObjects();
 		File.Delete(db);
 		GameObject cam = new GameObject("Main Camera");
 		cam.tag = "MainCamera";
@@ -26,11 +30,20 @@ public class CampScreensTests : IDisposable
 		foreach (string name in new[] { "MapMgr", "AnimMgr", "VFXMgr", "TipFlyMgr", "LeafMgr", "MapSceneMgr", "PlunderMgr", "PlunderFightingMgr", "BatterballMgr" })
 			UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name)).name = name;
 		TableDataEventMgr.BindAllEvent();
+		if (!bound)
+		{
+			// once a run, as GameMgr.Awake binds them
+			bound = true;
+			TaskModel.BindEvent();
+			UserInforModel.BindEvent();
+		}
 		EngineLoop.Frame();
 		LoginUIModel.UserAccount = new AccountData { userID = uid };
 		PlayerModel.InitializeAccountData(LoginUIModel.UserAccount);
 		LocalCache.Init(uid);
 		LoadGameDataMgr.InitFromLocalCache();
+		// a new account's first tasks, as the game server stand-in's game data hands them over
+		TaskModel.LoadGameDataFromServer(new RepeatedField<Task_data> { new Task_data { Id = 1 }, new Task_data { Id = 3 }, new Task_data { Id = 4 } });
 		LeaderboardModel.InitDataFromServer();
 		MapMgr.Instance.InitBaseCamp();
 		EngineLoop.Frame();
@@ -40,18 +53,44 @@ public class CampScreensTests : IDisposable
 	public void Dispose()
 	{
 		UIMgr.HideAllUI();
-		// the screens' handlers on UIMgr go with the scene
-		typeof(UIMgr).GetField("Event_UIHide", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		LocalCache.CloseDBConnection();
 		File.Delete(db);
 		NetMgr.ClearAllMessages();
 		GlobalVariable.GameState = GameState.LoginModel;
 		EngineLoop.Reset();
+		DropHandlersOfDestroyedObjects();
+	}
+
+	// The screens stay subscribed to the models' static events for the game's life; a scene reset
+	// (the tests' own) takes the screens, so their handlers go too.
+	static void DropHandlersOfDestroyedObjects()
+	{
+		foreach (Type type in typeof(GameMgr).Assembly.GetTypes())
+			foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static))
+			{
+				if (!typeof(Delegate).IsAssignableFrom(field.FieldType) || field.IsLiteral || type.ContainsGenericParameters)
+					continue;
+				Delegate handlers = (Delegate)field.GetValue(null);
+				if (handlers == null)
+					continue;
+				foreach (Delegate handler in handlers.GetInvocationList())
+					if (handler.Target is UnityEngine.Object o && !o)
+						handlers = Delegate.Remove(handlers, handler);
+				field.SetValue(null, handlers);
+			}
 	}
 
 	static T Item<T>(APWrapContent list, int index) where T : Component
 	{
 		return list.ItemList[index].GetComponent<T>();
+	}
+
+	static int Balls()
+	{
+		int n = 0;
+		foreach (var list in MapMgr.entityMapObjectDic.Values)
+			n += list.FindAll(o => o.IsTrophyBall).Count;
+		return n;
 	}
 
 	[Fact]
@@ -89,13 +128,32 @@ public class CampScreensTests : IDisposable
 		RandomShopData data = item.VIPShopData.data;
 		PlayerModel.ChangePlayerData(PlayerDataType.GoldCeiling, 1000);
 		PlayerModel.ChangePlayerData(PlayerDataType.StoneCeiling, 1000);
-		PlayerModel.ChangePlayerData((PlayerDataType)data.currency, 100);
-		int balls = MapMgr.GetMapObjectEntityCountByID(72901);
+		int before = PlayerModel.GetCurrencyCountByType(data.currency);
+		PlayerModel.ChangePlayerData((PlayerDataType)data.currency, data.basePrice);
+		int balls = Balls();
 		item.buyItemButton.onClick.Invoke();
 		UnityEngine.Object.FindObjectOfType<MapObjectMsgUI>().buyItemButton.onClick.Invoke();
 
-		Assert.Equal(100 - data.basePrice, PlayerModel.GetCurrencyCountByType(data.currency));
+		Assert.Equal(before, PlayerModel.GetCurrencyCountByType(data.currency));
 		Assert.True(item.VIPShopData.isBuy);
-		Assert.Equal(balls + 1, MapMgr.GetMapObjectEntityCountByID(72901));
+		Assert.Equal(balls + 1, Balls());
+	}
+
+	[Fact]
+	public void SkippingABaseTaskWithGemsFinishesItAndPaysItsReward()
+	{
+		int gems = PlayerModel.Data.CurrentGem;
+		PlayerModel.ChangePlayerData(PlayerDataType.CurrentGem, 5);
+		UIMgr.ShowUI("MainUI");
+		TaskUICtrl ui = (TaskUICtrl)UIMgr.ShowUI("TaskUI");
+		int bushes = MapMgr.GetMapObjectEntityCountByID(10102);
+		int stars = PlayerModel.Data.TaskStar;
+
+		ui.taskItemList[0].skipButton.onClick.Invoke();
+
+		Assert.Equal(gems, PlayerModel.Data.CurrentGem);
+		Assert.Equal(stars + 1, PlayerModel.Data.TaskStar);
+		// task 1 (merge three sprouts) pays a bush
+		Assert.Equal(bushes + 1, MapMgr.GetMapObjectEntityCountByID(10102));
 	}
 }
