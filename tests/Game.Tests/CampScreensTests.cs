@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using GameProto;
 using Google.Protobuf.Collections;
 using UnityEngine;
@@ -137,6 +138,55 @@ public class CampScreensTests : IDisposable
 		Assert.Equal(before, PlayerModel.GetCurrencyCountByType(data.currency));
 		Assert.True(item.VIPShopData.isBuy);
 		Assert.Equal(balls + 1, Balls());
+	}
+
+	// What GameMgr.Update does each frame, until done.
+	static void Pump(Func<bool> done)
+	{
+		DateTime end = DateTime.UtcNow.AddSeconds(10);
+		while (!done() && DateTime.UtcNow < end)
+		{
+			NetMgr.Update();
+			Thread.Sleep(2);
+		}
+		Assert.True(done());
+	}
+
+	[Fact]
+	public void TodaysCheckInPaysItsRewardOnce()
+	{
+		GameServer server = new GameServer(0);
+		try
+		{
+			NetMgr.Init();
+			if (NetMgr.OnReceiveData == null)
+				NetAPI.Init();
+			bool connected = false;
+			Action onConnect = () => connected = true;
+			NetMgr.Event_CompleteConnect += onConnect;
+			NetMgr.StartConnect("127.0.0.1", server.Start());
+			Pump(() => connected);
+			NetMgr.Event_CompleteConnect -= onConnect;
+			// as the game data's load asks for it
+			CheckActivityModel.Requset_CheckActivityData();
+			Pump(() => CheckActivityModel.CheckStageList.Count > 0);
+			int gems = PlayerModel.Data.CurrentGem;
+
+			UIMgr.ShowUI("MainUI");
+			UIMgr.ShowUI("AllActivityUI");
+			CheckActivityPanel panel = UnityEngine.Object.FindObjectOfType<CheckActivityPanel>();
+			Assert.True(CheckActivityModel.JudgeCanCheck());
+			panel.checkButton.onClick.Invoke();
+			Pump(() => PlayerModel.Data.CurrentGem != gems);
+
+			Assert.Equal(gems + 5, PlayerModel.Data.CurrentGem);
+			Assert.False(CheckActivityModel.JudgeCanCheck());
+		}
+		finally
+		{
+			NetMgr.CloseConnect("test over");
+			server.Stop();
+		}
 	}
 
 	[Fact]
