@@ -17,6 +17,7 @@ public class CampScreensTests : IDisposable
 	const int uid = 90909;
 	readonly string db = Path.Combine(Application.persistentDataPath, uid + ".db");
 	static bool bound;
+	GameServer server;
 
 	public CampScreensTests()
 	{
@@ -54,6 +55,11 @@ public class CampScreensTests : IDisposable
 	public void Dispose()
 	{
 		UIMgr.HideAllUI();
+		if (server != null)
+		{
+			NetMgr.CloseConnect("test over");
+			server.Stop();
+		}
 		LocalCache.CloseDBConnection();
 		File.Delete(db);
 		NetMgr.ClearAllMessages();
@@ -152,41 +158,70 @@ public class CampScreensTests : IDisposable
 		Assert.True(done());
 	}
 
+	// The game server stand-in, connected, and the month's check-in it hands out, as the game data's
+	// load asks for it (the activity window opens on it).
+	void CheckInFromServer()
+	{
+		server = new GameServer(0);
+		NetMgr.Init();
+		if (NetMgr.OnReceiveData == null)
+			NetAPI.Init();
+		bool connected = false;
+		Action onConnect = () => connected = true;
+		NetMgr.Event_CompleteConnect += onConnect;
+		NetMgr.StartConnect("127.0.0.1", server.Start());
+		Pump(() => connected);
+		NetMgr.Event_CompleteConnect -= onConnect;
+		CheckActivityModel.Requset_CheckActivityData();
+		Pump(() => CheckActivityModel.CheckStageList.Count > 0);
+	}
+
 	[Fact]
 	public void TodaysCheckInPaysItsRewardOnce()
 	{
-		GameServer server = new GameServer(0);
-		try
-		{
-			NetMgr.Init();
-			if (NetMgr.OnReceiveData == null)
-				NetAPI.Init();
-			bool connected = false;
-			Action onConnect = () => connected = true;
-			NetMgr.Event_CompleteConnect += onConnect;
-			NetMgr.StartConnect("127.0.0.1", server.Start());
-			Pump(() => connected);
-			NetMgr.Event_CompleteConnect -= onConnect;
-			// as the game data's load asks for it
-			CheckActivityModel.Requset_CheckActivityData();
-			Pump(() => CheckActivityModel.CheckStageList.Count > 0);
-			int gems = PlayerModel.Data.CurrentGem;
+		CheckInFromServer();
+		int gems = PlayerModel.Data.CurrentGem;
+		UIMgr.ShowUI("MainUI");
+		UIMgr.ShowUI("AllActivityUI");
+		CheckActivityPanel panel = UnityEngine.Object.FindObjectOfType<CheckActivityPanel>();
+		Assert.True(CheckActivityModel.JudgeCanCheck());
+		panel.checkButton.onClick.Invoke();
+		Pump(() => PlayerModel.Data.CurrentGem != gems);
 
-			UIMgr.ShowUI("MainUI");
-			UIMgr.ShowUI("AllActivityUI");
-			CheckActivityPanel panel = UnityEngine.Object.FindObjectOfType<CheckActivityPanel>();
-			Assert.True(CheckActivityModel.JudgeCanCheck());
-			panel.checkButton.onClick.Invoke();
-			Pump(() => PlayerModel.Data.CurrentGem != gems);
+		Assert.Equal(gems + 5, PlayerModel.Data.CurrentGem);
+		Assert.False(CheckActivityModel.JudgeCanCheck());
+	}
 
-			Assert.Equal(gems + 5, PlayerModel.Data.CurrentGem);
-			Assert.False(CheckActivityModel.JudgeCanCheck());
-		}
-		finally
-		{
-			NetMgr.CloseConnect("test over");
-			server.Stop();
-		}
+	[Fact]
+	public void EventTheServerRunsIsListedInTheEventsTab()
+	{
+		CheckInFromServer();
+		Get_all_activity_data_response reply = new Get_all_activity_data_response();
+		reply.Data.Add(new Activity_base_data { OnlyId = 7, ActivityType = ACTIVITY_TYPE.ActivityBuyItem, NameEn = "Spring sale", RechargeCode = "1", MaxCount = 1, EndTime = (ulong)(TimerMgr.GetSeconds() + 3600) });
+		// the reply as NetMgr hands it to the model
+		typeof(ActivityTaskUIModel).GetMethod("RequestCallBack", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { 65554, reply, true });
+
+		AllActivityUICtrl ui = (AllActivityUICtrl)UIMgr.ShowUI("AllActivityUI");
+		ui.activityTaskButton.onClick.Invoke();
+		ActivityTaskUI events = UnityEngine.Object.FindObjectOfType<ActivityTaskUI>();
+
+		Assert.Equal(7u, events.currentChoiceData.data.OnlyId);
+		Assert.Equal("Spring sale", Item<ActivityTaskItem>(events.aPWrapContent, 0).nameText.text);
+	}
+
+	[Fact]
+	public void MonthCardBoughtShowsItsDaysInTheMonthCardTab()
+	{
+		CheckInFromServer();
+		// what the paid month card's purchase push (NetAPI) grants
+		ShopUIModel.BuyPaidGoods(2);
+
+		AllActivityUICtrl ui = (AllActivityUICtrl)UIMgr.ShowUI("AllActivityUI");
+		ui.monthCardButton.onClick.Invoke();
+		MonthCardPanel panel = UnityEngine.Object.FindObjectOfType<MonthCardPanel>();
+
+		Assert.True(panel.activeContent.activeSelf);
+		Assert.Equal("30", panel.remainingDayText.text);
 	}
 
 	[Fact]
