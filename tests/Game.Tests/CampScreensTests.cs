@@ -43,6 +43,8 @@ public class CampScreensTests : IDisposable
 		LoginUIModel.UserAccount = new AccountData { userID = uid };
 		PlayerModel.InitializeAccountData(LoginUIModel.UserAccount);
 		LocalCache.Init(uid);
+		// the avatar tables, as the resources' download end sets them up
+		UserInforModel.InitializeTableData();
 		LoadGameDataMgr.InitFromLocalCache();
 		// a new account's first tasks, as the game server stand-in's game data hands them over
 		TaskModel.LoadGameDataFromServer(new RepeatedField<Task_data> { new Task_data { Id = 1 }, new Task_data { Id = 3 }, new Task_data { Id = 4 } });
@@ -222,6 +224,61 @@ public class CampScreensTests : IDisposable
 
 		Assert.True(panel.activeContent.activeSelf);
 		Assert.Equal("30", panel.remainingDayText.text);
+	}
+
+	[Fact]
+	public void ObjectFoundOnTheCampIsClaimedInTheHandbookForItsScore()
+	{
+		int score = HandbookModel.GetChainScoreValue();
+		MapMgr.Instance.AddMapObjectEntity(new Point(4, 11), 10101);
+		HandbookUICtrl ui = (HandbookUICtrl)UIMgr.ShowUI("HandbookUI");
+		// it opens at the find's list
+		Handbook_IdItem sprout = Item<Handbook_IdItem>(ui.idWrapContent, 0);
+		Assert.Equal(HandbookModel.HandbookStatus.UnlockButNoClick, sprout.Data.Status);
+
+		sprout.OnPointerClick(null);
+		EngineLoop.Run(2f);
+
+		Assert.Equal(HandbookModel.HandbookStatus.Unlocked, sprout.Data.Status);
+		Assert.Equal(score + 10, HandbookModel.GetChainScoreValue());
+	}
+
+	[Fact]
+	public void ProfileShowsTheLineUpsChangesTheAvatarAndRenamesOnceFree()
+	{
+		// the default avatar and frame, unlocked, as the game server stand-in's game data hands them over
+		Avatar_data avatars = new Avatar_data();
+		avatars.IndexData.Add(new Icon_data { Id = 100, FinishFlag = true });
+		avatars.FrameData.Add(new Icon_data { Id = 100, FinishFlag = true });
+		UserInforModel.LoadGameDataFromServer(avatars);
+		UserInforUICtrl ui = (UserInforUICtrl)UIMgr.ShowUI("UserInforUI");
+		ui.userInfor.changeAvatarButton.onClick.Invoke();
+		Item<AvatarItem>(ui.avatarInfor.headWrapContent, 0).itemButton.onClick.Invoke();
+		ui.avatarInfor.confirmButton.onClick.Invoke();
+		Assert.Equal(L10NMgr.GetText(27600017), CommonObjectMgr.ThirdLevelTip.text.text);
+
+		ui.userInfor.changeNameButton.onClick.Invoke();
+		UnityEngine.Object.FindObjectOfType<ModifyNameIntroduceUI>().continueButton.onClick.Invoke();
+		ModifyNameUICtrl rename = UnityEngine.Object.FindObjectOfType<ModifyNameUICtrl>();
+		rename.inputFiled.text = "Jerry";
+		rename.freeButton.onClick.Invoke();
+		Assert.Equal("Jerry", ui.userInfor.userName.text);
+	}
+
+	[Fact]
+	public void NotificationSwitchedOffStaysOffInTheSavedSettings()
+	{
+		// a switch of the settings screen, as its prefab holds it
+		GameObject prefab = Resources.Load<GameObject>("SettingLeftItem");
+		prefab.GetComponent<SettingLeftItem>().itemType = SettingLeftItemType.DailyBox;
+		SettingLeftItem item = UnityEngine.Object.Instantiate(prefab).GetComponent<SettingLeftItem>();
+		bool on = SettingModel.settingItemDict[SettingLeftItemType.DailyBox].isOn;
+
+		item.swichButton.onClick.Invoke();
+		LocalCache.SaveAllData();
+		SettingModel.LoadGameDataFromLocaCache();
+
+		Assert.Equal(!on, SettingModel.settingItemDict[SettingLeftItemType.DailyBox].isOn);
 	}
 
 	[Fact]
