@@ -282,6 +282,32 @@ public class CampScreensTests : IDisposable
 	}
 
 	[Fact]
+	public void ChapterChestOpenedWithGemsPutsItsChestOnTheCamp()
+	{
+		// chapters 1-3 won (the chests open from the fourth on), as the game data hands them over
+		RepeatedField<Chapter_data> chapters = new RepeatedField<Chapter_data>();
+		for (uint level = 1; level <= 3; level++)
+			chapters.Add(new Chapter_data { Level = level, Info = new Chapter_info { FinishCount = 1 } });
+		ChapterModel.LoadDataFromServer(chapters);
+		// the chest a chapter's win gives (TimedChestDataTable 1: a gold chest, 5 gems to skip)
+		Assert.True(ChestModel.CreateNewChest(1));
+		int gems = PlayerModel.Data.CurrentGem;
+		PlayerModel.ChangePlayerData(PlayerDataType.CurrentGem, 5);
+		int goldChests = MapMgr.GetMapObjectEntityCountByID(74001);
+		ChestUICtrl ui = (ChestUICtrl)UIMgr.ShowUI("ChestUI");
+		ChestItem chest = Item<ChestItem>(ui.scrollComponent, 0);
+		EngineLoop.Frame();
+
+		chest.multiFunctionBtn.onClick.Invoke();
+		Assert.Equal(ChestState.Unlocking, chest.Data.state);
+		chest.multiFunctionBtn.onClick.Invoke();
+
+		Assert.Equal(gems, PlayerModel.Data.CurrentGem);
+		Assert.Equal(goldChests + 1, MapMgr.GetMapObjectEntityCountByID(74001));
+		Assert.False(UIMgr.IsOpen("ChestUI"));
+	}
+
+	[Fact]
 	public void SkippingABaseTaskWithGemsFinishesItAndPaysItsReward()
 	{
 		int gems = PlayerModel.Data.CurrentGem;
