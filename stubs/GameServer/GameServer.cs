@@ -3,8 +3,8 @@
 // message NetAPI.OnReceiveData parses for it, status Success, carrying back the request's fields
 // where the reply has them (lists the client reads unchecked there, empty). It keeps no game state: only the
 // user id of each account, for its run (a guest account's id is read back from its name), and the
-// name a connection's player took, for that connection. What only a server hands out comes from the
-// data tables: a new account's first tasks and default avatars; the month's check-in.
+// name a connection's player took, for that connection. A new account's first tasks and default
+// avatars come from the data tables; the month's check-in is a plain one (CheckActivity).
 // Start: dotnet run --project stubs/GameServer [port]
 // (the port defaults to GameServerPort in 001_GameProto/Resources/config.json).
 using GameProto;
