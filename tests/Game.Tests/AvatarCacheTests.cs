@@ -14,6 +14,7 @@ public class AvatarCacheTests
 		const int uid = 90909;
 		string db = Path.Combine(Application.persistentDataPath, uid + ".db");
 		File.Delete(db);
+		TableDataEventMgr.BindAllEvent();
 		LocalCache.Init(uid);
 		try
 		{
@@ -39,6 +40,8 @@ public class AvatarCacheTests
 		}
 		finally
 		{
+			// The avatars as the game has them, for the tests after this one.
+			UserInforModel.InitializeTableData();
 			LocalCache.CloseDBConnection();
 			File.Delete(db);
 		}
