@@ -227,6 +227,12 @@ public class GameServer
         {
             rank.Data.Type = Rank_event.Parser.ParseFrom(msg.data).Type;
         }
+        if (answer is Friend_list_response friends)
+        {
+            // The day's stamina gifts reset at the next midnight (UTC): a reset time already past
+            // has the client ask for the list again at once.
+            friends.ApResetTime = (ulong)new DateTimeOffset(DateTime.UtcNow.Date.AddDays(1)).ToUnixTimeSeconds();
+        }
         foreach (FieldDescriptor f in type.Fields.InDeclarationOrder())
         {
             if (f.FieldType != FieldType.Enum || f.IsRepeated)
