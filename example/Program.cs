@@ -97,6 +97,17 @@ static class Program
         tipFlyMgr.delayTime = 0.1f;
         // The scene leaves the map tip's parts empty: MapSceneMgr.Init builds them from its prefab.
         UnityEngine.Object.FindObjectOfType<MapSceneMgr>().fullSceneMask = null;
+        // Prefab values the scripts count on, as the prefabs hold them: the chapter screens' chest bar has a slot
+        // per chapter chest field (the VIP table's largest chestField), the chapter's task bar one per task
+        // position (a task's showPos, 1 to 3), as the camp's.
+        ChapterChestUI chests = Resources.Load<GameObject>("ChapterSelectUI").GetComponent<ChapterSelectUICtrl>().chapterChestUI;
+        Array.Resize(ref chests.slots, 4);
+        Array.Resize(ref chests.slotImages, 4);
+        chests = Resources.Load<GameObject>("ChapterBillingPageUI").GetComponent<ChapterBillingPageUICtrl>().selectRewardInterface.chapterChestUI;
+        Array.Resize(ref chests.slots, 4);
+        Array.Resize(ref chests.slotImages, 4);
+        Array.Resize(ref Resources.Load<GameObject>("ChapterSceneUI").GetComponent<ChapterSceneUICtrl>().taskComponent.activeTask, 3);
+        Array.Resize(ref Resources.Load<GameObject>("MainUI").GetComponent<MainUICtrl>().taskComponent.activeTask, 3);
         Spawn("TutorialMgr", uiRoot.transform);
         GameObject debugUI = Spawn("DebugUI", null);
         GameObject reporter = new GameObject("Reporter");

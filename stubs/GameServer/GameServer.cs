@@ -75,6 +75,9 @@ public class GameServer
 
     private readonly TcpListener listener;
     private const uint NewAccountResourceLimit = 1000;
+    // A new account's AP: full (the VIP table's ceiling at VIP 0). At 0 the first chapter, where the
+    // guide sends a new player, cannot be entered for the next 50 minutes.
+    private const uint NewAccountAP = 50;
     private readonly List<Session> sessions = new List<Session>();
     private readonly Dictionary<string, uint> accounts = new Dictionary<string, uint>();
     private uint lastUserId = 10000;
@@ -203,6 +206,7 @@ public class GameServer
                 // the player collects.
                 data.GameData.LimitMoney = NewAccountResourceLimit;
                 data.GameData.LimitStone = NewAccountResourceLimit;
+                data.GameData.ApData.Ap = NewAccountAP;
                 Write(s, cmd + 1, msg.flow, data.ToByteArray());
                 return;
             case NetAPIDef.eCTS_GAMESER_MODIFY_BASE_INFO:

@@ -17,7 +17,7 @@ namespace UnityEngine
 {
     internal static class Placeholders
     {
-        internal const int MaxDepth = 3;
+        internal const int MaxDepth = 4;
         internal const int ArrayLength = 10;
 
         static readonly Dictionary<string, Type> s_ScriptTypes = new Dictionary<string, Type>();
