@@ -62,6 +62,7 @@ public class GameServer
     private static readonly HashSet<MessageDescriptor> filled = new HashSet<MessageDescriptor>
     {
         Notice_data_response.Descriptor, Get_mail_list_response.Descriptor, Friend_list_response.Descriptor, Rank_response.Descriptor,
+        Plunder_response.Descriptor, Plunder_rank_response.Descriptor,
     };
 
     private class Session
@@ -250,6 +251,10 @@ public class GameServer
             else if (f.EnumType.ClrType == typeof(ACTIVITY_RESPONSE_TYPE))
             {
                 f.Accessor.SetValue(answer, ACTIVITY_RESPONSE_TYPE.ReceiveActivityResponseSuccess);
+            }
+            else if (f.EnumType.ClrType == typeof(Plunder_event_state))
+            {
+                f.Accessor.SetValue(answer, Plunder_event_state.PlunderWarStateSuccess);
             }
         }
         Write(s, reply, msg.flow, answer.ToByteArray());

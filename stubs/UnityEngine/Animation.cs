@@ -14,6 +14,7 @@ namespace UnityEngine
         public void Play(string stateName, int layer) { m_State = stateName; }
         public void PlayInFixedTime(string stateName, int layer, float fixedTime) { m_State = stateName; }
         public void SetBool(string name, bool value) { m_Params[name] = value; }
+        public bool GetBool(string name) { return m_Params.TryGetValue(name, out object v) && v is bool b && b; }
         public void SetTrigger(string name) { m_Params[name] = true; }
     }
 
