@@ -97,28 +97,7 @@ static class Program
         tipFlyMgr.delayTime = 0.1f;
         // The scene leaves the map tip's parts empty: MapSceneMgr.Init builds them from its prefab.
         UnityEngine.Object.FindObjectOfType<MapSceneMgr>().fullSceneMask = null;
-        // Prefab values the scripts count on, as the prefabs hold them: the chapter screens' chest bar has a slot
-        // per chapter chest field (the VIP table's largest chestField), the chapter's task bar one per task
-        // position (a task's showPos, 1 to 3), as the camp's; the raid's line-up and its battle have five creature
-        // slots, its star bar three stars.
-        ChapterChestUI chests = Resources.Load<GameObject>("ChapterSelectUI").GetComponent<ChapterSelectUICtrl>().chapterChestUI;
-        chests.slots = Keep(chests.slots, 4);
-        chests.slotImages = Keep(chests.slotImages, 4);
-        chests = Resources.Load<GameObject>("ChapterBillingPageUI").GetComponent<ChapterBillingPageUICtrl>().selectRewardInterface.chapterChestUI;
-        chests.slots = Keep(chests.slots, 4);
-        chests.slotImages = Keep(chests.slotImages, 4);
-        foreach (TaskComponent tasks in new[] { Resources.Load<GameObject>("ChapterSceneUI").GetComponent<ChapterSceneUICtrl>().taskComponent,
-            Resources.Load<GameObject>("MainUI").GetComponent<MainUICtrl>().taskComponent })
-            tasks.activeTask = Keep(tasks.activeTask, 3);
-        PlunderllineUpUICtrl lineUp = Resources.Load<GameObject>("PlunderUI").GetComponent<PlunderUICtrl>().plunderlineUpUI;
-        lineUp.fiveLineUpButton = new List<Button>(Keep(lineUp.fiveLineUpButton.ToArray(), 5));
-        PlunderInProgressUICtrl raid = Resources.Load<GameObject>("PlunderInProgressUI").GetComponent<PlunderInProgressUICtrl>();
-        raid.allPlunderList = new List<PlunderInProgressItem>(Keep(raid.allPlunderList.ToArray(), 5));
-        raid.progressStarBar = new List<Image>(Keep(raid.progressStarBar.ToArray(), 3));
-        PlunderUICtrl plunder = Resources.Load<GameObject>("PlunderUI").GetComponent<PlunderUICtrl>();
-        SwordClip swords = plunder.gameObject.AddComponent<SwordClip>();
-        swords.animator = plunder.plunderSwordAnimator;
-        swords.events = plunder.mecAnimEventTrigger;
+        PrefabValues.Apply();
         Spawn("TutorialMgr", uiRoot.transform);
         GameObject debugUI = Spawn("DebugUI", null);
         GameObject reporter = new GameObject("Reporter");
@@ -141,15 +120,6 @@ static class Program
         GameObject go = UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name), parent, false);
         go.name = name;
         return go;
-    }
-
-    // The first count of a placeholder's items; the others go with their objects.
-    static T[] Keep<T>(T[] items, int count) where T : UnityEngine.Object
-    {
-        for (int i = count; i < items.Length; i++)
-            UnityEngine.Object.DestroyImmediate((items[i] as GameObject ?? ((Component)(object)items[i]).gameObject).transform.parent.gameObject);
-        Array.Resize(ref items, count);
-        return items;
     }
 
     static GameObject Child(GameObject parent, string name)
@@ -352,21 +322,3 @@ static class Program
     }
 }
 
-// The raid screen's sword animation, a clip of the Unity project: while the animator's StartPlay is set it
-// plays in rounds of a second, and at the end of each its animation event tells the screen (AnimEnd).
-class SwordClip : MonoBehaviour
-{
-    public Animator animator;
-    public MecAnimEventTrigger events;
-    float time;
-
-    void Update()
-    {
-        time = animator.GetBool("StartPlay") ? time + Time.deltaTime : 0f;
-        if (time >= 1f)
-        {
-            time -= 1f;
-            events.CustomEventTrigger("AnimEnd");
-        }
-    }
-}
