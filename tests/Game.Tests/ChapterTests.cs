@@ -2,7 +2,7 @@ using System.Linq;
 using Xunit;
 
 // A chapter from ChapterSelectUI: its start button enters it through the game server stand-in, the
-// chapter's map loads, making its finish object ends it and the result screen opens.
+// chapter's map loads, making its finish object ends it, the result screen opens and leads back to the camp.
 public class ChapterTests
 {
 	[Fact]
@@ -24,6 +24,15 @@ public class ChapterTests
 			Assert.Equal(ChapterState.ChapterSuccess, ChapterModel.ChapterStatus);
 			Online.Pump(() => UIMgr.IsOpen("ChapterBillingPageUI"));
 			Assert.Equal(1, ChapterModel.CurrentChapterInfo.pass_count);
+
+			// Past the result and the reward picks, back to the chapters and the camp.
+			ChapterBillingPageUICtrl result = UIMgr.GetUI<ChapterBillingPageUICtrl>("ChapterBillingPageUI");
+			result.generalInterface.continueButton.onClick.Invoke();
+			result.selectRewardInterface.continueButton.onClick.Invoke();
+			result.selectRewardInterface.clickExitButton.onClick.Invoke();
+			Online.Pump(() => UIMgr.IsOpen("ChapterSelectUI"));
+			select.backBaseCampButton.onClick.Invoke();
+			Online.Pump(() => UIMgr.IsOpen("MainUI") && GlobalVariable.GameState == GameState.MainSceneMode);
 		}
 	}
 }

@@ -95,6 +95,8 @@ public class NetTests : IDisposable
 		NetMgr.RegisterServerPushMessage((int)Msg_ID.MsgIdSendWorldChatEvent, (id, r, ok) => pushed = (Chat_event)r);
 		NetMgr.Send(NetAPIDef.eCTS_MESSAGE_WORLD_CHAT_EVENT, new Chat_event { MsgBuf = "hello" }, null);
 		Pump(() => pushed != null);
+		// The game's handler back, as NetAPI.Init registered it.
+		NetMgr.RegisterServerPushMessage((int)Msg_ID.MsgIdSendWorldChatEvent, ChatUIModel.RequestWorldChatMsgFromSql);
 		Assert.Equal("hello", pushed.MsgBuf);
 	}
 

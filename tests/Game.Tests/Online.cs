@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -7,7 +8,7 @@ using Xunit;
 /// <summary>
 /// A new account playing online, set up as the program does it: the boot scene's objects and prefab values
 /// (example/Program.cs), the tables bound as GameMgr.Awake binds them, NetMgr joined to the reply parser and
-/// connected to the game server stand-in, then the account's game data loaded from it and the camp built.
+/// connected to the game server stand-in, a guest's login, then its game data loaded from it and the camp built.
 /// </summary>
 public sealed class Online : IDisposable
 {
@@ -36,12 +37,20 @@ public sealed class Online : IDisposable
 		NetMgr.StartConnect("127.0.0.1", server.Start());
 		Pump(() => connected);
 		NetMgr.Event_CompleteConnect -= onConnect;
-		LoginUIModel.UserAccount = new AccountData { userID = uid };
-		PlayerModel.InitializeAccountData(LoginUIModel.UserAccount);
+		// A guest account's login (its id is read back from its name), as LoginUIModel makes it.
+		LoginUIModel.SetUserAccount("guest" + uid, "pw", GameProto.Platform_type.GuestAndriod);
+		int loggedIn = 0;
+		Action<int> onLogin = id => loggedIn = id;
+		LoginUIModel.Event_StartLoadGameData += onLogin;
+		LoginUIModel.GuestAccountLogin();
+		Pump(() => loggedIn == uid);
+		LoginUIModel.Event_StartLoadGameData -= onLogin;
 		LocalCache.Init(uid);
 		LoadGameDataMgr.dataLoadOver = false;
 		LoadGameDataMgr.InitFromGameServer();
 		Pump(() => LoadGameDataMgr.dataLoadOver);
+		// GameMgr's part when the game data is loaded.
+		LeagueModel.InitAllianceData();
 		LeaderboardModel.InitDataFromServer();
 		MapMgr.Instance.InitBaseCamp();
 		Pump(() => true);
@@ -73,5 +82,16 @@ public sealed class Online : IDisposable
 		UIMgr.HideAllUI();
 		GlobalVariable.GameState = GameState.LoginModel;
 		EngineLoop.Reset();
+		// The screens of this run went with its scene: the game's static events forget them, as a new start would.
+		foreach (Type type in typeof(GameMgr).Assembly.GetTypes())
+			foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				if (!type.ContainsGenericParameters && field.GetValue(null) is Delegate listeners)
+				{
+					Delegate kept = null;
+					foreach (Delegate one in listeners.GetInvocationList())
+						if (!(one.Target is UnityEngine.Object target) || target)
+							kept = Delegate.Combine(kept, one);
+					field.SetValue(null, kept);
+				}
 	}
 }
