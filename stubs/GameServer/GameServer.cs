@@ -254,7 +254,8 @@ public class GameServer
             }
             else if (f.EnumType.ClrType == typeof(Plunder_event_state))
             {
-                f.Accessor.SetValue(answer, Plunder_event_state.PlunderWarStateSuccess);
+                // A raid's opponent is an AI: the stand-in has no other players.
+                f.Accessor.SetValue(answer, Plunder_event_state.PlunderWarStateMatchAi);
             }
         }
         Write(s, reply, msg.flow, answer.ToByteArray());

@@ -26,6 +26,7 @@ public sealed class Online : IDisposable
 		foreach (string name in new[] { "MapMgr", "AnimMgr", "VFXMgr", "TipFlyMgr", "LeafMgr", "MapSceneMgr", "PlunderMgr", "PlunderFightingMgr", "BatterballMgr" })
 			UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name)).name = name;
 		PrefabValues.Apply();
+		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("TutorialMgr"), UIMgr.Root, false).name = "TutorialMgr";
 		TableDataEventMgr.BindAllEvent();
 		EngineLoop.Frame();
 		if (NetMgr.OnReceiveData == null)
@@ -82,7 +83,9 @@ public sealed class Online : IDisposable
 		UIMgr.HideAllUI();
 		GlobalVariable.GameState = GameState.LoginModel;
 		EngineLoop.Reset();
-		// The screens of this run went with its scene: the game's static events forget them, as a new start would.
+		// The screens and guide overlays of this run went with its scene: the game's static events and the guide
+		// forget them, as a new start would.
+		Universal.Tutorial.TutorialUIModel.tutorialUIDic.Clear();
 		foreach (Type type in typeof(GameMgr).Assembly.GetTypes())
 			foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 				if (!type.ContainsGenericParameters && field.GetValue(null) is Delegate listeners)

@@ -1,0 +1,49 @@
+using UnityEngine;
+using Xunit;
+
+// A raid from PlunderUI with the camp's dragon: line-up, match through the game server stand-in, the
+// battle screen, the result and back to the camp.
+public class PlunderTests
+{
+	static void Press(Vector2 from, Vector2 to)
+	{
+		for (int i = 0; i <= 6; i++)
+		{
+			EngineLoop.SetMouse(Vector2.Lerp(from, to, Mathf.Min(i, 5) / 5f), i < 6);
+			EngineLoop.Frame();
+		}
+	}
+
+	static Vector2 Screen(int x, int y)
+	{
+		return CameraGestureMgr.Instance.gameCamera.WorldToScreenPoint(MapMgr.Instance.GetWorldPosByPoint(new Point(x, y)));
+	}
+
+	[Fact]
+	public void DragonInTheLineUpRaidsAndRetreatsWithTheResult()
+	{
+		using (new Online(80819))
+		{
+			// The starting camp's eggs merged as the guide has it, and the big egg tapped: a baby dragon.
+			Press(Screen(8, 7), Screen(8, 6));
+			Press(Screen(8, 6), Screen(8, 6));
+			Online.Pump(() => MapMgr.GetMapObjectEntityCountByID(50101) == 1);
+
+			PlunderUICtrl ui = (PlunderUICtrl)UIMgr.ShowUI("PlunderUI");
+			ui.battleUIButton.onClick.Invoke();
+			Online.Pump(() => ui.plunderlineUpUI.aPWrapContent.ItemList.Count > 0);
+			ui.plunderlineUpUI.aPWrapContent.ItemList[0].GetComponent<PlunderllineUpItem>().itemButton.onClick.Invoke();
+			ui.plunderlineUpUI.conserveButton.onClick.Invoke();
+			Assert.Equal(1, PlunderUIModel.GetCurrentBattleLineUpMount());
+			ui.plunderButton.onClick.Invoke();
+			Online.Pump(() => UIMgr.IsOpen("PlunderInProgressUI"));
+
+			PlunderInProgressUICtrl raid = UIMgr.GetUI<PlunderInProgressUICtrl>("PlunderInProgressUI");
+			raid.retreatButton.onClick.Invoke();
+			Assert.True(raid.settlementUI.gameObject.activeSelf);
+			Assert.Equal(raid.failureText.text, raid.settlementUI.trophyMountText.text);
+			raid.returnPlunderUIButton.onClick.Invoke();
+			Online.Pump(() => UIMgr.IsOpen("MainUI") && GlobalVariable.GameState == GameState.MainSceneMode);
+		}
+	}
+}
