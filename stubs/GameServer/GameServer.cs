@@ -3,7 +3,8 @@
 // message NetAPI.OnReceiveData parses for it, status Success, carrying back the request's fields
 // where the reply has them (lists the client reads unchecked there, empty). It keeps no game state: only the
 // user id of each account, for its run (a guest account's id is read back from its name), and the
-// name a connection's player took, for that connection.
+// name a connection's player took, for that connection. A new account's first tasks and default
+// avatars come from the data tables; the month's check-in is a plain one (CheckActivity).
 // Start: dotnet run --project stubs/GameServer [port]
 // (the port defaults to GameServerPort in 001_GameProto/Resources/config.json).
 using GameProto;
@@ -79,6 +80,8 @@ public class GameServer
     // A new account's AP: full (the VIP table's ceiling at VIP 0). At 0 the first chapter, where the
     // guide sends a new player, cannot be entered for the next 50 minutes.
     private const uint NewAccountAP = 50;
+    // Gems, as a reward's id (DirectPlayerDataType.Gem).
+    private const uint CheckInGem = 3;
     private readonly List<Session> sessions = new List<Session>();
     private readonly Dictionary<string, uint> accounts = new Dictionary<string, uint>();
     private uint lastUserId = 10000;
@@ -208,7 +211,23 @@ public class GameServer
                 data.GameData.LimitMoney = NewAccountResourceLimit;
                 data.GameData.LimitStone = NewAccountResourceLimit;
                 data.GameData.ApData.Ap = NewAccountAP;
+                // The base camp's first tasks, which only the server hands out (the game makes each
+                // later one from its predecessor): the heads of the level-0 task chains.
+                data.GameData.CampData.TaskData.Add(StartingTasks());
+                // The avatars and frames every player has from the start (unlock type 1, Default):
+                // the game takes the server's unlocks as they are.
+                data.GameData.AvatarData.IndexData.Add(DefaultIcons("HeadIconDataTable", "headIconDataTable"));
+                data.GameData.AvatarData.FrameData.Add(DefaultIcons("HeadBoxDataTable", "headBoxDataTable"));
                 Write(s, cmd + 1, msg.flow, data.ToByteArray());
+                return;
+            case NetAPIDef.eCTS_GET_SIGNIN_DATA:
+                Write(s, cmd + 1, msg.flow, CheckActivity().ToByteArray());
+                return;
+            case NetAPIDef.eCTS_ACT_SIGNIN_DATA:
+                // The days or stages claimed, handed back as taken.
+                Response_check_reward taken = new Response_check_reward { Status = Game_common_status.Success, Timestamp = (ulong)DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
+                taken.Index.Add(Recive_check_reward_event.Parser.ParseFrom(msg.data).IdList);
+                Write(s, cmd + 1, msg.flow, taken.ToByteArray());
                 return;
             case NetAPIDef.eCTS_GAMESER_MODIFY_BASE_INFO:
                 s.name = Modify_base_info_event.Parser.ParseFrom(msg.data).Name;
@@ -419,9 +438,82 @@ public class GameServer
         Thread.Sleep(Timeout.Infinite);
     }
 
-    // GameServerPort from config.json: in GAME_RESOURCES_DIR, else the first
-    // 001_GameProto/Resources found walking up from the current folder.
+    // The month's check-in, as the server sets it: a day's reward for each day of this month (UTC),
+    // the first day's weekday (Monday 1), the month's end; rewards for 7, 14 and 21 days checked in.
+    // Nothing is kept of what was claimed.
+    private static Response_get_check_activity CheckActivity()
+    {
+        DateTime today = DateTime.UtcNow.Date;
+        DateTime first = new DateTime(today.Year, today.Month, 1, 0, 0, 0, DateTimeKind.Utc);
+        Daily_check_data daily = new Daily_check_data
+        {
+            DayOfWeek = (uint)((int)first.DayOfWeek == 0 ? 7 : (int)first.DayOfWeek),
+            Timestamp = (ulong)new DateTimeOffset(first.AddMonths(1)).ToUnixTimeSeconds(),
+        };
+        for (int day = 0; day < DateTime.DaysInMonth(today.Year, today.Month); day++)
+        {
+            daily.RewardList.Add(new Sign_in_common_data { Reward = { new Common_item { Id = CheckInGem, Count = 5 } } });
+        }
+        Daily_check_stage_data stages = new Daily_check_stage_data();
+        foreach (uint days in new uint[] { 7, 14, 21 })
+        {
+            stages.RewardList.Add(new Sign_in_common_data { Count = days, Reward = { new Common_item { Id = CheckInGem, Count = 20 } } });
+        }
+        return new Response_get_check_activity { Status = Game_common_status.Success, DailyCheck = daily, DailyCheckStage = stages };
+    }
+
+    // The rows of an avatar or frame table unlocked by default (unlockType 1), as unlocked.
+    private static List<Icon_data> DefaultIcons(string table, string rowsName)
+    {
+        List<Icon_data> icons = new List<Icon_data>();
+        using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), table + ".json"))))
+        {
+            foreach (JsonElement row in doc.RootElement.GetProperty(rowsName).EnumerateArray())
+            {
+                if (row.GetProperty("unlockType").GetInt32() == 1)
+                {
+                    icons.Add(new Icon_data { Id = (uint)row.GetProperty("id").GetInt32(), FinishFlag = true });
+                }
+            }
+        }
+        return icons;
+    }
+
+    // The level-0 tasks of TaskDataTable that no other task names as its next one.
+    private static List<Task_data> StartingTasks()
+    {
+        List<Task_data> heads = new List<Task_data>();
+        using (JsonDocument table = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), "TaskDataTable.json"))))
+        {
+            JsonElement rows = table.RootElement.GetProperty("taskDataTable");
+            HashSet<int> next = new HashSet<int>();
+            foreach (JsonElement row in rows.EnumerateArray())
+            {
+                next.Add(row.GetProperty("nextTask").GetInt32());
+            }
+            foreach (JsonElement row in rows.EnumerateArray())
+            {
+                int id = row.GetProperty("id").GetInt32();
+                if (row.GetProperty("level").GetInt32() == 0 && !next.Contains(id))
+                {
+                    heads.Add(new Task_data { Id = (uint)id });
+                }
+            }
+        }
+        return heads;
+    }
+
+    // GameServerPort from config.json.
     private static int ConfiguredPort()
+    {
+        using (JsonDocument config = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), "config.json"))))
+        {
+            return config.RootElement.GetProperty("GameServerPort").GetInt32();
+        }
+    }
+
+    // GAME_RESOURCES_DIR, else the first 001_GameProto/Resources found walking up from the current folder.
+    private static string ResourcesDir()
     {
         string dir = Environment.GetEnvironmentVariable("GAME_RESOURCES_DIR");
         for (DirectoryInfo d = new DirectoryInfo(Directory.GetCurrentDirectory()); string.IsNullOrEmpty(dir) && d != null; d = d.Parent)
@@ -431,9 +523,6 @@ public class GameServer
                 dir = Path.Combine(d.FullName, "001_GameProto", "Resources");
             }
         }
-        using (JsonDocument config = JsonDocument.Parse(File.ReadAllText(Path.Combine(dir, "config.json"))))
-        {
-            return config.RootElement.GetProperty("GameServerPort").GetInt32();
-        }
+        return dir;
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -83,18 +82,8 @@ public sealed class Online : IDisposable
 		UIMgr.HideAllUI();
 		GlobalVariable.GameState = GameState.LoginModel;
 		EngineLoop.Reset();
-		// The screens and guide overlays of this run went with its scene: the game's static events and the guide
-		// forget them, as a new start would.
+		// The guide's overlays and the screens' handlers on static events went with the scene, as at a new start.
 		Universal.Tutorial.TutorialUIModel.tutorialUIDic.Clear();
-		foreach (Type type in typeof(GameMgr).Assembly.GetTypes())
-			foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!type.ContainsGenericParameters && field.GetValue(null) is Delegate listeners)
-				{
-					Delegate kept = null;
-					foreach (Delegate one in listeners.GetInvocationList())
-						if (!(one.Target is UnityEngine.Object target) || target)
-							kept = Delegate.Combine(kept, one);
-					field.SetValue(null, kept);
-				}
+		CampScreensTests.DropHandlersOfDestroyedObjects();
 	}
 }
