@@ -165,15 +165,7 @@ public class CampScreensTests : IDisposable
 	void CheckInFromServer()
 	{
 		server = new GameServer(0);
-		NetMgr.Init();
-		if (NetMgr.OnReceiveData == null)
-			NetAPI.Init();
-		bool connected = false;
-		Action onConnect = () => connected = true;
-		NetMgr.Event_CompleteConnect += onConnect;
-		NetMgr.StartConnect("127.0.0.1", server.Start());
-		Pump(() => connected);
-		NetMgr.Event_CompleteConnect -= onConnect;
+		Online.Connect(server);
 		CheckActivityModel.Requset_CheckActivityData();
 		Pump(() => CheckActivityModel.CheckStageList.Count > 0);
 	}

@@ -28,15 +28,7 @@ public sealed class Online : IDisposable
 		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("TutorialMgr"), UIMgr.Root, false).name = "TutorialMgr";
 		TableDataEventMgr.BindAllEvent();
 		EngineLoop.Frame();
-		if (NetMgr.OnReceiveData == null)
-			NetAPI.Init();
-		NetMgr.Init();
-		bool connected = false;
-		Action onConnect = () => connected = true;
-		NetMgr.Event_CompleteConnect += onConnect;
-		NetMgr.StartConnect("127.0.0.1", server.Start());
-		Pump(() => connected);
-		NetMgr.Event_CompleteConnect -= onConnect;
+		Connect(server);
 		// A guest account's login (its id is read back from its name), as LoginUIModel makes it.
 		LoginUIModel.SetUserAccount("guest" + uid, "pw", GameProto.Platform_type.GuestAndriod);
 		int loggedIn = 0;
@@ -54,6 +46,22 @@ public sealed class Online : IDisposable
 		LeaderboardModel.InitDataFromServer();
 		MapMgr.Instance.InitBaseCamp();
 		Pump(() => true);
+	}
+
+	/// <summary>
+	/// NetMgr joined to the reply parser (once, as GameMgr.Awake joins them) and connected to the server.
+	/// </summary>
+	public static void Connect(GameServer server)
+	{
+		if (NetMgr.OnReceiveData == null)
+			NetAPI.Init();
+		NetMgr.Init();
+		bool connected = false;
+		Action onConnect = () => connected = true;
+		NetMgr.Event_CompleteConnect += onConnect;
+		NetMgr.StartConnect("127.0.0.1", server.Start());
+		Pump(() => connected);
+		NetMgr.Event_CompleteConnect -= onConnect;
 	}
 
 	/// <summary>
