@@ -97,6 +97,7 @@ static class Program
         tipFlyMgr.delayTime = 0.1f;
         // The scene leaves the map tip's parts empty: MapSceneMgr.Init builds them from its prefab.
         UnityEngine.Object.FindObjectOfType<MapSceneMgr>().fullSceneMask = null;
+        PrefabValues.Apply();
         Spawn("TutorialMgr", uiRoot.transform);
         GameObject debugUI = Spawn("DebugUI", null);
         GameObject reporter = new GameObject("Reporter");
@@ -320,3 +321,4 @@ static class Program
             }
     }
 }
+

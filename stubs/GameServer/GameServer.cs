@@ -63,6 +63,7 @@ public class GameServer
     private static readonly HashSet<MessageDescriptor> filled = new HashSet<MessageDescriptor>
     {
         Notice_data_response.Descriptor, Get_mail_list_response.Descriptor, Friend_list_response.Descriptor, Rank_response.Descriptor,
+        Plunder_response.Descriptor, Plunder_rank_response.Descriptor,
     };
 
     private class Session
@@ -76,6 +77,9 @@ public class GameServer
 
     private readonly TcpListener listener;
     private const uint NewAccountResourceLimit = 1000;
+    // A new account's AP: full (the VIP table's ceiling at VIP 0). At 0 the first chapter, where the
+    // guide sends a new player, cannot be entered for the next 50 minutes.
+    private const uint NewAccountAP = 50;
     // Gems, as a reward's id (DirectPlayerDataType.Gem).
     private const uint CheckInGem = 3;
     private readonly List<Session> sessions = new List<Session>();
@@ -206,6 +210,7 @@ public class GameServer
                 // the player collects.
                 data.GameData.LimitMoney = NewAccountResourceLimit;
                 data.GameData.LimitStone = NewAccountResourceLimit;
+                data.GameData.ApData.Ap = NewAccountAP;
                 // The base camp's first tasks, which only the server hands out (the game makes each
                 // later one from its predecessor): the heads of the level-0 task chains.
                 data.GameData.CampData.TaskData.Add(StartingTasks());
@@ -246,6 +251,12 @@ public class GameServer
         {
             rank.Data.Type = Rank_event.Parser.ParseFrom(msg.data).Type;
         }
+        if (answer is Friend_list_response friends)
+        {
+            // The day's stamina gifts reset at the next midnight (UTC): a reset time already past
+            // has the client ask for the list again at once.
+            friends.ApResetTime = (ulong)new DateTimeOffset(DateTime.UtcNow.Date.AddDays(1)).ToUnixTimeSeconds();
+        }
         foreach (FieldDescriptor f in type.Fields.InDeclarationOrder())
         {
             if (f.FieldType != FieldType.Enum || f.IsRepeated)
@@ -259,6 +270,11 @@ public class GameServer
             else if (f.EnumType.ClrType == typeof(ACTIVITY_RESPONSE_TYPE))
             {
                 f.Accessor.SetValue(answer, ACTIVITY_RESPONSE_TYPE.ReceiveActivityResponseSuccess);
+            }
+            else if (f.EnumType.ClrType == typeof(Plunder_event_state))
+            {
+                // A raid's opponent is an AI: the stand-in has no other players.
+                f.Accessor.SetValue(answer, Plunder_event_state.PlunderWarStateMatchAi);
             }
         }
         Write(s, reply, msg.flow, answer.ToByteArray());

@@ -72,7 +72,7 @@ public class CampScreensTests : IDisposable
 
 	// The screens stay subscribed to the models' static events for the game's life; a scene reset
 	// (the tests' own) takes the screens, so their handlers go too.
-	static void DropHandlersOfDestroyedObjects()
+	internal static void DropHandlersOfDestroyedObjects()
 	{
 		foreach (Type type in typeof(GameMgr).Assembly.GetTypes())
 			foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static))
@@ -165,15 +165,7 @@ public class CampScreensTests : IDisposable
 	void CheckInFromServer()
 	{
 		server = new GameServer(0);
-		NetMgr.Init();
-		if (NetMgr.OnReceiveData == null)
-			NetAPI.Init();
-		bool connected = false;
-		Action onConnect = () => connected = true;
-		NetMgr.Event_CompleteConnect += onConnect;
-		NetMgr.StartConnect("127.0.0.1", server.Start());
-		Pump(() => connected);
-		NetMgr.Event_CompleteConnect -= onConnect;
+		Online.Connect(server);
 		CheckActivityModel.Requset_CheckActivityData();
 		Pump(() => CheckActivityModel.CheckStageList.Count > 0);
 	}

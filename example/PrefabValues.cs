@@ -1,0 +1,38 @@
+using UnityEngine;
+
+/// <summary>
+/// What the prefabs of the Unity project hold beyond the stand-in's placeholders and their list lengths
+/// (Resources/PrefabListLengths.json), set on the loaded prefabs (Resources keeps them) before screens are made
+/// from them: the raid screen's sword animation clip. The boot scene sets it, as do the tests that raid.
+/// </summary>
+public static class PrefabValues
+{
+    public static void Apply()
+    {
+        PlunderUICtrl plunder = Resources.Load<GameObject>("PlunderUI").GetComponent<PlunderUICtrl>();
+        SwordClip swords = plunder.gameObject.AddComponent<SwordClip>();
+        swords.animator = plunder.plunderSwordAnimator;
+        swords.events = plunder.mecAnimEventTrigger;
+    }
+}
+
+/// <summary>
+/// The raid screen's sword animation, a clip of the Unity project: while the animator's StartPlay is set it
+/// plays in rounds of a second, and at the end of each its animation event tells the screen (AnimEnd).
+/// </summary>
+public class SwordClip : MonoBehaviour
+{
+    public Animator animator;
+    public MecAnimEventTrigger events;
+    float time;
+
+    void Update()
+    {
+        time = animator.GetBool("StartPlay") ? time + Time.deltaTime : 0f;
+        if (time >= 1f)
+        {
+            time -= 1f;
+            events.CustomEventTrigger("AnimEnd");
+        }
+    }
+}
