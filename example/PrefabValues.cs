@@ -1,9 +1,11 @@
 using UnityEngine;
+using Universal.Tutorial;
 
 /// <summary>
 /// What the prefabs of the Unity project hold beyond the stand-in's placeholders and their list lengths
 /// (Resources/PrefabListLengths.json), set on the loaded prefabs (Resources keeps them) before screens are made
-/// from them: the raid screen's sword animation clip. The boot scene sets it, as do the tests that raid.
+/// from them: the raid screen's sword animation clip, and the guide overlay's dialogue box items (its title, message
+/// and icon, marked as the guide files' dialogue steps name them). The boot scene sets it, as do the tests that raid.
 /// </summary>
 public static class PrefabValues
 {
@@ -13,6 +15,11 @@ public static class PrefabValues
         SwordClip swords = plunder.gameObject.AddComponent<SwordClip>();
         swords.animator = plunder.plunderSwordAnimator;
         swords.events = plunder.mecAnimEventTrigger;
+        // The message item is the one whose step plays its text (TutorialResponse) and then enables the Next buttons.
+        Transform dialogue = Resources.Load<TutorialUIDataEditor>("TutorialUIDataEditor")
+            .formationList[TutorialUIDataEditor.DIALOGUE].list[0].transform;
+        foreach (TutorialMark mark in new[] { TutorialMark.Dialogue_Title_Text, TutorialMark.Dialogue_Msg_Text, TutorialMark.Dialogue_Icon_Image })
+            dialogue.Find(mark.ToString()).gameObject.AddComponent<TutorialUIItemData>().mark = mark;
     }
 }
 
