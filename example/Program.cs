@@ -286,16 +286,10 @@ static class Program
         return sb.ToString();
     }
 
-    // The guide's step; its dialogue box is art the stand-in leaves blank, so the texts its data puts there.
+    // The guide's step (its texts print with the overlay's items).
     static string Guide(TutorialUIDataEditor guide)
     {
-        StringBuilder sb = new StringBuilder("=== guide: " + guide.intervalId + " step " + guide.tutorialId + " (" + guide.tutorialType + ") ===\n");
-        TutorialUIData data = TutorialUIModel.FindUIdata(guide.intervalId, guide.tutorialId);
-        if (data != null && (guide.tutorialType == TutorialType.Dialogue || guide.tutorialType == TutorialType.Dialogue_Click))
-            foreach (RefreshUIData text in data.dialogue.dataList)
-                if (text.type != 0 && text.display == 1)
-                    sb.Append("  ").Append(TutorialUIModel.LoadTextString(guide.intervalId, guide.tutorialId, text.mark)).Append('\n');
-        return sb.ToString();
+        return "=== guide: " + guide.intervalId + " step " + guide.tutorialId + " (" + guide.tutorialType + ") ===\n";
     }
 
     static void Print()
