@@ -120,7 +120,7 @@ public class ChatUICtrl : UIBase
     private void OnSendButtonClick()
     {
         string msg = chatInput.text;
-        if (string.IsNullOrEmpty(msg) || msg.Trim().Length == 0)
+        if (string.IsNullOrWhiteSpace(msg))
         {
             return;
         }

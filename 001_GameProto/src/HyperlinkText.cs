@@ -9,7 +9,7 @@ public class HyperlinkText : Text
 {
     private static readonly Regex HrefRegex = new Regex(@"<a href=([^>\n\s]+)>(.*?)(</a>)", RegexOptions.Singleline);
 
-    public string linkColor = "3C8CFF";
+    private const string LinkColor = "3C8CFF";
 
     private string textContent;
 
@@ -19,7 +19,7 @@ public class HyperlinkText : Text
         set
         {
             textContent = value;
-            text = value == null ? null : HrefRegex.Replace(value, m => "<color=#" + linkColor + ">" + m.Groups[2].Value + "</color>");
+            text = value == null ? null : HrefRegex.Replace(value, m => "<color=#" + LinkColor + ">" + m.Groups[2].Value + "</color>");
         }
     }
 }
