@@ -1,21 +1,13 @@
-using System.IO;
-using System.Reflection;
-using UnityEngine;
 using Xunit;
 
 public class AvatarCacheTests
 {
-	static void Save(string method) =>
-		typeof(LocalCache).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-
 	[Fact]
 	public void FramesSavedAndLoadedBackKeepTheirOwnCounts()
 	{
 		const int uid = 90909;
-		string db = Path.Combine(Application.persistentDataPath, uid + ".db");
-		File.Delete(db);
 		TableDataEventMgr.BindAllEvent();
-		LocalCache.Init(uid);
+		Camp.NewCache(uid);
 		try
 		{
 			// A head and a frame share id 1 but differ in count and unlock state.
@@ -27,8 +19,8 @@ public class AvatarCacheTests
 			UserInforModel.frameList.Add(frame); UserInforModel.FrameDic.Add(1, frame);
 			head.InitializeCurrentCount(3); head.InitializeUnlockTag(true);
 			frame.InitializeCurrentCount(7);
-			Save("SaveAvatarData");
-			Save("SaveAvatarFrameData");
+			Camp.Save("SaveAvatarData");
+			Camp.Save("SaveAvatarFrameData");
 
 			head.InitializeCurrentCount(0); frame.InitializeCurrentCount(0); head.InitializeUnlockTag(false);
 			UserInforModel.LoadGameDataFromCache();
@@ -42,8 +34,7 @@ public class AvatarCacheTests
 		{
 			// The avatars as the game has them, for the tests after this one.
 			UserInforModel.InitializeTableData();
-			LocalCache.CloseDBConnection();
-			File.Delete(db);
+			Camp.Leave(uid);
 		}
 	}
 }

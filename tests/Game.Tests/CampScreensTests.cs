@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Reflection;
-using System.Threading;
 using GameProto;
 using Google.Protobuf.Collections;
 using UnityEngine;
@@ -10,28 +8,17 @@ using Xunit;
 
 /// <summary>
 /// The base camp's screens (shop, VIP, tasks, activities, chests, handbook, profile, settings), opened
-/// as MainUI's buttons open them, on the starting camp loaded as MapTests loads it.
+/// as MainUI's buttons open them, on the starting camp (Camp).
 /// </summary>
 public class CampScreensTests : IDisposable
 {
 	const int uid = 90909;
-	readonly string db = Path.Combine(Application.persistentDataPath, uid + ".db");
 	static bool bound;
 	GameServer server;
 
 	public CampScreensTests()
 	{
-		EngineLoop.Reset();
-		DropHandlersOfDestroyedObjects();
-		File.Delete(db);
-		GameObject cam = new GameObject("Main Camera");
-		cam.tag = "MainCamera";
-		Camera camera = cam.AddComponent<Camera>();
-		camera.orthographic = true;
-		camera.orthographicSize = ComUtil.Camera_InitSize;
-		foreach (string name in new[] { "MapMgr", "AnimMgr", "VFXMgr", "TipFlyMgr", "LeafMgr", "MapSceneMgr", "PlunderMgr", "PlunderFightingMgr", "BatterballMgr" })
-			UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name)).name = name;
-		TableDataEventMgr.BindAllEvent();
+		Camp.Scene();
 		if (!bound)
 		{
 			// once a run, as GameMgr.Awake binds them
@@ -39,19 +26,10 @@ public class CampScreensTests : IDisposable
 			TaskModel.BindEvent();
 			UserInforModel.BindEvent();
 		}
-		EngineLoop.Frame();
-		LoginUIModel.UserAccount = new AccountData { userID = uid };
-		PlayerModel.InitializeAccountData(LoginUIModel.UserAccount);
-		LocalCache.Init(uid);
 		// the avatar tables, as the resources' download end sets them up
 		UserInforModel.InitializeTableData();
-		LoadGameDataMgr.InitFromLocalCache();
 		// a new account's first tasks, as the game server stand-in's game data hands them over
-		TaskModel.LoadGameDataFromServer(new RepeatedField<Task_data> { new Task_data { Id = 1 }, new Task_data { Id = 3 }, new Task_data { Id = 4 } });
-		LeaderboardModel.InitDataFromServer();
-		MapMgr.Instance.InitBaseCamp();
-		EngineLoop.Frame();
-		NetMgr.ClearAllMessages();
+		Camp.Load(uid, () => TaskModel.LoadGameDataFromServer(new RepeatedField<Task_data> { new Task_data { Id = 1 }, new Task_data { Id = 3 }, new Task_data { Id = 4 } }));
 	}
 
 	public void Dispose()
@@ -62,31 +40,7 @@ public class CampScreensTests : IDisposable
 			NetMgr.CloseConnect("test over");
 			server.Stop();
 		}
-		LocalCache.CloseDBConnection();
-		File.Delete(db);
-		NetMgr.ClearAllMessages();
-		GlobalVariable.GameState = GameState.LoginModel;
-		EngineLoop.Reset();
-		DropHandlersOfDestroyedObjects();
-	}
-
-	// The screens stay subscribed to the models' static events for the game's life; a scene reset
-	// (the tests' own) takes the screens, so their handlers go too.
-	internal static void DropHandlersOfDestroyedObjects()
-	{
-		foreach (Type type in typeof(GameMgr).Assembly.GetTypes())
-			foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static))
-			{
-				if (!typeof(Delegate).IsAssignableFrom(field.FieldType) || field.IsLiteral || type.ContainsGenericParameters)
-					continue;
-				Delegate handlers = (Delegate)field.GetValue(null);
-				if (handlers == null)
-					continue;
-				foreach (Delegate handler in handlers.GetInvocationList())
-					if (handler.Target is UnityEngine.Object o && !o)
-						handlers = Delegate.Remove(handlers, handler);
-				field.SetValue(null, handlers);
-			}
+		Camp.Leave(uid);
 	}
 
 	static T Item<T>(APWrapContent list, int index) where T : Component
@@ -148,18 +102,6 @@ public class CampScreensTests : IDisposable
 		Assert.Equal(balls + 1, Balls());
 	}
 
-	// What GameMgr.Update does each frame, until done.
-	static void Pump(Func<bool> done)
-	{
-		DateTime end = DateTime.UtcNow.AddSeconds(10);
-		while (!done() && DateTime.UtcNow < end)
-		{
-			NetMgr.Update();
-			Thread.Sleep(2);
-		}
-		Assert.True(done());
-	}
-
 	// The game server stand-in, connected, and the month's check-in it hands out, as the game data's
 	// load asks for it (the activity window opens on it).
 	void CheckInFromServer()
@@ -167,7 +109,7 @@ public class CampScreensTests : IDisposable
 		server = new GameServer(0);
 		Online.Connect(server);
 		CheckActivityModel.Requset_CheckActivityData();
-		Pump(() => CheckActivityModel.CheckStageList.Count > 0);
+		Online.Pump(() => CheckActivityModel.CheckStageList.Count > 0);
 	}
 
 	[Fact]
@@ -180,7 +122,7 @@ public class CampScreensTests : IDisposable
 		CheckActivityPanel panel = UnityEngine.Object.FindObjectOfType<CheckActivityPanel>();
 		Assert.True(CheckActivityModel.JudgeCanCheck());
 		panel.checkButton.onClick.Invoke();
-		Pump(() => PlayerModel.Data.CurrentGem != gems);
+		Online.Pump(() => PlayerModel.Data.CurrentGem != gems);
 
 		Assert.Equal(gems + 5, PlayerModel.Data.CurrentGem);
 		Assert.False(CheckActivityModel.JudgeCanCheck());

@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -7,7 +6,6 @@ using Xunit;
 // stand-in, the name panel's check, and the saved account read back at the next start.
 public class LoginTests : IDisposable
 {
-	private static bool joined;
 	private readonly GameServer server = new GameServer(0);
 	private int loadedUid;
 
@@ -15,11 +13,8 @@ public class LoginTests : IDisposable
 	{
 		EngineLoop.Reset();
 		PlayerProfile.ClearAccountData();
-		if (!joined)
-		{
-			joined = true;
+		if (NetMgr.OnReceiveData == null)
 			NetAPI.Init();
-		}
 		NetMgr.Init();
 		// GameMgr as the login reaches it (its server); the test plays its part once connected.
 		GameObject go = new GameObject("GameMgr");
@@ -45,23 +40,12 @@ public class LoginTests : IDisposable
 		loadedUid = uid;
 	}
 
-	private static void Pump(Func<bool> done)
-	{
-		DateTime end = DateTime.UtcNow.AddSeconds(10);
-		while (!done() && DateTime.UtcNow < end)
-		{
-			NetMgr.Update();
-			Thread.Sleep(2);
-		}
-		Assert.True(done());
-	}
-
 	private static void Connected(Action then)
 	{
 		bool connected = false;
 		Action onConnect = () => connected = true;
 		NetMgr.Event_CompleteConnect += onConnect;
-		Pump(() => connected);
+		Online.Pump(() => connected);
 		NetMgr.Event_CompleteConnect -= onConnect;
 		then();
 	}
@@ -75,7 +59,7 @@ public class LoginTests : IDisposable
 		LoginUIModel.ActionAfterConnectedType = ActionAfterConnected.RegistGuestAccount;
 		GameMgr.Instance.ConnectGameServer();
 		Connected(LoginUIModel.RegisterGuestAccount);
-		Pump(() => registered);
+		Online.Pump(() => registered);
 		LoginUIModel.Event_RegisterSucceed -= onRegister;
 		int uid = LoginUIModel.UserAccount.userID;
 		Assert.NotEqual(0, uid);
@@ -91,7 +75,7 @@ public class LoginTests : IDisposable
 		Assert.Equal("Tom", LoginUIModel.UserAccount.UserName);
 		Assert.Equal(ActionAfterConnected.GuestAccountLogin, LoginUIModel.ActionAfterConnectedType);
 		Connected(LoginUIModel.GuestAccountLogin);
-		Pump(() => loadedUid != 0);
+		Online.Pump(() => loadedUid != 0);
 		Assert.Equal(uid, loadedUid);
 		Assert.False(LoginUIModel.IsFirstLogin);
 	}

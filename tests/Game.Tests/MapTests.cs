@@ -1,67 +1,23 @@
 using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The base camp through MapMgr, the map input and MergeMgr, on the starting map
-/// (Resources/BaseCampMap): eggs 50801 at (8,7), (9,6), (9,7); gold producer 74001 at (6,6).
+/// The base camp through MapMgr, the map input and MergeMgr, on the starting map (Resources/BaseCampMap).
 /// </summary>
 public class MapTests : IDisposable
 {
 	const int uid = 80808;
-	readonly string db = Path.Combine(Application.persistentDataPath, uid + ".db");
 
 	public MapTests()
 	{
-		EngineLoop.Reset();
-		File.Delete(db);
-		// The boot scene's camera and map objects (as example/Program.cs makes them), the tables bound as
-		// GameMgr.Awake binds them, the account the login sets, then the game data and the camp.
-		GameObject cam = new GameObject("Main Camera");
-		cam.tag = "MainCamera";
-		Camera camera = cam.AddComponent<Camera>();
-		camera.orthographic = true;
-		camera.orthographicSize = ComUtil.Camera_InitSize;
-		foreach (string name in new[] { "MapMgr", "AnimMgr", "VFXMgr", "TipFlyMgr", "LeafMgr", "MapSceneMgr", "PlunderMgr", "PlunderFightingMgr", "BatterballMgr" })
-			UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name)).name = name;
-		TableDataEventMgr.BindAllEvent();
-		EngineLoop.Frame();
-		LoginUIModel.UserAccount = new AccountData { userID = uid };
-		PlayerModel.InitializeAccountData(LoginUIModel.UserAccount);
-		LocalCache.Init(uid);
-		LoadGameDataMgr.InitFromLocalCache();
-		LeaderboardModel.InitDataFromServer();
-		MapMgr.Instance.InitBaseCamp();
-		EngineLoop.Frame();
-		NetMgr.ClearAllMessages();
+		Camp.Scene();
+		Camp.Load(uid);
 	}
 
 	public void Dispose()
 	{
-		LocalCache.CloseDBConnection();
-		File.Delete(db);
-		NetMgr.ClearAllMessages();
-		GlobalVariable.GameState = GameState.LoginModel;
-		EngineLoop.Reset();
-	}
-
-	static Vector2 Screen(int x, int y)
-	{
-		return CameraGestureMgr.Instance.gameCamera.WorldToScreenPoint(MapMgr.Instance.GetWorldPosByPoint(new Point(x, y)));
-	}
-
-	static void Drag(Vector2 from, Vector2 to)
-	{
-		EngineLoop.SetMouse(from, true);
-		EngineLoop.Frame();
-		for (int i = 1; i <= 5; i++)
-		{
-			EngineLoop.SetMouse(Vector2.Lerp(from, to, i / 5f), true);
-			EngineLoop.Frame();
-		}
-		EngineLoop.SetMouse(to, false);
-		EngineLoop.Frame();
+		Camp.Leave(uid);
 	}
 
 	static MapObject At(int x, int y)
@@ -72,7 +28,7 @@ public class MapTests : IDisposable
 	[Fact]
 	public void DraggingAnEggNextToTwoLikeOnesMergesThemIntoTheNextLevel()
 	{
-		Drag(Screen(8, 7), Screen(8, 6));
+		Camp.Drag(Camp.Screen(8, 7), Camp.Screen(8, 6));
 
 		Assert.Equal(50802, At(8, 6).Id);
 		Assert.Equal(0, MapMgr.GetMapObjectEntityCountByID(50801));
@@ -89,9 +45,9 @@ public class MapTests : IDisposable
 		PlayerModel.ChangePlayerData(PlayerDataType.GoldCeiling, 1000);
 		int gold = PlayerModel.Data.CurrentGold;
 
-		EngineLoop.SetMouse(Screen(6, 6), true);
+		EngineLoop.SetMouse(Camp.Screen(6, 6), true);
 		EngineLoop.Frame();
-		EngineLoop.SetMouse(Screen(6, 6), false);
+		EngineLoop.SetMouse(Camp.Screen(6, 6), false);
 		EngineLoop.Frame();
 
 		Assert.Equal(gold + 10, PlayerModel.Data.CurrentGold);
@@ -101,7 +57,7 @@ public class MapTests : IDisposable
 	[Fact]
 	public void SavedCampLoadsBackAsItWasLeft()
 	{
-		Drag(Screen(8, 7), Screen(8, 6));
+		Camp.Drag(Camp.Screen(8, 7), Camp.Screen(8, 6));
 		MapMgr.Instance.MoveMapObject(new Point(7, 8), At(6, 10));
 		LocalCache.SaveAllData();
 

@@ -1,52 +1,27 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using GameProto;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The plunder line-up, chat and daily trade models, on the base camp loaded from a new cache
-/// as MapTests loads it (starting map: eggs 50801 at (8,7), (9,6), (9,7)).
+/// The plunder line-up, chat and daily trade models, on the starting camp (Camp).
 /// </summary>
 public class ModelsTests : IDisposable
 {
 	const int uid = 70707;
-	readonly string db = Path.Combine(Application.persistentDataPath, uid + ".db");
 
 	public ModelsTests()
 	{
-		EngineLoop.Reset();
-		File.Delete(db);
-		TableDataEventMgr.BindAllEvent();
-		new GameObject("LeafMgr").AddComponent<LeafMgr>();
-		new GameObject("MapMgr").AddComponent<MapMgr>();
-		// The plunder scene objects, as example/Program.cs's boot scene spawns them.
-		foreach (string name in new[] { "PlunderMgr", "PlunderFightingMgr" })
-			UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name));
-		EngineLoop.Frame();
-		// The account as LoginUIModel's login reply sets it, then GameMgr.RequestGameData.
-		LoginUIModel.UserAccount = new AccountData { userID = uid };
-		PlayerModel.InitializeAccountData(LoginUIModel.UserAccount);
-		LocalCache.Init(uid);
-		LoadGameDataMgr.InitFromLocalCache();
-		MapMgr.Instance.InitBaseCamp();
-		EngineLoop.Frame();
+		Camp.Scene();
+		Camp.Load(uid);
 	}
 
 	public void Dispose()
 	{
-		LocalCache.CloseDBConnection();
-		File.Delete(db);
-		NetMgr.ClearAllMessages();
-		GlobalVariable.GameState = GameState.LoginModel;
-		EngineLoop.Reset();
+		Camp.Leave(uid);
 	}
-
-	static void Save(string method) =>
-		typeof(LocalCache).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
 
 	[Fact]
 	public void BattleLineUpKeepsItsFightingValueThroughTheCacheAndLosesAMonsterThatLeftTheCamp()
@@ -69,7 +44,7 @@ public class ModelsTests : IDisposable
 		Assert.True(PlunderUIModel.ShowDefensiveRedDot);
 		Assert.False(PlunderUIModel.ShowBattleRedDot);
 
-		Save("SavePlunderCacheData");
+		Camp.Save("SavePlunderCacheData");
 		Array.Clear(PlunderUIModel.battleLineUpList, 0, PlunderUIModel.LINE_UP_MOUNT);
 		PlunderUIModel.LoadPlunderFromLocalCache();
 		Assert.Equal(2, PlunderUIModel.GetCurrentBattleLineUpMount());

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Threading;
 using GameProto;
 using Google.Protobuf;
 using Mono.Data.Sqlite;
@@ -9,16 +8,13 @@ using UnityEngine;
 using Xunit;
 
 // NetMgr against the game server stand-in on a free loopback port, joined to the reply parser
-// as GameMgr.Awake joins them.
+// as GameMgr.Awake joins them (Online.Connect).
 public class NetTests : IDisposable
 {
 	private readonly GameServer server = new GameServer(0);
-	private readonly int port;
 
 	public NetTests()
 	{
-		port = server.Start();
-		Join();
 		NetMgr.Init();
 	}
 
@@ -28,49 +24,13 @@ public class NetTests : IDisposable
 		server.Stop();
 	}
 
-	// NetAPI.Init, as the game calls it once.
-	private static void Join()
-	{
-		if (NetMgr.OnReceiveData == null)
-			NetAPI.Init();
-	}
-
-	// The user's local cache, new, opened as GameMgr opens it before it asks where the game data loads from.
-	private static void FreshCache(int uid)
-	{
-		File.Delete(Path.Combine(Application.persistentDataPath, uid + ".db"));
-		LocalCache.Init(uid);
-	}
-
-	// What GameMgr.Update does each frame, until done.
-	private static void Pump(Func<bool> done)
-	{
-		DateTime end = DateTime.UtcNow.AddSeconds(10);
-		while (!done() && DateTime.UtcNow < end)
-		{
-			NetMgr.Update();
-			Thread.Sleep(2);
-		}
-		Assert.True(done());
-	}
-
-	private void Connect()
-	{
-		bool connected = false;
-		Action onConnect = () => connected = true;
-		NetMgr.Event_CompleteConnect += onConnect;
-		NetMgr.StartConnect("127.0.0.1", port);
-		Pump(() => connected);
-		NetMgr.Event_CompleteConnect -= onConnect;
-	}
-
 	private static Login_response Register(string account)
 	{
 		IMessage reply = null;
 		int answered = 0;
 		bool succeed = false;
 		int number = NetMgr.Send(NetAPIDef.eCTS_LOGIN_GUEST_REGISTER, new Login_event { Account = account }, (id, r, ok) => { answered = id; reply = r; succeed = ok; });
-		Pump(() => reply != null);
+		Online.Pump(() => reply != null);
 		Assert.Equal(number, answered);
 		Assert.True(succeed);
 		return Assert.IsType<Login_response>(reply);
@@ -79,7 +39,7 @@ public class NetTests : IDisposable
 	[Fact]
 	public void RequestGetsItsCallbackWithTheParsedReply()
 	{
-		Connect();
+		Online.Connect(server);
 		Login_response login = Register("tester");
 		Assert.Equal("tester", login.Account);
 		Assert.Equal(Login_status.RegisterSuccess, login.Status);
@@ -89,12 +49,12 @@ public class NetTests : IDisposable
 	[Fact]
 	public void RegisteredPushReachesItsHandler()
 	{
-		Connect();
+		Online.Connect(server);
 		Register("chatter");
 		Chat_event pushed = null;
 		NetMgr.RegisterServerPushMessage((int)Msg_ID.MsgIdSendWorldChatEvent, (id, r, ok) => pushed = (Chat_event)r);
 		NetMgr.Send(NetAPIDef.eCTS_MESSAGE_WORLD_CHAT_EVENT, new Chat_event { MsgBuf = "hello" }, null);
-		Pump(() => pushed != null);
+		Online.Pump(() => pushed != null);
 		// The game's handler back, as NetAPI.Init registered it.
 		NetMgr.RegisterServerPushMessage((int)Msg_ID.MsgIdSendWorldChatEvent, ChatUIModel.RequestWorldChatMsgFromSql);
 		Assert.Equal("hello", pushed.MsgBuf);
@@ -103,14 +63,14 @@ public class NetTests : IDisposable
 	[Fact]
 	public void ServerClosingRaisesOnDisconnected()
 	{
-		Connect();
+		Online.Connect(server);
 		bool dropped = false;
 		Action onDrop = () => dropped = true;
 		NetMgr.OnDisconnected += onDrop;
 		try
 		{
 			server.Stop();
-			Pump(() => dropped);
+			Online.Pump(() => dropped);
 			Assert.Equal(SocketState.Closed, NetMgr.GetClientState());
 		}
 		finally
@@ -122,7 +82,7 @@ public class NetTests : IDisposable
 	[Fact]
 	public void CacheSendWaitsForTheLoginThenGoesOutInOrder()
 	{
-		Connect();
+		Online.Connect(server);
 		List<int> replies = new List<int>();
 		Func<MsgData, IMessage> parse = NetMgr.OnReceiveData;
 		NetMgr.OnReceiveData = m => { replies.Add(m.cmd); return parse(m); };
@@ -135,8 +95,8 @@ public class NetTests : IDisposable
 			NetMgr.SendString(NetAPIDef.eCTS_GAMESER_SAVE_TUTORIAL, "{}");
 			bool done = false;
 			NetMgr.Send(NetAPIDef.eCTS_GAMESER_RESET_PLUNDER_SHOW, null, (id, r, ok) => done = true);
-			Pump(() => done);
-			FreshCache(70701);
+			Online.Pump(() => done);
+			Camp.NewCache(70701);
 			Assert.False(NetMgr.shouldLoadDataFromLocal);
 			Assert.Equal(new[] { NetAPIDef.eSTC_LOGIN_GUEST_REGISTER, NetAPIDef.eSTC_GAMESER_UPDATE_SIGN, NetAPIDef.eSTC_GAMESER_MODIFY_BASE_INFO,
 				NetAPIDef.eSTC_GAMESER_SAVE_TUTORIAL, NetAPIDef.eSTC_GAMESER_RESET_PLUNDER_SHOW }, replies);
@@ -151,7 +111,7 @@ public class NetTests : IDisposable
 	[Fact]
 	public void ASavedGameInTheUsersLocalCacheLoadsFromThere()
 	{
-		FreshCache(70702);
+		Camp.NewCache(70702);
 		try
 		{
 			Assert.False(NetMgr.shouldLoadDataFromLocal);

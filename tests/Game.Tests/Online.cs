@@ -1,33 +1,24 @@
 using System;
-using System.IO;
 using System.Threading;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// A new account playing online, set up as the program does it: the boot scene's objects and prefab values
-/// (example/Program.cs), the tables bound as GameMgr.Awake binds them, NetMgr joined to the reply parser and
-/// connected to the game server stand-in, a guest's login, then its game data loaded from it and the camp built.
+/// A new account playing online, set up as the program does it: the boot scene (Camp.Scene) with its prefab
+/// values and guide (example/Program.cs), NetMgr joined to the reply parser and connected to the game server
+/// stand-in, a guest's login, then its game data loaded from it and the camp built.
 /// </summary>
 public sealed class Online : IDisposable
 {
 	private readonly GameServer server = new GameServer(0);
-	private readonly string db;
+	private readonly int uid;
 
 	public Online(int uid)
 	{
-		EngineLoop.Reset();
-		db = Path.Combine(Application.persistentDataPath, uid + ".db");
-		File.Delete(db);
-		Camera camera = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
-		camera.orthographic = true;
-		camera.orthographicSize = ComUtil.Camera_InitSize;
-		foreach (string name in new[] { "MapMgr", "AnimMgr", "VFXMgr", "TipFlyMgr", "LeafMgr", "MapSceneMgr", "PlunderMgr", "PlunderFightingMgr", "BatterballMgr" })
-			UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name)).name = name;
+		this.uid = uid;
+		Camp.Scene();
 		PrefabValues.Apply();
 		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("TutorialMgr"), UIMgr.Root, false).name = "TutorialMgr";
-		TableDataEventMgr.BindAllEvent();
-		EngineLoop.Frame();
 		Connect(server);
 		// A guest account's login (its id is read back from its name), as LoginUIModel makes it.
 		LoginUIModel.SetUserAccount("guest" + uid, "pw", GameProto.Platform_type.GuestAndriod);
@@ -37,7 +28,7 @@ public sealed class Online : IDisposable
 		LoginUIModel.GuestAccountLogin();
 		Pump(() => loggedIn == uid);
 		LoginUIModel.Event_StartLoadGameData -= onLogin;
-		LocalCache.Init(uid);
+		Camp.NewCache(uid);
 		LoadGameDataMgr.dataLoadOver = false;
 		LoadGameDataMgr.InitFromGameServer();
 		Pump(() => LoadGameDataMgr.dataLoadOver);
@@ -85,13 +76,9 @@ public sealed class Online : IDisposable
 		NetMgr.CloseConnect("test over");
 		NetMgr.Init();
 		server.Stop();
-		LocalCache.CloseDBConnection();
-		File.Delete(db);
 		UIMgr.HideAllUI();
-		GlobalVariable.GameState = GameState.LoginModel;
-		EngineLoop.Reset();
-		// The guide's overlays and the screens' handlers on static events went with the scene, as at a new start.
+		// The guide's overlays went with the scene, as at a new start.
 		Universal.Tutorial.TutorialUIModel.tutorialUIDic.Clear();
-		CampScreensTests.DropHandlersOfDestroyedObjects();
+		Camp.Leave(uid);
 	}
 }

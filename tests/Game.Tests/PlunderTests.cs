@@ -1,32 +1,17 @@
-using UnityEngine;
 using Xunit;
 
 // A raid from PlunderUI with the camp's dragon: line-up, match through the game server stand-in, the
 // battle screen, the result and back to the camp.
 public class PlunderTests
 {
-	static void Press(Vector2 from, Vector2 to)
-	{
-		for (int i = 0; i <= 6; i++)
-		{
-			EngineLoop.SetMouse(Vector2.Lerp(from, to, Mathf.Min(i, 5) / 5f), i < 6);
-			EngineLoop.Frame();
-		}
-	}
-
-	static Vector2 Screen(int x, int y)
-	{
-		return CameraGestureMgr.Instance.gameCamera.WorldToScreenPoint(MapMgr.Instance.GetWorldPosByPoint(new Point(x, y)));
-	}
-
 	[Fact]
 	public void DragonInTheLineUpRaidsAndRetreatsWithTheResult()
 	{
 		using (new Online(80819))
 		{
 			// The starting camp's eggs merged as the guide has it, and the big egg tapped: a baby dragon.
-			Press(Screen(8, 7), Screen(8, 6));
-			Press(Screen(8, 6), Screen(8, 6));
+			Camp.Drag(Camp.Screen(8, 7), Camp.Screen(8, 6));
+			Camp.Drag(Camp.Screen(8, 6), Camp.Screen(8, 6));
 			Online.Pump(() => MapMgr.GetMapObjectEntityCountByID(50101) == 1);
 
 			PlunderUICtrl ui = (PlunderUICtrl)UIMgr.ShowUI("PlunderUI");

@@ -20,25 +20,39 @@ public class ScreensTests : IDisposable
 		EngineLoop.Reset();
 	}
 
-	[Fact]
-	public void MailListShowsTheReplyAndReceivingAddsTheReward()
+	// A read note and a gift of 50 gems, as the mail list's reply hands them to the model; then
+	// MainUICtrl's mail button opens the screen.
+	static AnnouncementsAndMailUICtrl MailScreen()
 	{
 		Get_mail_list_response reply = new Get_mail_list_response { List = new Mail_data_list() };
 		reply.List.List.Add(new Mail_data { Identity = new Mail_identity { OnlyId = 1 }, TitleEn = "Note", Status = MAIL_STATUS.Read });
 		Mail_data gift = new Mail_data { Identity = new Mail_identity { OnlyId = 2 }, TitleEn = "Gift", Status = MAIL_STATUS.NotRead };
 		gift.RewardList.Add(new Common_item { Id = 3, Count = 50 });
 		reply.List.List.Add(gift);
-		// The reply as NetMgr hands it to the model (MainUICtrl's mail button then opens the screen).
 		typeof(AnnouncementsAndMailUIModel).GetMethod("RequestMailListCallback", BindingFlags.NonPublic | BindingFlags.Static)
 			.Invoke(null, new object[] { 33281, reply, true });
+		return (AnnouncementsAndMailUICtrl)UIMgr.ShowUI("AnnouncementsAndMailUI", AnnouncementsAndMailType.Mail);
+	}
 
-		AnnouncementsAndMailUICtrl ui = (AnnouncementsAndMailUICtrl)UIMgr.ShowUI("AnnouncementsAndMailUI", AnnouncementsAndMailType.Mail);
+	[Fact]
+	public void MailListShowsTheReplyAndReceivingAddsTheReward()
+	{
+		AnnouncementsAndMailUICtrl ui = MailScreen();
 		Assert.Equal(new[] { "Gift", "Note" }, ui.mailContent.ItemList.ConvertAll(i => ((MailItem)i).titleText.text));
 
 		int gems = PlayerModel.Data.CurrentGem;
 		ui.receiveButton.onClick.Invoke();
 		Assert.Equal(gems + 50, PlayerModel.Data.CurrentGem);
 		Assert.False(ui.receiveButton.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void DeleteAllMailKeepsMailWithRewardsNotReceived()
+	{
+		AnnouncementsAndMailUICtrl ui = MailScreen();
+		ui.deleteAllButton.onClick.Invoke();
+		ui.deleteAllMailTipInterface.deleteButton.onClick.Invoke();
+		Assert.Equal(new[] { "Gift" }, ui.mailContent.ItemList.FindAll(i => i.gameObject.activeSelf).ConvertAll(i => ((MailItem)i).titleText.text));
 	}
 
 	[Fact]

@@ -8,7 +8,6 @@ using GameProto;
 using UnityEngine;
 using Xunit;
 
-[Collection("Engine")]
 public class ServicesTests
 {
 	public ServicesTests()

@@ -3,8 +3,8 @@ using GameProto;
 using Google.Protobuf;
 using Xunit;
 
-// The social screens as MainUI opens them, online with the game server stand-in: chat, friends, leagues,
-// the leaderboard and mail. Where a reply would carry other players, which the stand-in (keeping no game
+// The social screens as MainUI opens them, online with the game server stand-in: chat, friends, leagues
+// and the leaderboard. Where a reply would carry other players, which the stand-in (keeping no game
 // state) never does, the test hands the screen that reply as NetMgr would.
 public class SocialTests
 {
@@ -78,27 +78,6 @@ public class SocialTests
 
 			UIMgr.GetUI<PlayerMsgUICtrl>("PlayerMsgUI").detailButton.onClick.Invoke();
 			Online.Pump(() => UIMgr.IsOpen("PlayerDetailedInforUI"));
-		}
-	}
-
-	[Fact]
-	public void DeleteAllMailKeepsMailWithRewardsNotReceived()
-	{
-		using (new Online(80818))
-		{
-			Get_mail_list_response mails = new Get_mail_list_response { List = new Mail_data_list() };
-			mails.List.List.Add(new Mail_data { Identity = new Mail_identity { OnlyId = 1 }, TitleEn = "Note", Status = MAIL_STATUS.Read });
-			Mail_data gift = new Mail_data { Identity = new Mail_identity { OnlyId = 2 }, TitleEn = "Gift", Status = MAIL_STATUS.NotRead };
-			gift.RewardList.Add(new Common_item { Id = 3, Count = 50 });
-			mails.List.List.Add(gift);
-			Reply(typeof(AnnouncementsAndMailUIModel), "RequestMailListCallback", mails);
-			// MainUI's mail button.
-			AnnouncementsAndMailUICtrl ui = (AnnouncementsAndMailUICtrl)UIMgr.ShowUI("AnnouncementsAndMailUI", AnnouncementsAndMailType.Mail);
-
-			ui.deleteAllButton.onClick.Invoke();
-			ui.deleteAllMailTipInterface.deleteButton.onClick.Invoke();
-			Online.Pump(() => true);
-			Assert.Equal(new[] { "Gift" }, ui.mailContent.ItemList.FindAll(i => i.gameObject.activeSelf).ConvertAll(i => ((MailItem)i).titleText.text));
 		}
 	}
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using UnityEngine;
 using Universal.Tutorial;
 using Xunit;
@@ -10,7 +9,6 @@ using Xunit;
 /// overlay is made): Save 500, 510, 520 (520 resumes at 500), NewOwner 600; and the guide's own
 /// rows on the starting camp.
 /// </summary>
-[Collection("Engine")]
 public class TutorialTests : IDisposable
 {
 	static readonly TutorialTableData[] rows =
@@ -122,37 +120,18 @@ public class TutorialTests : IDisposable
 	[Fact]
 	public void OnTheStartingCampMergingTheEggsFinishesSaveAndTheCacheKeepsIt()
 	{
-		// The guide's rows; the camp as example/Program.cs and the login make it (as MapTests does).
+		// The guide's rows and the starting camp.
 		TutorialModel.Event_GetTableData -= LoadRows;
 		TutorialModel.LoadTableData(ResMgr.Load<TutorialTableDataTable>("TutorialTableDataTable"));
-		Camera camera = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
-		camera.orthographic = true;
-		camera.orthographicSize = ComUtil.Camera_InitSize;
-		foreach (string name in new[] { "MapMgr", "AnimMgr", "VFXMgr", "TipFlyMgr", "LeafMgr", "MapSceneMgr", "PlunderMgr", "PlunderFightingMgr", "BatterballMgr" })
-			UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name)).name = name;
-		EngineLoop.Frame();
-		File.Delete(Path.Combine(Application.persistentDataPath, "80809.db"));
-		LoginUIModel.UserAccount = new AccountData { userID = 80809 };
-		PlayerModel.InitializeAccountData(LoginUIModel.UserAccount);
-		LocalCache.Init(80809);
-		LoadGameDataMgr.InitFromLocalCache();
-		LeaderboardModel.InitDataFromServer();
-		MapMgr.Instance.InitBaseCamp();
-		EngineLoop.Frame();
+		Camp.Scene();
+		Camp.Load(80809);
 		// A new account's guide data (empty) and the unlock that TutorialMgr gives Save on the camp.
 		TutorialModel.InitTutorialData(null);
 		TutorialModel.UnLockTutorial(TutorialSection.Save);
 		Assert.True(TutorialUIModel.IsUIActive(TutorialSection.Save));
 		TutorialModel.NextStep(TutorialSection.Save, 10);
 
-		Camera cam = CameraGestureMgr.Instance.gameCamera;
-		Vector2 from = cam.WorldToScreenPoint(MapMgr.Instance.GetWorldPosByPoint(new Point(8, 7)));
-		Vector2 to = cam.WorldToScreenPoint(MapMgr.Instance.GetWorldPosByPoint(new Point(8, 6)));
-		for (int i = 0; i <= 6; i++)
-		{
-			EngineLoop.SetMouse(Vector2.Lerp(from, to, Math.Min(i, 5) / 5f), i < 6);
-			EngineLoop.Frame();
-		}
+		Camp.Drag(Camp.Screen(8, 7), Camp.Screen(8, 6));
 		Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.Save));
 
 		LocalCache.SaveAllData();

@@ -2,7 +2,6 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-[Collection("Engine")]
 public class UITests
 {
 	[Fact]
