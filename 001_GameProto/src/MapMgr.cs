@@ -631,13 +631,7 @@ public class MapMgr : MonoBehaviour
     /// </summary>
     public TrophyBall AddTrophyBallToLocal(Vector3 pos, List<int> ids)
     {
-        MapObjectGameData data = new MapObjectGameData();
-        data.id = TrophyBallMgr.GetTrophyBallID(ids);
-        foreach (int id in ids)
-        {
-            data.object_list.Add(DataConvert.ConvetTrophyBallDataById(id));
-        }
-        return PlaceTrophyBall(data, pos);
+        return PlaceTrophyBall(TrophyBallMgr.NewBall(ids), pos);
     }
 
     /// <summary>
@@ -715,7 +709,7 @@ public class MapMgr : MonoBehaviour
                 }
                 if (grid.Terrain != null)
                 {
-                    Instance.SetGridState(grid, grid.deadLandData != null ? MapGridState.UnlockButDead : MapGridState.UnlockAndCured);
+                    grid.SetStatus(grid.deadLandData != null ? MapGridState.UnlockButDead : MapGridState.UnlockAndCured);
                 }
             }
         });
@@ -771,7 +765,7 @@ public class MapMgr : MonoBehaviour
                 PlayerModel.ChangePlayerDataSendServer(MATERIAL_TYPE.MaterialExp, AFFECT_MATERIAL_TYPE.EcmtPurifyTheDeadGround, exp);
             }
         }
-        SetGridState(grid, MapGridState.UnlockAndCured);
+        grid.SetStatus(MapGridState.UnlockAndCured);
         VFXMgr.PlayDeadLandCuredVFX(grid);
         TaskModel.TryCompleteTaskWithTaskType(TaskType.PurifyTerrain);
     }
@@ -790,11 +784,6 @@ public class MapMgr : MonoBehaviour
                 Instance.CureGrid(grid);
             }
         }
-    }
-
-    void SetGridState(MapGrid grid, MapGridState state)
-    {
-        grid.SetStatus(state);
     }
     #endregion
 
@@ -1060,7 +1049,7 @@ public class MapMgr : MonoBehaviour
                     state = grid.deadLandData != null ? MapGridState.UnlockButDead : MapGridState.UnlockAndCured;
                 }
             }
-            SetGridState(grid, state);
+            grid.SetStatus(state);
             if (grid.Terrain != null && (cell.hasVegetation > 0 || (grid.deadLandData != null && GlobalVariable.GameState == GameState.LevelModel)))
             {
                 grid.vegetationId = Math.Max(cell.hasVegetation, 1);
@@ -1078,7 +1067,7 @@ public class MapMgr : MonoBehaviour
                 continue;
             }
             grid.deadLandData = row[3] > 0 ? TableDataMgr.GetSingleDeadLandData(row[3]) : null;
-            SetGridState(grid, (MapGridState)row[2]);
+            grid.SetStatus((MapGridState)row[2]);
             grid.CurPurificationValue = row[4];
         }
         if (purification != null)

@@ -33,7 +33,6 @@ public class MapObject : MonoBehaviour, IFingerResponse
     public int Id { get { return BasicData.id; } }
     public int ObjectType { get { return BasicData.objectType; } }
     public int Level { get { return BasicData.level; } }
-    public int VegetationId { get { return BasicData.id; } }
     public bool IsMonster { get { return monsterData != null; } }
     public bool IsEntity { get { return !BasicData.detachGrid; } }
     public bool IsTrophyBall { get { return TrophyBallMgr.IsTrophyBall(Id); } }
@@ -42,21 +41,7 @@ public class MapObject : MonoBehaviour, IFingerResponse
     /// <summary>站在已净化的地上 (the player's own objects; those on dead land belong to the map)</summary>
     public bool IsPurified
     {
-        get
-        {
-            if (StaticMapGridList.Count == 0)
-            {
-                return false;
-            }
-            foreach (MapGrid grid in StaticMapGridList)
-            {
-                if (grid.Status != MapGridState.UnlockAndCured)
-                {
-                    return false;
-                }
-            }
-            return true;
-        }
+        get { return StaticMapGridList.Count > 0 && MergeMgr.IsCoverAreaAllCured(this); }
     }
 
     public Point Area { get { return GetArea(BasicData); } }
@@ -412,7 +397,7 @@ public class MapObject : MonoBehaviour, IFingerResponse
 
     void Update()
     {
-        if (BasicData == null || TerrainEditorUICtrl.Instance)
+        if (BasicData == null)
         {
             return;
         }
@@ -772,13 +757,11 @@ public class MapObject : MonoBehaviour, IFingerResponse
             }
             return floating;
         }
-        List<MapGrid> grids = new List<MapGrid>();
-        Point start = StaticMapGridList.Count > 0 ? StaticPos : MapMgr.Instance.GetPointByWorldPos(transform.position);
-        if (!MapMgr.Instance.GetPlacableGrids(start, data, null, ref grids))
+        MapObject obj = GenerateNearPoint(StaticMapGridList.Count > 0 ? StaticPos : MapMgr.Instance.GetPointByWorldPos(transform.position), id);
+        if (obj == null)
         {
             return null;
         }
-        MapObject obj = MapMgr.Instance.AddMapObjectEntity(grids[0].point, id);
         obj.mapObjectSourcesType = MapObejctSourcesType.NewGeneration;
         if (send)
         {
@@ -788,7 +771,7 @@ public class MapObject : MonoBehaviour, IFingerResponse
             msg.AddObject.Add(DataConvert.GetAddObjData(this));
             if (GlobalVariable.GameState == GameState.MainSceneMode)
             {
-                NetMgr.CacheSend(12817, msg);
+                NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_UPDATE_OBJECT, msg);
             }
         }
         return obj;
@@ -1123,13 +1106,11 @@ public class MapObject : MonoBehaviour, IFingerResponse
     #endregion
 
     #region 建造
-    public float CurrentBuildingTime { get { return buildingTime; } }
     public const float TOTAL_BUILDING_TIME = 60f;
-    public float TotalBuildingTime { get { return TOTAL_BUILDING_TIME; } }
 
     public float GetBuildProgress()
     {
-        return FoundationData == null ? 0 : Mathf.Clamp(buildingTime / TotalBuildingTime * 100f, 0, 100);
+        return FoundationData == null ? 0 : Mathf.Clamp(buildingTime / TOTAL_BUILDING_TIME * 100f, 0, 100);
     }
 
     public void MoveToBuildStatusEnter()

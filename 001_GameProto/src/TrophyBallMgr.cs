@@ -55,7 +55,10 @@ public static class TrophyBallMgr
         return GetTrophyBallID(new List<int>() { id });
     }
 
-    static MapObjectGameData NewBall(List<int> ids)
+    /// <summary>
+    /// 一个装着ids的球 (its look follows its best content).
+    /// </summary>
+    public static MapObjectGameData NewBall(List<int> ids)
     {
         MapObjectGameData ball = new MapObjectGameData();
         ball.id = GetTrophyBallID(ids);
