@@ -6,34 +6,10 @@ using GameProto;
 public static class RandomMgr
 {
     /// <summary>
-    /// Unsigned draws, as the table values they pick from are counts and weights.
+    /// Unsigned draws, as the table values they pick from are counts and weights; both bounds
+    /// are included (Next(10000) gives 0..10000).
     /// </summary>
-    public class UnsignedRandom
-    {
-        private readonly System.Random random = new System.Random();
-
-        /// <summary>
-        /// 0 up to maxValue, not including maxValue (Next(10000) gives 0..9999).
-        /// </summary>
-        public uint Next(uint maxValue)
-        {
-            return (uint)random.NextInt64(maxValue);
-        }
-
-        /// <summary>
-        /// minValue up to maxValue, both included, as table ranges [min, max] are meant.
-        /// </summary>
-        public uint Next(uint minValue, uint maxValue)
-        {
-            if (maxValue <= minValue)
-            {
-                return minValue;
-            }
-            return minValue + (uint)random.NextInt64(maxValue - minValue + 1L);
-        }
-    }
-
-    public static readonly UnsignedRandom Random = new UnsignedRandom();
+    public static readonly SimpleRandom Random = new SimpleRandom();
 
     private static readonly System.Random rangeRandom = new System.Random();
 

@@ -244,7 +244,7 @@ public static class ShopUIModel
 			}
 		}
 
-		// Each weight is scaled to an 11000-point range against a roll below 10000. With weights 1
+		// Each weight is scaled to an 11000-point range against a roll of 0 to 10000. With weights 1
 		// and 3, the running sums are 2750 and 11000.
 		uint randomIndex = RandomMgr.Random.Next(10000);
 		int weight = 0;
