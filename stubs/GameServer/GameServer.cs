@@ -77,9 +77,6 @@ public class GameServer
 
     private readonly TcpListener listener;
     private const uint NewAccountResourceLimit = 1000;
-    // A new account's AP: full (the VIP table's ceiling at VIP 0). At 0 the first chapter, where the
-    // guide sends a new player, cannot be entered for the next 50 minutes.
-    private const uint NewAccountAP = 50;
     // Gems, as a reward's id (DirectPlayerDataType.Gem).
     private const uint CheckInGem = 3;
     private readonly List<Session> sessions = new List<Session>();
@@ -210,7 +207,7 @@ public class GameServer
                 // the player collects.
                 data.GameData.LimitMoney = NewAccountResourceLimit;
                 data.GameData.LimitStone = NewAccountResourceLimit;
-                data.GameData.ApData.Ap = NewAccountAP;
+                data.GameData.ApData.Ap = NewAccountAP();
                 // The base camp's first tasks, which only the server hands out (the game makes each
                 // later one from its predecessor): the heads of the level-0 task chains.
                 data.GameData.CampData.TaskData.Add(StartingTasks());
@@ -460,6 +457,23 @@ public class GameServer
             stages.RewardList.Add(new Sign_in_common_data { Count = days, Reward = { new Common_item { Id = CheckInGem, Count = 20 } } });
         }
         return new Response_get_check_activity { Status = Game_common_status.Success, DailyCheck = daily, DailyCheckStage = stages };
+    }
+
+    // A new account's AP: full, the VIP table's ceiling (apLimit) at VIP 0. At 0 the first chapter, where
+    // the guide sends a new player, cannot be entered for the next 50 minutes.
+    private static uint NewAccountAP()
+    {
+        using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), "VIPDataTable.json"))))
+        {
+            foreach (JsonElement row in doc.RootElement.GetProperty("vIPDataTable").EnumerateArray())
+            {
+                if (row.GetProperty("id").GetInt32() == 0)
+                {
+                    return (uint)row.GetProperty("apLimit").GetInt32();
+                }
+            }
+        }
+        throw new InvalidDataException("VIPDataTable has no VIP 0 row");
     }
 
     // The rows of an avatar or frame table unlocked by default (unlockType 1), as unlocked.
