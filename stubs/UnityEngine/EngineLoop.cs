@@ -1,4 +1,4 @@
-// Not Unity API: the driver of the Unity stand-in (TEAM.md "Unity stand-in driver"). It plays the part of the
+// Not Unity API: the driver of the Unity stand-in. It plays the part of the
 // engine's player loop: Frame() moves Time by a fixed step and runs, in Unity's order, pending Start calls,
 // Update, coroutines and Invoke calls, OnFrame, LateUpdate, end-of-frame coroutines, deferred Destroy and a
 // pending scene load. It also keeps the scene's objects and feeds Input.
