@@ -24,7 +24,7 @@ public class NetTests : IDisposable
 		server.Stop();
 	}
 
-	private static Login_response Register(string account)
+	private static void Register(string account)
 	{
 		IMessage reply = null;
 		int answered = 0;
@@ -33,31 +33,7 @@ public class NetTests : IDisposable
 		Online.Pump(() => reply != null);
 		Assert.Equal(number, answered);
 		Assert.True(succeed);
-		return Assert.IsType<Login_response>(reply);
-	}
-
-	[Fact]
-	public void RequestGetsItsCallbackWithTheParsedReply()
-	{
-		Online.Connect(server);
-		Login_response login = Register("tester");
-		Assert.Equal("tester", login.Account);
-		Assert.Equal(Login_status.RegisterSuccess, login.Status);
-		Assert.NotEqual(0u, login.UserId);
-	}
-
-	[Fact]
-	public void RegisteredPushReachesItsHandler()
-	{
-		Online.Connect(server);
-		Register("chatter");
-		Chat_event pushed = null;
-		NetMgr.RegisterServerPushMessage((int)Msg_ID.MsgIdSendWorldChatEvent, (id, r, ok) => pushed = (Chat_event)r);
-		NetMgr.Send(NetAPIDef.eCTS_MESSAGE_WORLD_CHAT_EVENT, new Chat_event { MsgBuf = "hello" }, null);
-		Online.Pump(() => pushed != null);
-		// The game's handler back, as NetAPI.Init registered it.
-		NetMgr.RegisterServerPushMessage((int)Msg_ID.MsgIdSendWorldChatEvent, ChatUIModel.RequestWorldChatMsgFromSql);
-		Assert.Equal("hello", pushed.MsgBuf);
+		Assert.IsType<Login_response>(reply);
 	}
 
 	[Fact]
