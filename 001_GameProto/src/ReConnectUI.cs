@@ -1,5 +1,4 @@
 using System;
-using UnityEngine.SceneManagement;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
