@@ -1,5 +1,5 @@
 // Stand-in for TMPro (TextMesh Pro): TMP_Text and TextMeshProUGUI hold their text, colour, font size and
-// material; preferred sizes are estimated as for UnityEngine.UI.Text.
+// material; the preferred width is estimated as for UnityEngine.UI.Text.
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -27,7 +27,6 @@ namespace TMPro
         }
 
         public float preferredWidth { get { return TextSize.Width(m_Text, fontSize); } }
-        public float preferredHeight { get { return TextSize.Height(m_Text, fontSize, rectTransform != null ? rectTransform.rect.width : 0f); } }
     }
 
     public class TextMeshProUGUI : TMP_Text { }

@@ -1,5 +1,5 @@
 // Stand-in for Unity's asset types: ScriptableObject (data assets; Awake/OnEnable on creation), TextAsset,
-// and blank art: Sprite, Texture/Texture2D, Material (keeps the floats set on it), Font, AudioClip.
+// and blank art: Sprite, Material (keeps the floats set on it), Font, AudioClip.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -41,26 +41,14 @@ namespace UnityEngine
             }
         }
 
-        public byte[] bytes { get { return m_Bytes; } }
-
         public override string ToString() { return text; }
     }
-
-    public class Texture : Object
-    {
-        public virtual int width { get; set; } = 100;
-        public virtual int height { get; set; } = 100;
-    }
-
-    public class Texture2D : Texture { }
 
     public class Sprite : Object
     {
         public Rect rect { get; internal set; } = new Rect(0f, 0f, 100f, 100f);
-        public Texture2D texture { get; internal set; } = new Texture2D();
         public Vector2 pivot { get; internal set; } = new Vector2(50f, 50f);
         public float pixelsPerUnit { get; internal set; } = 100f;
-        public Bounds bounds { get { return new Bounds(Vector3.zero, new Vector3(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit, 0f)); } }
     }
 
     public class Material : Object
@@ -75,7 +63,6 @@ namespace UnityEngine
         }
 
         public void SetFloat(string name, float value) { m_Values[name] = value; }
-        public float GetFloat(string name) { return m_Values.TryGetValue(name, out float v) ? v : 0f; }
     }
 
     public class Font : Object { }

@@ -6,7 +6,6 @@ namespace UnityEngine
     {
         public bool orthographic { get; set; } = true;
         public float orthographicSize { get; set; } = 5f;
-        public float nearClipPlane { get; set; } = 0.3f;
 
         public static Camera main
         {
@@ -38,18 +37,6 @@ namespace UnityEngine
             Vector3 local = Quaternion.Inverse(t.rotation) * (position - t.position);
             float u = UnitsPerPixel;
             return new Vector3(local.x / u + Screen.width / 2f, local.y / u + Screen.height / 2f, local.z);
-        }
-
-        public Vector3 WorldToViewportPoint(Vector3 position)
-        {
-            Vector3 s = WorldToScreenPoint(position);
-            return new Vector3(s.x / Screen.width, s.y / Screen.height, s.z);
-        }
-
-        public Ray ScreenPointToRay(Vector3 position)
-        {
-            Vector3 origin = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
-            return new Ray(origin, transform.forward);
         }
     }
 }

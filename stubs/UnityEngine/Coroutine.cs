@@ -1,6 +1,5 @@
-// Stand-in for UnityEngine.Coroutine and the yield instructions (WaitForSeconds, WaitForEndOfFrame, WaitUntil,
-// CustomYieldInstruction). A coroutine runs
-// until its first yield when started, then EngineLoop resumes it after Update once its wait is over;
+// Stand-in for UnityEngine.Coroutine and the yield instructions (WaitForSeconds, WaitForEndOfFrame). A
+// coroutine runs until its first yield when started, then EngineLoop resumes it after Update once its wait is over;
 // a yielded IEnumerator runs nested, a yielded Coroutine is waited for.
 using System;
 using System.Collections;
@@ -17,21 +16,6 @@ namespace UnityEngine
     }
 
     public sealed class WaitForEndOfFrame : YieldInstruction { }
-
-    public abstract class CustomYieldInstruction : IEnumerator
-    {
-        public abstract bool keepWaiting { get; }
-        public object Current { get { return null; } }
-        public bool MoveNext() { return keepWaiting; }
-        public virtual void Reset() { }
-    }
-
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> m_Predicate;
-        public WaitUntil(Func<bool> predicate) { m_Predicate = predicate; }
-        public override bool keepWaiting { get { return !m_Predicate(); } }
-    }
 
     public sealed class Coroutine : YieldInstruction
     {

@@ -1,7 +1,7 @@
 // Not Unity API: the driver of the Unity stand-in. It plays the part of the
 // engine's player loop: Frame() moves Time by a fixed step and runs, in Unity's order, pending Start calls,
-// Update, coroutines and Invoke calls, OnFrame, LateUpdate, end-of-frame coroutines, deferred Destroy and a
-// pending scene load. It also keeps the scene's objects and feeds Input.
+// Update, coroutines and Invoke calls, OnFrame, LateUpdate, end-of-frame coroutines and deferred Destroy.
+// It also keeps the scene's objects and feeds Input.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -31,7 +31,6 @@ namespace UnityEngine
         static readonly List<KeyValuePair<Object, float>> s_Destroys = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<(Type, string, int), MethodInfo> s_Methods = new Dictionary<(Type, string, int), MethodInfo>();
         static string s_ResourcesPath;
-        internal static Action s_PendingSceneLoad;
 
         sealed class InvokeCall
         {
@@ -62,12 +61,6 @@ namespace UnityEngine
                 RunCoroutines(true);
                 s_InEndOfFrame = false;
                 ProcessDestroys();
-                if (s_PendingSceneLoad != null)
-                {
-                    Action load = s_PendingSceneLoad;
-                    s_PendingSceneLoad = null;
-                    load();
-                }
                 s_Objects.RemoveAll(o => o.m_Destroyed);
                 s_Behaviours.RemoveAll(b => b.m_Destroyed);
             }
@@ -84,17 +77,6 @@ namespace UnityEngine
             for (int i = 0; i < frames; i++) Frame();
         }
 
-        public static bool RunUntil(Func<bool> done, float maxSeconds)
-        {
-            float start = Time.unscaledTime;
-            while (true)
-            {
-                if (done()) return true;
-                if (Time.unscaledTime - start >= maxSeconds - 1e-4f) return false;
-                Frame();
-            }
-        }
-
         // Destroys every object and brings time, input and loaded resources back to the start (for tests).
         public static void Reset()
         {
@@ -106,7 +88,6 @@ namespace UnityEngine
             s_Coroutines.Clear();
             s_Invokes.Clear();
             s_Destroys.Clear();
-            s_PendingSceneLoad = null;
             s_QuitSent = false;
             QuitRequested = false;
             Time.Reset();
@@ -392,13 +373,6 @@ namespace UnityEngine
             CancelInvoke(mb, null);
             if (mb.m_Awoken) Call(mb, "OnDestroy");
             mb.m_Destroyed = true;
-        }
-
-        // Destroys the scene's root objects except those kept by DontDestroyOnLoad.
-        internal static void UnloadScene()
-        {
-            foreach (GameObject go in SceneObjects())
-                if (go.m_Transform.m_Parent == null && !go.m_DontDestroy) DestroyNow(go);
         }
     }
 }

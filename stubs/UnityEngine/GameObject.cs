@@ -14,7 +14,6 @@ namespace UnityEngine
         internal bool m_IsAsset;
         internal bool m_IsPlaceholder;
         internal int m_PlaceholderDepth;
-        internal bool m_DontDestroy;
         string m_Tag = "Untagged";
 
         public int layer { get; set; }
@@ -28,11 +27,6 @@ namespace UnityEngine
         public GameObject() : this("New Game Object") { }
 
         public GameObject(string name) : this(name, false, false) { }
-
-        public GameObject(string name, params Type[] components) : this(name, false, false)
-        {
-            foreach (Type t in components) AddComponent(t);
-        }
 
         internal GameObject(string name, bool asset, bool rect)
         {
@@ -117,21 +111,12 @@ namespace UnityEngine
             return list.ToArray();
         }
 
-        public Component[] GetComponents(Type type)
-        {
-            var list = new List<Component>();
-            foreach (Component c in m_Components) if (!c.m_Destroyed && type.IsInstanceOfType(c)) list.Add(c);
-            return list.ToArray();
-        }
-
         public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
 
         public T GetComponentInChildren<T>(bool includeInactive)
         {
             return (T)(object)GetComponentInChildren(typeof(T), includeInactive);
         }
-
-        public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
 
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
@@ -166,15 +151,6 @@ namespace UnityEngine
         {
             result.Clear();
             CollectInChildren(includeInactive, result);
-        }
-
-        public void GetComponentsInChildren<T>(List<T> result) { GetComponentsInChildren(false, result); }
-
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
-        {
-            var list = new List<Component>();
-            CollectInChildren(includeInactive, list);
-            return list.FindAll(c => type.IsInstanceOfType(c)).ToArray();
         }
 
         void CollectInChildren<T>(bool includeInactive, List<T> result)

@@ -21,20 +21,6 @@ namespace UnityEngine
             return EngineLoop.StartCoroutine(this, routine, null);
         }
 
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            MethodInfo m = EngineLoop.FindMethod(GetType(), methodName, value == null ? 0 : 1);
-            if (m == null)
-            {
-                Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
-                return null;
-            }
-            var routine = (IEnumerator)m.Invoke(this, value == null ? null : new[] { value });
-            return EngineLoop.StartCoroutine(this, routine, methodName);
-        }
-
         public void StopCoroutine(Coroutine routine) { if (routine != null) routine.Stop(); }
 
         public void StopCoroutine(IEnumerator routine)
@@ -42,17 +28,10 @@ namespace UnityEngine
             foreach (Coroutine c in m_Coroutines.ToArray()) if (c.m_Root == routine) c.Stop();
         }
 
-        public void StopCoroutine(string methodName)
-        {
-            foreach (Coroutine c in m_Coroutines.ToArray()) if (c.m_MethodName == methodName) c.Stop();
-        }
-
         public void StopAllCoroutines()
         {
             foreach (Coroutine c in m_Coroutines.ToArray()) c.Stop();
         }
-
-        public void Invoke(string methodName, float time) { EngineLoop.AddInvoke(this, methodName, time, -1f); }
 
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {

@@ -1,30 +1,17 @@
 // Stand-in for UnityEngine.ParticleSystem (with its MainModule and MinMaxCurve) and ParticleSystemRenderer:
-// Play/Stop keep the playing state and the settings are held; no particles are made.
+// the settings are held; Play and Stop make no particles.
 namespace UnityEngine
 {
     public class ParticleSystem : Component
     {
-        bool m_Playing;
-        float m_Start;
         internal MainModule.Values m_Main = new MainModule.Values();
-
-        public bool isPlaying { get { return m_Playing && (m_Main.loop || Time.time - m_Start < m_Main.duration); } }
 
         public MainModule main { get { return new MainModule(m_Main); } }
 
-        public void Play()
-        {
-            foreach (ParticleSystem p in GetComponentsInChildren<ParticleSystem>())
-            {
-                p.m_Playing = true;
-                p.m_Start = Time.time;
-            }
-        }
+        // Nothing is made or drawn, and nothing asks whether a system plays.
+        public void Play() { }
 
-        public void Stop()
-        {
-            foreach (ParticleSystem p in GetComponentsInChildren<ParticleSystem>()) p.m_Playing = false;
-        }
+        public void Stop() { }
 
         public struct MainModule
         {
@@ -53,9 +40,6 @@ namespace UnityEngine
             public float constantMax { get; set; }
 
             public MinMaxCurve(float constant) { mode = ParticleSystemCurveMode.Constant; this.constant = constant; constantMin = constantMax = constant; }
-            public MinMaxCurve(float min, float max) { mode = ParticleSystemCurveMode.TwoConstants; constant = max; constantMin = min; constantMax = max; }
-
-            public static implicit operator MinMaxCurve(float constant) { return new MinMaxCurve(constant); }
         }
     }
 

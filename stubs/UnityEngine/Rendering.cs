@@ -9,7 +9,6 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         public string sortingLayerName { get; set; } = "Default";
         public int sortingOrder { get; set; }
-        public Material material { get; set; }
 
         MaterialPropertyBlock m_Block;
 
@@ -40,10 +39,7 @@ namespace UnityEngine
             if (other != null) foreach (var kv in other.m_Values) m_Values[kv.Key] = kv.Value;
         }
 
-        public void SetFloat(string name, float value) { m_Values[name] = value; }
-        public float GetFloat(string name) { return m_Values.TryGetValue(name, out object v) && v is float f ? f : 0f; }
         public void SetColor(string name, Color value) { m_Values[name] = value; }
-        public Color GetColor(string name) { return m_Values.TryGetValue(name, out object v) && v is Color c ? c : new Color(0f, 0f, 0f, 0f); }
     }
 
     public struct LayerMask

@@ -105,7 +105,5 @@ namespace UnityEngine
             }
             return loose;
         }
-
-        public static void UnloadAsset(Object assetToUnload) { }
     }
 }

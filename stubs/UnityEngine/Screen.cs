@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Screen and UnityEngine.SystemInfo: a portrait phone screen of a fixed size
-// (SetResolution changes it) and a device model name.
+// and a device model name.
 
 namespace UnityEngine
 {
@@ -9,12 +9,6 @@ namespace UnityEngine
         public static int height { get; private set; } = 1920;
         public static int sleepTimeout { get; set; } = -2;
         public static Rect safeArea { get { return new Rect(0f, 0f, width, height); } }
-
-        public static void SetResolution(int width, int height, bool fullscreen)
-        {
-            Screen.width = width;
-            Screen.height = height;
-        }
     }
 
     public static class SystemInfo

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.UI.Dropdown: options, value (kept in range, shown in the caption, onValueChanged
-// fired on change), Show/Hide making and removing the list from the template (CreateDropdownList is the
+// fired on change), Show making the list from the template (CreateDropdownList is the
 // overridable step, as in Unity; the template gets the Canvas the list carries).
 using System;
 using System.Collections.Generic;
@@ -14,11 +14,9 @@ namespace UnityEngine.UI
         public class OptionData
         {
             public string text;
-            public Sprite image;
 
             public OptionData() { }
             public OptionData(string text) { this.text = text; }
-            public OptionData(string text, Sprite image) { this.text = text; this.image = image; }
         }
 
         [Serializable]
@@ -68,8 +66,6 @@ namespace UnityEngine.UI
             if (captionText != null) captionText.text = shown?.text ?? "";
         }
 
-        public void AddOptions(List<OptionData> options) { m_Options.AddRange(options); RefreshShownValue(); }
-
         public void AddOptions(List<string> options)
         {
             foreach (string s in options) m_Options.Add(new OptionData(s));
@@ -93,16 +89,7 @@ namespace UnityEngine.UI
             m_List.SetActive(true);
         }
 
-        public void Hide()
-        {
-            if (m_List == null) return;
-            DestroyDropdownList(m_List);
-            m_List = null;
-        }
-
         protected virtual GameObject CreateDropdownList(GameObject template) { return Instantiate(template); }
-
-        protected virtual void DestroyDropdownList(GameObject dropdownList) { Destroy(dropdownList); }
 
         public virtual void OnPointerClick(PointerEventData eventData) { Show(); }
 

@@ -28,8 +28,6 @@ namespace UnityEngine.UI
 
         public RectTransform rectTransform { get { return transform as RectTransform; } }
 
-        public Canvas canvas { get { return GetComponentInParent<Canvas>(); } }
-
         protected bool useLegacyMeshGeneration { get; set; }
 
         public virtual void SetNativeSize() { }
@@ -42,8 +40,6 @@ namespace UnityEngine.UI
     public class VertexHelper
     {
         readonly List<Vector3> m_Positions = new List<Vector3>();
-
-        public int currentVertCount { get { return m_Positions.Count; } }
         public void Clear() { m_Positions.Clear(); }
     }
 }

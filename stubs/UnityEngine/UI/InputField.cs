@@ -27,8 +27,6 @@ namespace UnityEngine.UI
         public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
         public OnValidateInput onValidateInput { get; set; }
 
-        public bool isFocused { get { return m_Focused; } }
-
         internal override void OnAddedInternal()
         {
             base.OnAddedInternal();
