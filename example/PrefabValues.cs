@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Universal.Tutorial;
 
@@ -5,7 +6,8 @@ using Universal.Tutorial;
 /// What the prefabs of the Unity project hold beyond the stand-in's placeholders and their list lengths
 /// (Resources/PrefabListLengths.json), set on the loaded prefabs (Resources keeps them) before screens are made
 /// from them: the raid screen's sword animation clip, and the guide overlay's dialogue box items (its title, message
-/// and icon, marked as the guide files' dialogue steps name them). The boot scene sets it, as do the tests that raid.
+/// and icon, marked as the guide files' dialogue steps name them), the debug menu's and the device console's layout.
+/// The boot scene (BootScene) sets it.
 /// </summary>
 public static class PrefabValues
 {
@@ -20,6 +22,20 @@ public static class PrefabValues
             .formationList[TutorialUIDataEditor.DIALOGUE].list[0].transform;
         foreach (TutorialMark mark in new[] { TutorialMark.Dialogue_Title_Text, TutorialMark.Dialogue_Msg_Text, TutorialMark.Dialogue_Icon_Image })
             dialogue.Find(mark.ToString()).gameObject.AddComponent<TutorialUIItemData>().mark = mark;
+        // The debug menu's buttons and dropdowns sit in its button container, which its toggle button shows and hides.
+        DebugUI debug = Resources.Load<GameObject>(BootScene.DEBUG_UI).GetComponent<DebugUI>();
+        foreach (Component part in new Component[] { debug.clearAccount, debug.gameServerDropdown, debug.dataServerDropdown,
+            debug.unlockAllChapterButton, debug.addItemButton, debug.addItemGameObject.transform, debug.skipTutorialButton,
+            debug.skipStartupButton, debug.breakNetworkDropdown })
+            part.transform.parent.SetParent(debug.buttonsAnchor.transform, false);
+        // The device console's parts sit in its mask, which waits above the screen until the console opens.
+        DeviceConsoleUICtrl console = Resources.Load<GameObject>(BootScene.DEVICE_CONSOLE).GetComponent<DeviceConsoleUICtrl>();
+        var parts = new List<Component> { console.commandSelectDropDown, console.runCommandButton, console.clearLogButton,
+            console.saveButton, console.closeButton, console.logAndStackInfo, console.logAndStackButton, console.dynamicRenderer };
+        parts.AddRange(console.paramInputArray);
+        foreach (Component part in parts)
+            part.transform.parent.SetParent(console.consoleMask, false);
+        console.consoleMask.anchoredPosition = console.ConsoleMask_HidePos;
     }
 }
 

@@ -24,7 +24,8 @@ static class Program
 
     static void Main()
     {
-        BuildBootScene();
+        BootScene.Build();
+        BootScene.AddGameMgr();
         Settle();
         Print();
         string line;
@@ -48,6 +49,8 @@ static class Program
                     int at = line.IndexOf(w[1], 5) + w[1].Length + 1;
                     Type(w[1], at < line.Length ? line.Substring(at) : "");
                 }
+                else if (w[0] == "select" && w.Length > 2)
+                    Select(w[1], line.Substring(line.IndexOf(w[1], 7) + w[1].Length + 1));
                 else if (w[0] == "tap" && w.Length > 2)
                     Pointer(Num(w[1], w[2]), Num(w[1], w[2]));
                 else if (w[0] == "drag" && w.Length > 4)
@@ -66,67 +69,6 @@ static class Program
         }
         EngineLoop.Quit();
         EngineLoop.Frame();
-    }
-
-    // ---- the boot scene ----
-
-    static void BuildBootScene()
-    {
-        GameObject camera = new GameObject("Main Camera");
-        camera.tag = "MainCamera";
-        Camera cam = camera.AddComponent<Camera>();
-        cam.orthographic = true;
-        // The map camera's size at the start, as the game sets it back (ComUtil.Camera_InitSize).
-        cam.orthographicSize = ComUtil.Camera_InitSize;
-        GameObject uiRoot = new GameObject(UIMgr.UI_Root_Name);
-        uiRoot.AddComponent<Canvas>();
-        new GameObject("EventSystem").AddComponent<EventSystem>();
-        // The map's input, on the scene as MapMgr expects it (the camera gesture takes Camera.main).
-        new GameObject("CameraGestureMgr").AddComponent<CameraGestureMgr>();
-        new GameObject("FingerMgr").AddComponent<FingerMgr>();
-        new GameObject("ClickObjectMgr").AddComponent<ClickObjectMgr>();
-        new GameObject("DragObjectMgr").AddComponent<DragObjectMgr>();
-        // Scene objects with serialized fields: the stand-in's placeholder of each, carrying its script.
-        foreach (string name in new[] { "MapMgr", "AnimMgr", "VFXMgr", "TipFlyMgr", "LeafMgr", "MapSceneMgr", "PlunderMgr",
-            "PlunderFightingMgr", "BatterballMgr", "NotificationMgr", "SplashScreenAnimation" })
-            Spawn(name, null);
-        // The tip fly's scene values (TipFly: 600 canvas units with Distance 300 and Time 0.5 fly in 1 s).
-        TipFlyMgr tipFlyMgr = UnityEngine.Object.FindObjectOfType<TipFlyMgr>();
-        tipFlyMgr.distance = 300f;
-        tipFlyMgr.time = 0.5f;
-        tipFlyMgr.delayTime = 0.1f;
-        // The scene leaves the map tip's parts empty: MapSceneMgr.Init builds them from its prefab.
-        UnityEngine.Object.FindObjectOfType<MapSceneMgr>().fullSceneMask = null;
-        PrefabValues.Apply();
-        Spawn("TutorialMgr", uiRoot.transform);
-        GameObject debugUI = Spawn("DebugUI", null);
-        GameObject reporter = new GameObject("Reporter");
-        reporter.AddComponent<Reporter>();
-        reporter.AddComponent<ReporterGUI>();
-
-        GameObject boot = new GameObject("GameMgr");
-        boot.SetActive(false);
-        GameMgr gameMgr = boot.AddComponent<GameMgr>();
-        gameMgr.loadingCoverCanvas = Child(boot, "LoadingCoverCanvas");
-        gameMgr.splashScreenBottomMask = Child(boot, "SplashScreenBottomMask");
-        gameMgr.uidVersionTimestampText = Child(boot, "UidVersionTimestampText").AddComponent<TextMeshProUGUI>();
-        gameMgr.debugUI = debugUI;
-        gameMgr.logReporter = reporter;
-        boot.SetActive(true);
-    }
-
-    static GameObject Spawn(string name, Transform parent)
-    {
-        GameObject go = UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name), parent, false);
-        go.name = name;
-        return go;
-    }
-
-    static GameObject Child(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.SetParent(parent.transform, false);
-        return go;
     }
 
     // ---- the frame loop ----
@@ -177,6 +119,18 @@ static class Program
         field.onEndEdit.Invoke(field.text);
     }
 
+    // An option of a dropdown, by its number or its text, picked as from the dropdown's list.
+    static void Select(string path, string option)
+    {
+        Dropdown dropdown = Get<Dropdown>(Resolve(path));
+        if (dropdown == null || !dropdown.IsActive() || !dropdown.IsInteractable())
+            throw new Exception("no dropdown at " + path);
+        int index = dropdown.options.FindIndex(o => o.text == option);
+        if (index < 0 && (!int.TryParse(option, out index) || index < 0 || index >= dropdown.options.Count))
+            throw new Exception("no option " + option + " in " + path);
+        dropdown.value = index;
+    }
+
     static Vector2 Num(string x, string y)
     {
         return new Vector2(float.Parse(x, CultureInfo.InvariantCulture), float.Parse(y, CultureInfo.InvariantCulture));
@@ -205,6 +159,13 @@ static class Program
         GameObject tips = GameObject.Find(TIP_CANVAS);
         if (tips != null)
             Walk(tips.transform, TIP_CANVAS + "/", items);
+        // The debug menu, a canvas of its own at the scene's root (kept with DebugEnabled), with the device console.
+        GameObject debug = GameObject.Find(BootScene.DEBUG_UI);
+        if (debug != null && debug.activeInHierarchy)
+        {
+            items.Add(new KeyValuePair<string, GameObject>(BootScene.DEBUG_UI, debug));
+            Walk(debug.transform, BootScene.DEBUG_UI + "/", items);
+        }
         // The guide's overlay (one a section), which waits in a pool, not under UIMgr's root.
         foreach (var guide in TutorialUIModel.tutorialUIDic.Values)
             if (guide.gameObject.activeInHierarchy)
@@ -228,12 +189,19 @@ static class Program
             // A blank group holding only one object of its name (as the stand-in's placeholders make) is that object.
             if (go.GetComponents<Component>().Length == 1 && go.transform.childCount == 1 && go.transform.GetChild(0).name == go.name)
                 go = go.transform.GetChild(0).gameObject;
-            if (!go.activeInHierarchy)
+            if (!go.activeInHierarchy || OffScreen(go))
                 continue;
             items.Add(new KeyValuePair<string, GameObject>(path, go));
-            if (Get<InputField>(go) == null)
+            if (Get<InputField>(go) == null && Get<Dropdown>(go) == null)
                 Walk(go.transform, path + "/", items);
         }
+    }
+
+    // The device console waits above the screen (its mask at its hidden position) until it is opened.
+    static bool OffScreen(GameObject go)
+    {
+        DeviceConsoleUICtrl console = Get<DeviceConsoleUICtrl>(go);
+        return console != null && console.consoleMask.anchoredPosition == (Vector2)console.ConsoleMask_HidePos;
     }
 
     static GameObject Resolve(string path)
@@ -253,6 +221,13 @@ static class Program
 
     static string Describe(string path, GameObject go)
     {
+        Dropdown dropdown = Get<Dropdown>(go);
+        if (dropdown != null)
+        {
+            List<string> options = dropdown.options.ConvertAll(o => o.text);
+            return "[dropdown] " + path + " = \"" + dropdown.captionText.text + "\" (" + string.Join(" | ", options) + ")"
+                + (dropdown.IsInteractable() ? "" : " (disabled)");
+        }
         InputField input = Get<InputField>(go);
         if (input != null)
             return "[input] " + path + " = \"" + input.text + "\"" + (input.IsInteractable() ? "" : " (disabled)");
@@ -275,7 +250,7 @@ static class Program
         StringBuilder sb = new StringBuilder();
         foreach (var item in Items())
         {
-            if (item.Value.transform.parent == UIMgr.Root || item.Value.transform.parent.name == TIP_CANVAS)
+            if (item.Value.transform.parent == null || item.Value.transform.parent == UIMgr.Root || item.Value.transform.parent.name == TIP_CANVAS)
                 sb.Append("=== ").Append(item.Key).Append(" ===\n");
             if (item.Key == GUIDE)
                 sb.Append(Guide(item.Value.GetComponent<TutorialUIDataEditor>()));

@@ -4,7 +4,7 @@ using System.Reflection;
 using UnityEngine;
 
 /// <summary>
-/// The starting camp as the program makes it: the boot scene's camera and map objects (example/Program.cs),
+/// The starting camp as the program makes it: the boot scene the start builds (example/BootScene.cs) but GameMgr,
 /// the tables bound as GameMgr.Awake binds them, and an account's game data loaded from its new local cache.
 /// Starting map: eggs 50801 at (8,7), (9,6), (9,7); gold producer 74001 at (6,6).
 /// </summary>
@@ -14,11 +14,7 @@ public static class Camp
 	{
 		EngineLoop.Reset();
 		DropHandlersOfDestroyedObjects();
-		Camera camera = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
-		camera.orthographic = true;
-		camera.orthographicSize = ComUtil.Camera_InitSize;
-		foreach (string name in new[] { "MapMgr", "AnimMgr", "VFXMgr", "TipFlyMgr", "LeafMgr", "MapSceneMgr", "PlunderMgr", "PlunderFightingMgr", "BatterballMgr" })
-			UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name)).name = name;
+		BootScene.Build();
 		TableDataEventMgr.BindAllEvent();
 		EngineLoop.Frame();
 	}

@@ -4,9 +4,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// A new account playing online, set up as the program does it: the boot scene (Camp.Scene) with its prefab
-/// values and guide (example/Program.cs), NetMgr joined to the reply parser and connected to the game server
-/// stand-in, a guest's login, then its game data loaded from it and the camp built.
+/// A new account playing online, set up as the program does it: the boot scene (Camp.Scene: example/BootScene.cs),
+/// NetMgr joined to the reply parser and connected to the game server stand-in, a guest's login, then its game data loaded from it and the camp built.
 /// </summary>
 public sealed class Online : IDisposable
 {
@@ -17,8 +16,6 @@ public sealed class Online : IDisposable
 	{
 		this.uid = uid;
 		Camp.Scene();
-		PrefabValues.Apply();
-		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("TutorialMgr"), UIMgr.Root, false).name = "TutorialMgr";
 		Connect(server);
 		// A guest account's login (its id is read back from its name), as LoginUIModel makes it.
 		LoginUIModel.SetUserAccount("guest" + uid, "pw", GameProto.Platform_type.GuestAndriod);

@@ -43,10 +43,7 @@ public class TutorialTests : IDisposable
 	{
 		TutorialModel.Event_GetTableData -= LoadRows;
 		TutorialModel.Event_SaveGameData -= Saved;
-		LocalCache.CloseDBConnection();
-		NetMgr.ClearAllMessages();
-		GlobalVariable.GameState = GameState.LoginModel;
-		EngineLoop.Reset();
+		Camp.Leave(80809);
 	}
 
 	static void LoadRows()
@@ -125,9 +122,9 @@ public class TutorialTests : IDisposable
 		TutorialModel.LoadTableData(ResMgr.Load<TutorialTableDataTable>("TutorialTableDataTable"));
 		Camp.Scene();
 		Camp.Load(80809);
-		// A new account's guide data (empty) and the unlock that TutorialMgr gives Save on the camp.
+		// A new account's guide data (empty), and the boot scene's TutorialMgr showing it as after the camp's load.
 		TutorialModel.InitTutorialData(null);
-		TutorialModel.UnLockTutorial(TutorialSection.Save);
+		TutorialMgr.Instance.CheckToShowTutorialUI();
 		Assert.True(TutorialUIModel.IsUIActive(TutorialSection.Save));
 		TutorialModel.NextStep(TutorialSection.Save, 10);
 
