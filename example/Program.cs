@@ -1,15 +1,17 @@
-// The start: does Unity's part for the game and no more. It makes the boot scene's objects (GameMgr and the
-// scene singletons the code reaches through Instance), runs the frame loop (EngineLoop) and gives a person
+// The start: does Unity's part for the game and no more. It makes the boot scene's objects (BootScene.cs: GameMgr
+// and the scene singletons the code reaches through Instance), runs the frame loop (EngineLoop) and gives a person
 // the screens in a terminal: after each command it prints the open screens (children of UIMgr's root) and
 // the tips, with their texts, buttons, toggles and input fields by path, then the map's objects with the screen
 // points that tap and drag take. Commands, from the keyboard or a
 // piped file (end of input = quit):
-//   click PATH | type PATH TEXT | tap X Y | drag X1 Y1 X2 Y2 | wait SECONDS | quit
+//   click PATH | type PATH TEXT | select PATH OPTION | tap X Y | drag X1 Y1 X2 Y2 | hold X Y SECONDS | key NAME
+//   | pause | resume | wait SECONDS | quit
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using TMPro;
 using UnityEngine;
@@ -21,6 +23,8 @@ static class Program
 {
     const string TIP_CANVAS = "TipCanvas_ScreenSpace";
     const string GUIDE = "guide";
+    static bool paused;
+    static readonly List<string> tipsShown = new List<string>();
 
     static void Main()
     {
@@ -41,6 +45,18 @@ static class Program
             {
                 if (w[0] == "quit")
                     break;
+                else if (paused && w[0] != "resume")
+                    Console.WriteLine("! the app is paused: resume first");
+                else if (w[0] == "pause" || w[0] == "resume")
+                {
+                    // The app sent to the background and brought back, as a phone does: no frames run meanwhile.
+                    paused = w[0] == "pause";
+                    EngineLoop.Pause(paused);
+                }
+                else if (w[0] == "key" && w.Length > 1)
+                    EngineLoop.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true));
+                else if (w[0] == "hold" && w.Length > 3)
+                    Hold(Num(w[1], w[2]), float.Parse(w[3], CultureInfo.InvariantCulture));
                 else if (w[0] == "click" && w.Length > 1)
                     Click(line.Substring(6).Trim());
                 else if (w[0] == "type" && w.Length > 1)
@@ -58,13 +74,15 @@ static class Program
                 else if (w[0] == "wait" && w.Length > 1)
                     Run(float.Parse(w[1], CultureInfo.InvariantCulture));
                 else
-                    Console.WriteLine("commands: click PATH | type PATH TEXT | tap X Y | drag X1 Y1 X2 Y2 | wait SECONDS | quit");
+                    Console.WriteLine("commands: click PATH | type PATH TEXT | select PATH OPTION | tap X Y | drag X1 Y1 X2 Y2 | hold X Y SECONDS"
+                        + " | key NAME | pause | resume | wait SECONDS | quit");
             }
             catch (Exception e)
             {
                 Console.WriteLine("! " + e.Message);
             }
-            Settle();
+            if (!paused)
+                Settle();
             Print();
         }
         EngineLoop.Quit();
@@ -73,20 +91,35 @@ static class Program
 
     // ---- the frame loop ----
 
-    // Frames, at about four times real speed so that the network keeps up, until the screens have not
-    // changed for 0.4 s of real time (at most 4 s).
+    // Frames, at about four times real speed so that the network keeps up, until the screens have not changed
+    // for 0.4 s of real time (at most 4 s) and no request waits for its reply or the link being made (at most 15 s).
+    // A countdown's ticking is no change; a tip shown meanwhile is kept for the printout.
     static void Settle()
     {
-        string last = Snapshot();
+        tipsShown.Clear();
+        string last = Steady(Snapshot());
         Stopwatch total = Stopwatch.StartNew(), still = Stopwatch.StartNew();
-        while (still.ElapsedMilliseconds < 400 && total.ElapsedMilliseconds < 4000 && !EngineLoop.QuitRequested)
+        while (!EngineLoop.QuitRequested)
         {
+            bool waiting = NetMgr.WaitingReplies > 0 || NetMgr.GetClientState() == SocketState.Connecting;
+            if ((still.ElapsedMilliseconds >= 400 && !waiting) || total.ElapsedMilliseconds >= (waiting ? 15000 : 4000))
+                break;
             Run(5 * EngineLoop.FrameStep);
             string now = Snapshot();
+            foreach (string item in now.Split('\n'))
+                if (item.StartsWith("  " + TIP_CANVAS) && !tipsShown.Contains(item))
+                    tipsShown.Add(item);
+            now = Steady(now);
             if (now != last)
                 still.Restart();
             last = now;
         }
+    }
+
+    // The printout with the times a countdown shows (12:34, 01:02:03, 1d 01:02:03) blanked.
+    static string Steady(string snapshot)
+    {
+        return Regex.Replace(snapshot, @"\d+(:\d\d)+", "#");
     }
 
     static void Run(float seconds)
@@ -147,6 +180,15 @@ static class Program
             EngineLoop.Frame();
         }
         EngineLoop.SetMouse(to, false);
+        EngineLoop.Frame();
+    }
+
+    // A press held still at a point for some seconds, then released (a long press).
+    static void Hold(Vector2 at, float seconds)
+    {
+        EngineLoop.SetMouse(at, true);
+        Run(seconds);
+        EngineLoop.SetMouse(at, false);
         EngineLoop.Frame();
     }
 
@@ -269,7 +311,14 @@ static class Program
 
     static void Print()
     {
-        Console.Write(Snapshot());
+        string snapshot = Snapshot();
+        Console.Write(snapshot);
+        // The tips that came and went while the screens settled.
+        List<string> gone = tipsShown.FindAll(item => !snapshot.Contains(item + "\n"));
+        if (gone.Count > 0)
+            Console.Write("=== tips shown ===\n" + string.Join("\n", gone) + "\n");
+        if (paused)
+            Console.WriteLine("=== paused (resume brings the app back) ===");
         PrintMap();
         Console.WriteLine("---");
     }

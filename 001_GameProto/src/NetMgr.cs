@@ -164,6 +164,17 @@ public static class NetMgr
         callbacks.Clear();
     }
 
+    /// <summary>
+    /// How many requests sent on this link wait for their replies.
+    /// </summary>
+    public static int WaitingReplies
+    {
+        get
+        {
+            return callbacks.Count;
+        }
+    }
+
     public static SocketState GetClientState()
     {
         return state;
