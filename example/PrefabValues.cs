@@ -6,7 +6,8 @@ using Universal.Tutorial;
 /// What the prefabs of the Unity project hold beyond the stand-in's placeholders and their list lengths
 /// (Resources/PrefabListLengths.json), set on the loaded prefabs (Resources keeps them) before screens are made
 /// from them: the raid screen's sword animation clip, and the guide overlay's dialogue box items (its title, message
-/// and icon, marked as the guide files' dialogue steps name them), the debug menu's and the device console's layout.
+/// and icon, marked as the guide files' dialogue steps name them), the settings screen's notification switches, the
+/// main screen's daily treasure chest, and the debug menu's and the device console's layout.
 /// The boot scene (BootScene) sets it.
 /// </summary>
 public static class PrefabValues
@@ -22,6 +23,26 @@ public static class PrefabValues
             .formationList[TutorialUIDataEditor.DIALOGUE].list[0].transform;
         foreach (TutorialMark mark in new[] { TutorialMark.Dialogue_Title_Text, TutorialMark.Dialogue_Msg_Text, TutorialMark.Dialogue_Icon_Image })
             dialogue.Find(mark.ToString()).gameObject.AddComponent<TutorialUIItemData>().mark = mark;
+        // The settings screen's notification panel holds a switch for each notification the game schedules.
+        Transform notifications = Resources.Load<GameObject>("SettingUI").GetComponent<SettingUICtrl>().notificationInterface.transform;
+        foreach (SettingLeftItemType type in new[] { SettingLeftItemType.LevelBox, SettingLeftItemType.DailyBox,
+            SettingLeftItemType.ProtectionTime, SettingLeftItemType.Activities })
+            notifications.Find(type.ToString()).gameObject.AddComponent<SettingLeftItem>().itemType = type;
+        // The main screen holds the daily treasure chest: its map object carries its button and icon, its cooldown bar
+        // (fill and time), its fires and the light column's point, shown and hidden with it.
+        DailyTreasureChestUICtrl chest = Resources.Load<GameObject>("MainUI").transform.Find("dailyTreasureChest").gameObject
+            .AddComponent<DailyTreasureChestUICtrl>();
+        var chestParts = new List<Component> { chest.chestButton, chest.chestButtonIcon, chest.sliderGameObject.transform, chest.lightColumnPos };
+        chestParts.AddRange(System.Array.ConvertAll(chest.fireArray, fire => fire.transform));
+        foreach (Component part in chestParts)
+            part.transform.parent.SetParent(chest.dailyChestMapObject.transform, false);
+        foreach (Component part in new Component[] { chest.sliderValue, chest.desText })
+            part.transform.parent.SetParent(chest.sliderGameObject.transform, false);
+        // A map object's tips come from the map's pool when it shows one; the prefab holds none.
+        MapObject chestObject = chest.dailyChestMapObject;
+        foreach (ClickToCollectTip tip in new[] { chestObject.chapterTip, chestObject.clickToCollectTip })
+            tip.transform.parent.gameObject.SetActive(false);
+        chestObject.chapterTip = chestObject.clickToCollectTip = null;
         // The debug menu's buttons and dropdowns sit in its button container, which its toggle button shows and hides.
         DebugUI debug = Resources.Load<GameObject>(BootScene.DEBUG_UI).GetComponent<DebugUI>();
         foreach (Component part in new Component[] { debug.clearAccount, debug.gameServerDropdown, debug.dataServerDropdown,

@@ -218,6 +218,11 @@ public class GameServer
                 // the game takes the server's unlocks as they are.
                 data.GameData.AvatarData.IndexData.Add(DefaultIcons("HeadIconDataTable", "headIconDataTable"));
                 data.GameData.AvatarData.FrameData.Add(DefaultIcons("HeadBoxDataTable", "headBoxDataTable"));
+                // The first daily chest (the chest table's first row), ready to claim, as the game starts
+                // one when it holds none.
+                data.GameData.TreasureData.DailyBox.ConfigIndex = 1;
+                data.GameData.TreasureData.DailyBox.BoxId = FirstDailyChest();
+                data.GameData.TreasureData.DailyBox.Status = Treasure_box_status.Finish;
                 Write(s, cmd + 1, msg.flow, data.ToByteArray());
                 return;
             case NetAPIDef.eCTS_GET_SIGNIN_DATA:
@@ -463,6 +468,14 @@ public class GameServer
     }
 
     // The rows of an avatar or frame table unlocked by default (unlockType 1), as unlocked.
+    private static uint FirstDailyChest()
+    {
+        using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), "DailyChestsDataTable.json"))))
+        {
+            return (uint)doc.RootElement.GetProperty("dailyChestsDataTable")[0].GetProperty("index").GetInt32();
+        }
+    }
+
     private static List<Icon_data> DefaultIcons(string table, string rowsName)
     {
         List<Icon_data> icons = new List<Icon_data>();
