@@ -83,6 +83,7 @@ public class DeviceConsoleUICtrl : MonoBehaviour
             if (longPressCount >= 2)
             {
                 longPressCount = 0;
+                isClose = false;
                 m_Coroutine = StartCoroutine(TweenMoveToPos(ConsoleMask_HidePos, ConsoleMask_ShowPos, 0.3f));
             }
         }
