@@ -5,7 +5,7 @@ using Universal.Tutorial;
 /// <summary>
 /// What the prefabs of the Unity project hold beyond the stand-in's placeholders and their list lengths
 /// (Resources/PrefabListLengths.json), set on the loaded prefabs (Resources keeps them) before screens are made
-/// from them: the raid screen's sword animation clip, and the guide overlay's dialogue box items (its title, message
+/// from them: the raid screen's sword animation clip, the guide overlay's dialogue box items (its title, message
 /// and icon, marked as the guide files' dialogue steps name them), the settings screen's notification switches, the
 /// main screen's daily treasure chest, and the debug menu's and the device console's layout.
 /// The boot scene (BootScene) sets it.
