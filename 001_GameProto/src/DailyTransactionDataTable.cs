@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -5,4 +6,5 @@ using UnityEngine;
 /// </summary>
 public class DailyTransactionDataTable : ScriptableObject
 {
+    public List<DailyTransactionData> dailyTransactionDataTable;
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 
 /// <summary>
-/// 每日交易数据，保存在本地缓存daily_transaction_data（每个账号一行）。
+/// 每日交易数据，保存在本地缓存daily_transaction_data（每个账号一行）；新的一天从DailyTransactionDataTable抽出当天的交易。
 /// </summary>
 public static class DailyTransactionModel
 {
@@ -26,6 +26,33 @@ public static class DailyTransactionModel
             DailyTransaction.state = (TransactionState)Convert.ToInt32(row["state"]);
             DailyTransaction.totalHelpCount = Convert.ToInt32(row["total_help_count"]);
         }
+        if (DailyTransaction.needProductID == 0 || TimeUtil.GetTodayRemainingTime(DailyTransaction.endTaskTime).TotalSeconds < 0)
+        {
+            CreateDailyTransaction();
+        }
+    }
+
+    /// <summary>
+    /// 新的一天：从每日交易表抽出当天的交易（累计完成次数保留）
+    /// </summary>
+    static void CreateDailyTransaction()
+    {
+        List<DailyTransactionData> list = TableDataMgr.GetAllDailyTransactionDatas(false);
+        if (list.Count == 0)
+        {
+            return;
+        }
+        DailyTransactionData data = list[RandomMgr.RandomRange(0, list.Count - 1, GameProto.Random_action.DailyTransaction, GameProto.Random_result.ObjectId)];
+        DailyTransaction.id = data.id;
+        DailyTransaction.needProductID = data.needProductID;
+        DailyTransaction.needCount = data.needCount;
+        DailyTransaction.rewardID = data.rewardID;
+        DailyTransaction.rewardCount = data.rewardCount;
+        DailyTransaction.extraRewardID = data.extraRewardID;
+        DailyTransaction.extraRewardCount = data.extraRewardCount;
+        DailyTransaction.endTaskTime = TimeUtil.GetTodayEndTime();
+        DailyTransaction.state = TransactionState.TransactionInProgress;
+        LocalCache.SaveDailyTransactionData();
     }
 
     /// <summary>

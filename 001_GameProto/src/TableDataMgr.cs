@@ -463,6 +463,18 @@ public static class TableDataMgr
     }
     #endregion
 
+    #region 每日交易表
+    private static Table<DailyTransactionData> dailyTransactionTable;
+    private static Table<DailyTransactionData> LoadDailyTransaction()
+    {
+        return Load(ref dailyTransactionTable, Event_LoadDailyTransactionDataTable, "DailyTransactionDataTable", t => t.dailyTransactionDataTable, r => r.id);
+    }
+    public static List<DailyTransactionData> GetAllDailyTransactionDatas(bool isCopy = true)
+    {
+        return GetAll(LoadDailyTransaction(), isCopy);
+    }
+    #endregion
+
     #region 每日宝箱表
     private static Table<DailyChestsData> dailyChestsTable;
     private static Table<DailyChestsData> LoadDailyChests()
