@@ -426,6 +426,17 @@ public class AnnouncementsAndMailUIModel
             {
                 return -x.time.CompareTo(y.time);
             });
+
+            // The game opens with the latest announcement; the plunder prompt follows it (or comes
+            // alone).
+            if (isHaveAnnouncement)
+            {
+                UIMgr.ShowUI("InGameAnnouncementUI");
+            }
+            else if (PlunderInitialPromptUIModel.showPlunderInitialPromptUI)
+            {
+                UIMgr.ShowUI("PlunderInitialPromptUI");
+            }
         }
 
 

@@ -85,6 +85,7 @@ public static class LoadGameDataMgr
 		MapMgr.LoadDataFromServer(loginData.GameData);
 		PlunderUIModel.LoadDataFromServer(loginData.ArmyData);
         PlunderBattleCombatRecordModel.LoadDataFromServer(loginData.GameData.AttackData);
+        LoadServerEveryUpdateGameData(loginData);
 		ShopUIModel.InitAllShopDataFromServer(loginData.GameData.ShopData);
         TrophyBallMgr.InitDataFromServer(loginData.GameData.CampData.Floating);
 		// Even when loading from the server, these two modules still read from the local cache,

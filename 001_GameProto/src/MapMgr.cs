@@ -108,18 +108,33 @@ public class MapMgr : MonoBehaviour
     }
 
     /// <summary>
-    /// MainUI shows the base camp: coming from login, a chapter or plunder, the camp is built.
+    /// MainUI shows the base camp: coming from login, a chapter or plunder, the camp is built. The
+    /// passage between the camp and the chapters (their choice or one) shows MainAndChapterSwichUI, a
+    /// tip, for SWICH_TIME.
     /// </summary>
     void Event_UIShow(UIBase ui)
     {
         if (ui.Name == "MainUI" && GlobalVariable.GameState != GameState.MainSceneMode)
         {
+            if (GlobalVariable.GameState == GameState.LevelModel || GlobalVariable.GameState == GameState.ChooseLevelMode)
+            {
+                ShowSwichUI();
+            }
             InitBaseCamp();
         }
         else if (ui.Name == "ChapterSceneUI" && GlobalVariable.GameState != GameState.LevelModel)
         {
+            ShowSwichUI();
             InitChapterMap();
         }
+    }
+
+    public const float SWICH_TIME = 1.5f;
+
+    void ShowSwichUI()
+    {
+        UIMgr.ShowUI("MainAndChapterSwichUI");
+        Timer.AddDelayFunc(SWICH_TIME, () => UIMgr.HideUI("MainAndChapterSwichUI"), true);
     }
 
     void Update()

@@ -87,6 +87,7 @@ public class ModelsTests : IDisposable
 		trade.needCount = 2;
 		trade.rewardID = 74001;
 		trade.rewardCount = 2;
+		trade.extraRewardID = 0;
 		List<int> ids = new List<int> { 74001, 74001 };
 		int balls = MapMgr.GetMapObjectEntityCountByID(TrophyBallMgr.GetTrophyBallID(ids));
 

@@ -1,0 +1,103 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using GameProto;
+using Xunit;
+
+/// <summary>
+/// What the game shows as it starts and as the map changes: the latest announcement and the prompt of the
+/// raids on the camp when the game data is loaded, the passage between the camp and a chapter, and the day's
+/// trade made from its table.
+/// </summary>
+public class GameStartAndPassageTests
+{
+	[Fact]
+	public void RaidOnTheCampIsPromptedAtLoadAndAfterTheAnnouncement()
+	{
+		using (new Online(80831))
+		{
+			// The game data again, as the game server hands it, now with a raid on the camp not yet seen.
+			Login_data data = (Login_data)typeof(LoadGameDataMgr).GetField("loginData", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			data.PlunderData.HistoryList = new Plunder_history_list();
+			data.PlunderData.HistoryList.HistoryInfo.Add(new Plunder_history { TrophyChange = 12, StartTime = (ulong)TimerMgr.GetSeconds(), PlayerData = new Player_data { Name = "Raider" } });
+			LoadGameDataMgr.GetLoginDataCallBack(12290, data, true);
+			// No announcement from the server: the prompt comes alone.
+			Online.Pump(() => UIMgr.IsOpen("PlunderInitialPromptUI"));
+			PlunderInitialPromptUICtrl prompt = UIMgr.GetUI<PlunderInitialPromptUICtrl>("PlunderInitialPromptUI");
+			Assert.Equal("+12", prompt.torPhyMountText.text);
+			Assert.Equal("Raider", prompt.sixPlunderList[0].playerNameText.text);
+			Assert.False(UIMgr.IsOpen("InGameAnnouncementUI"));
+			UIMgr.HideUI("PlunderInitialPromptUI");
+
+			// With an announcement, it shows first and the prompt follows its close.
+			LoadGameDataMgr.LoadServerEveryUpdateGameData(data);
+			Notice_data_response notices = new Notice_data_response { List = new Notice_list() };
+			notices.List.List.Add(new Notice_data { Title = "Old", Content = "old", Icon = "a.png", BeginTime = 1 });
+			notices.List.List.Add(new Notice_data { Title = "Welcome", Content = "New chapters", Icon = "b.png", BeginTime = 2 });
+			typeof(AnnouncementsAndMailUIModel).GetMethod("RequestAnnouncementListCallback", BindingFlags.NonPublic | BindingFlags.Static)
+				.Invoke(null, new object[] { 33028, notices, true });
+			InGameAnnouncementUICtrl announcement = UIMgr.GetUI<InGameAnnouncementUICtrl>("InGameAnnouncementUI");
+			Assert.True(UIMgr.IsOpen("InGameAnnouncementUI"));
+			Assert.False(UIMgr.IsOpen("PlunderInitialPromptUI"));
+			Assert.Equal("Welcome", announcement.titleText.text);
+			announcement.closeButton.onClick.Invoke();
+			Assert.False(UIMgr.IsOpen("InGameAnnouncementUI"));
+			Assert.True(UIMgr.IsOpen("PlunderInitialPromptUI"));
+		}
+	}
+
+	[Fact]
+	public void PassageToAChapterAndBackShowsATipWhileTheMapChanges()
+	{
+		using (new Online(80833))
+		{
+			ChapterSelectUICtrl select = (ChapterSelectUICtrl)UIMgr.ShowUI("ChapterSelectUI");
+			Online.Pump(() => true);
+			Assert.False(UIMgr.IsOpen("MainAndChapterSwichUI"));
+			select.selectContent.ItemList.Select(i => i.GetComponent<ChapterItem>()).First(i => i.nameText.text == "Chapter 1").itemButton.onClick.Invoke();
+			Online.Pump(() => select.generalChapterInterface.gameObject.activeSelf);
+			select.generalChapterInterface.startButton.onClick.Invoke();
+			Online.Pump(() => UIMgr.IsOpen("ChapterSceneUI"));
+			Assert.True(UIMgr.IsOpen("MainAndChapterSwichUI"));
+			Assert.Equal("Merge three of a kind.", UIMgr.GetUI<MainAndChapterSwichUICtrl>("MainAndChapterSwichUI").desText.text);
+			Online.Pump(() => !UIMgr.IsOpen("MainAndChapterSwichUI"));
+
+			ChapterModel.ChapterSceneBackBaseCamp();
+			Assert.Equal(GameState.MainSceneMode, GlobalVariable.GameState);
+			Assert.True(UIMgr.IsOpen("MainAndChapterSwichUI"));
+			Online.Pump(() => !UIMgr.IsOpen("MainAndChapterSwichUI"));
+		}
+	}
+
+	[Fact]
+	public void EachDayMakesItsTradeFromTheTable()
+	{
+		const int uid = 80835;
+		Camp.Scene();
+		try
+		{
+			Camp.Load(uid);
+			DailyTransaction trade = DailyTransactionModel.DailyTransaction;
+			DailyTransactionData row = TableDataMgr.GetAllDailyTransactionDatas().Single(r => r.id == trade.id);
+			Assert.Equal(row.needProductID, trade.needProductID);
+			Assert.Equal(row.rewardID, trade.rewardID);
+			Assert.Equal(TransactionState.TransactionInProgress, trade.state);
+			Assert.Equal(TimeUtil.GetTodayEndTime(), trade.endTaskTime);
+
+			// Yesterday's trade, done: today brings a new one, the help count kept.
+			trade.endTaskTime = TimeUtil.GetTodayEndTime().AddDays(-1);
+			trade.state = TransactionState.GetTransactionReward;
+			trade.totalHelpCount = 1;
+			LocalCache.SaveDailyTransactionData();
+			DailyTransactionModel.InitDailyTransactionDataFromCache();
+			Assert.Equal(TransactionState.TransactionInProgress, DailyTransactionModel.DailyTransaction.state);
+			Assert.Equal(TimeUtil.GetTodayEndTime(), DailyTransactionModel.DailyTransaction.endTaskTime);
+			Assert.Equal(1, DailyTransactionModel.DailyTransaction.totalHelpCount);
+			Assert.NotEqual(0, DailyTransactionModel.DailyTransaction.needProductID);
+		}
+		finally
+		{
+			Camp.Leave(uid);
+		}
+	}
+}
