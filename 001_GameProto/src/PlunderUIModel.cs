@@ -203,6 +203,7 @@ public static class PlunderUIModel
                 defensiveLineUpList[i] = null;
             }
         }
+        GetAllMonsterData();
         RefreshLineUpList();
         if (Event_RefreshBattleAndDefensiveUI != null)
         {
