@@ -20,7 +20,6 @@ public class GuideSectionsTests
 			Camp.Drag(Camp.Screen(8, 7), Camp.Screen(8, 6));
 			Camp.Drag(Camp.Screen(8, 6), Camp.Screen(8, 6));
 			Online.Pump(() => MapMgr.GetMapObjectEntityCountByID(50101) == 1);
-			// The line-up guide's creature steps on the first open of the line-up; one creature, so one step.
 			MainUICtrl main = (MainUICtrl)UIMgr.ShowUI("MainUI");
 			Online.Pump(() => true);
 			// The bush at (8,3) tapped and sold: refused until a raid's result guide is done.
@@ -36,6 +35,7 @@ public class GuideSectionsTests
 			Assert.False(main.activityButton.gameObject.activeSelf);
 			main.plunderUIButton.onClick.Invoke();
 			PlunderUICtrl ui = UIMgr.GetUI<PlunderUICtrl>("PlunderUI");
+			// The line-up's first open points at the first creature; with one creature the next step is the last.
 			ui.battleUIButton.onClick.Invoke();
 			Online.Pump(() => ui.plunderlineUpUI.aPWrapContent.ItemList.Count > 0);
 			Assert.Equal(14060, TutorialModel.GetSectionIndex(TutorialSection.UnlockingPlunder));
