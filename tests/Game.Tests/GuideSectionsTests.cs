@@ -15,7 +15,7 @@ public class GuideSectionsTests
 	[Fact]
 	public void PlunderGuidesPlayToTheirEndAndOpenTheButtonsAndTheSale()
 	{
-		using (new Online(80831))
+		using (new Online(80841))
 		{
 			Camp.Drag(Camp.Screen(8, 7), Camp.Screen(8, 6));
 			Camp.Drag(Camp.Screen(8, 6), Camp.Screen(8, 6));

@@ -17,6 +17,11 @@ public sealed class Online : IDisposable
 	{
 		this.uid = uid;
 		Camp.Scene();
+		// As at a start: no guide overlay yet, the guide's rows loaded at the login (not a test's own).
+		Universal.Tutorial.TutorialUIModel.tutorialUIDic.Clear();
+		Universal.Tutorial.TutorialModel.TutorialDataList.Clear();
+		Universal.Tutorial.TutorialModel.TutorialIndexStartDict.Clear();
+		Universal.Tutorial.TutorialModel.TutorialIndexEndDict.Clear();
 		PrefabValues.Apply();
 		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("TutorialMgr"), UIMgr.Root, false).name = "TutorialMgr";
 		Connect(server);
