@@ -1,9 +1,13 @@
+using System.Linq;
+using GameProto;
+using Google.Protobuf.Collections;
 using UnityEngine;
 using Universal.Tutorial;
 using Xunit;
 
-// The plunder guide's sections through TutorialMgr on a new account: the unlock guide to the attack line-up,
-// the fight guide in the raid, the result guide back on the camp; each plays to its end and opens what it gates.
+// Guide sections that TutorialMgr and the screens start, on a new account: the plunder guides (the unlock guide to
+// the attack line-up, the fight guide in the raid, the result guide back on the camp), each played to its end and
+// opening what it gates; the ancient god's guide on the first play of chapter 2.
 public class GuideSectionsTests
 {
 	static void Next(TutorialSection section)
@@ -67,6 +71,26 @@ public class GuideSectionsTests
 			gold = PlayerModel.Data.CurrentGold;
 			main.sellObjectButton.onClick.Invoke();
 			Assert.Equal(gold + 10, PlayerModel.Data.CurrentGold);
+		}
+	}
+
+	[Fact]
+	public void FirstPlayOfTheSecondChapterShowsTheGodsGuideToItsEnd()
+	{
+		using (new Online(80842))
+		{
+			// Chapter 1 won, as the game data hands it over.
+			RepeatedField<Chapter_data> chapters = new RepeatedField<Chapter_data>();
+			chapters.Add(new Chapter_data { Level = 1, Info = new Chapter_info { FinishCount = 1 } });
+			ChapterModel.LoadDataFromServer(chapters);
+			ChapterSelectUICtrl select = (ChapterSelectUICtrl)UIMgr.ShowUI("ChapterSelectUI");
+			Online.Pump(() => true);
+			select.selectContent.ItemList.Select(i => i.GetComponent<ChapterItem>()).First(i => i.nameText.text == "Chapter 2").itemButton.onClick.Invoke();
+			Online.Pump(() => select.generalChapterInterface.gameObject.activeSelf);
+			select.generalChapterInterface.startButton.onClick.Invoke();
+			Online.Pump(() => GlobalVariable.GameState == GameState.LevelModel && TutorialUIModel.IsUIActive(TutorialSection.AncientGodGuide));
+			Next(TutorialSection.AncientGodGuide);
+			Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.AncientGodGuide));
 		}
 	}
 }
