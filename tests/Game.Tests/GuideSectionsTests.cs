@@ -1,7 +1,6 @@
 using System.Linq;
 using GameProto;
 using Google.Protobuf.Collections;
-using UnityEngine;
 using Universal.Tutorial;
 using Xunit;
 
