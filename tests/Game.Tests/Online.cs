@@ -16,6 +16,11 @@ public sealed class Online : IDisposable
 	{
 		this.uid = uid;
 		Camp.Scene();
+		// As at a start: no guide overlay yet, the guide's rows loaded at the login (not a test's own).
+		Universal.Tutorial.TutorialUIModel.tutorialUIDic.Clear();
+		Universal.Tutorial.TutorialModel.TutorialDataList.Clear();
+		Universal.Tutorial.TutorialModel.TutorialIndexStartDict.Clear();
+		Universal.Tutorial.TutorialModel.TutorialIndexEndDict.Clear();
 		Connect(server);
 		// A guest account's login (its id is read back from its name), as LoginUIModel makes it.
 		LoginUIModel.SetUserAccount("guest" + uid, "pw", GameProto.Platform_type.GuestAndriod);

@@ -1,0 +1,95 @@
+using System.Linq;
+using GameProto;
+using Google.Protobuf.Collections;
+using Universal.Tutorial;
+using Xunit;
+
+// Guide sections that TutorialMgr and the screens start, on a new account: the plunder guides (the unlock guide to
+// the attack line-up, the fight guide in the raid, the result guide back on the camp), each played to its end and
+// opening what it gates; the ancient god's guide on the first play of chapter 2.
+public class GuideSectionsTests
+{
+	static void Next(TutorialSection section)
+	{
+		TutorialUIModel.tutorialUIDic[section].GetComponentInChildren<TutorialResponse>(true).NextList[0].onClick.Invoke();
+		Online.Pump(() => true);
+	}
+
+	[Fact]
+	public void PlunderGuidesPlayToTheirEndAndOpenTheButtonsAndTheSale()
+	{
+		using (new Online(80841))
+		{
+			Camp.Drag(Camp.Screen(8, 7), Camp.Screen(8, 6));
+			Camp.Drag(Camp.Screen(8, 6), Camp.Screen(8, 6));
+			Online.Pump(() => MapMgr.GetMapObjectEntityCountByID(50101) == 1);
+			MainUICtrl main = (MainUICtrl)UIMgr.ShowUI("MainUI");
+			Online.Pump(() => true);
+			// The bush at (8,3) tapped and sold: refused until a raid's result guide is done.
+			Camp.Drag(Camp.Screen(8, 3), Camp.Screen(8, 3));
+			int gold = PlayerModel.Data.CurrentGold;
+			main.sellObjectButton.onClick.Invoke();
+			Assert.Equal(gold, PlayerModel.Data.CurrentGold);
+
+			// What CheckPlunderTutorialIndex does at level 6 with three camp monsters.
+			TutorialMgr.Instance.UnLockTutorial(TutorialSection.UnlockingPlunder);
+			Next(TutorialSection.UnlockingPlunder);
+			Assert.True(main.plunderUIButton.gameObject.activeSelf);
+			Assert.False(main.activityButton.gameObject.activeSelf);
+			main.plunderUIButton.onClick.Invoke();
+			PlunderUICtrl ui = UIMgr.GetUI<PlunderUICtrl>("PlunderUI");
+			// The line-up's first open points at the first creature; with one creature the next step is the last.
+			ui.battleUIButton.onClick.Invoke();
+			Online.Pump(() => ui.plunderlineUpUI.aPWrapContent.ItemList.Count > 0);
+			Assert.Equal(14060, TutorialModel.GetSectionIndex(TutorialSection.UnlockingPlunder));
+			ui.plunderlineUpUI.aPWrapContent.ItemList[0].GetComponent<PlunderllineUpItem>().itemButton.onClick.Invoke();
+			Assert.Equal(14110, TutorialModel.GetSectionIndex(TutorialSection.UnlockingPlunder));
+			Next(TutorialSection.UnlockingPlunder);
+			Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.UnlockingPlunder));
+			Assert.True(main.activityButton.gameObject.activeSelf);
+
+			ui.plunderlineUpUI.conserveButton.onClick.Invoke();
+			ui.plunderButton.onClick.Invoke();
+			Online.Pump(() => UIMgr.IsOpen("PlunderInProgressUI") && TutorialUIModel.IsUIActive(TutorialSection.PlunderFighting));
+			PlunderInProgressUICtrl raid = UIMgr.GetUI<PlunderInProgressUICtrl>("PlunderInProgressUI");
+			Next(TutorialSection.PlunderFighting);
+			raid.startPlunderButton.onClick.Invoke();
+			Assert.Equal(21030, TutorialModel.GetSectionIndex(TutorialSection.PlunderFighting));
+			raid.retreatButton.onClick.Invoke();
+			Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.PlunderFighting));
+			raid.returnPlunderUIButton.onClick.Invoke();
+			Online.Pump(() => GlobalVariable.GameState == GameState.MainSceneMode && TutorialUIModel.IsUIActive(TutorialSection.PlunderWin));
+
+			Next(TutorialSection.PlunderWin);
+			Next(TutorialSection.PlunderWin);
+			Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.PlunderWin));
+			Assert.True(TutorialUIModel.IsUIActive(TutorialSection.Hint_HideShowButton));
+			Next(TutorialSection.Hint_HideShowButton);
+			Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.Hint_HideShowButton));
+			Camp.Drag(Camp.Screen(8, 3), Camp.Screen(8, 3));
+			gold = PlayerModel.Data.CurrentGold;
+			main.sellObjectButton.onClick.Invoke();
+			Assert.Equal(gold + 10, PlayerModel.Data.CurrentGold);
+		}
+	}
+
+	[Fact]
+	public void FirstPlayOfTheSecondChapterShowsTheGodsGuideToItsEnd()
+	{
+		using (new Online(80842))
+		{
+			// Chapter 1 won, as the game data hands it over.
+			RepeatedField<Chapter_data> chapters = new RepeatedField<Chapter_data>();
+			chapters.Add(new Chapter_data { Level = 1, Info = new Chapter_info { FinishCount = 1 } });
+			ChapterModel.LoadDataFromServer(chapters);
+			ChapterSelectUICtrl select = (ChapterSelectUICtrl)UIMgr.ShowUI("ChapterSelectUI");
+			Online.Pump(() => true);
+			select.selectContent.ItemList.Select(i => i.GetComponent<ChapterItem>()).First(i => i.nameText.text == "Chapter 2").itemButton.onClick.Invoke();
+			Online.Pump(() => select.generalChapterInterface.gameObject.activeSelf);
+			select.generalChapterInterface.startButton.onClick.Invoke();
+			Online.Pump(() => GlobalVariable.GameState == GameState.LevelModel && TutorialUIModel.IsUIActive(TutorialSection.AncientGodGuide));
+			Next(TutorialSection.AncientGodGuide);
+			Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.AncientGodGuide));
+		}
+	}
+}
