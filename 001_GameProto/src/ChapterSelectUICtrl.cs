@@ -132,6 +132,8 @@ public class ChapterSelectUICtrl : UIBase {
         staminaCountText.text = PlayerModel.Data.CurrentAP.ToString ();
         EventTaskStarCountChange (0);
 
+        // The camp under this screen is kept as it is now: it is rebuilt from that on the way back.
+        MapMgr.BaseCampLocaCacheChange ();
         GlobalVariable.GameState = GameState.ChooseLevelMode;
         ChapterModel.ChapterStatus = ChapterState.ChapterScelet;
         challengeChapterInterface.gameObject.SetActive (false);

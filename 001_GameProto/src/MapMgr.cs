@@ -1185,6 +1185,10 @@ public class MapMgr : MonoBehaviour
         {
             foreach (MapObject obj in list.ToArray())
             {
+                if (Event_MapObjectRemove != null)
+                {
+                    Event_MapObjectRemove(obj);
+                }
                 obj.ReturnPool();
                 Destroy(obj.gameObject);
             }
