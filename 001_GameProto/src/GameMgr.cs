@@ -512,6 +512,11 @@ public class GameMgr : MonoBehaviour
 			LocalCache.SaveAllData();
 			UIMgr.ShowUI("ReConnectUI");
 		}
+		else if (LoginUIModel.StatusWhenDisconnected == DisconnectStatus.SignOut)
+		{
+			LocalCache.SaveAllData();
+			MapMgr.ClearBaseCampOrPlunderData();
+		}
 		else if (LoginUIModel.StatusWhenDisconnected == DisconnectStatus.AccountAlreadyInGame)
 		{
 			if (UIMgr.CurrentUI.Name != "NetErrorUI")
