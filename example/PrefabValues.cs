@@ -6,9 +6,9 @@ using Universal.Tutorial;
 /// What the prefabs of the Unity project hold beyond the stand-in's placeholders and their list lengths
 /// (Resources/PrefabListLengths.json), set on the loaded prefabs (Resources keeps them) before screens are made
 /// from them: the raid screen's sword animation clip, the guide overlay's dialogue box items (its title, message
-/// and icon, marked as the guide files' dialogue steps name them), the settings screen's notification switches, the
-/// main screen's daily treasure chest, and the debug menu's and the device console's layout.
-/// The boot scene (BootScene) sets it.
+/// and icon, marked as the guide files' dialogue steps name them), the task strips' tip panels (the task's text and
+/// progress), the settings screen's notification switches, the main screen's daily treasure chest, and the debug
+/// menu's and the device console's layout. The boot scene (BootScene) sets it.
 /// </summary>
 public static class PrefabValues
 {
@@ -57,6 +57,13 @@ public static class PrefabValues
         foreach (Component part in parts)
             part.transform.parent.SetParent(console.consoleMask, false);
         console.consoleMask.anchoredPosition = console.ConsoleMask_HidePos;
+        // The task strip's tip panel holds the task's text and progress: they show and hide with it.
+        foreach (TaskComponent tasks in new[] { Resources.Load<GameObject>("MainUI").GetComponent<MainUICtrl>().taskComponent,
+            Resources.Load<GameObject>("ChapterSceneUI").GetComponent<ChapterSceneUICtrl>().taskComponent })
+        {
+            tasks.taskDes.transform.SetParent(tasks.taskTip.transform, false);
+            tasks.taskProgress.transform.SetParent(tasks.taskTip.transform, false);
+        }
     }
 }
 
