@@ -1,6 +1,6 @@
 // Stand-in for Twitter Kit for Unity (TwitterKit.Unity): Twitter, TwitterSession, ApiError.
-// Nothing reaches Twitter: sign-in and the e-mail request answer that the user cancelled, the compose
-// dialog answers that it was cancelled.
+// Nothing reaches Twitter: sign-in succeeds with a local test identity (as the Facebook stand-in's
+// does), the e-mail request answers that the user cancelled, the compose dialog that it was cancelled.
 using System;
 
 namespace TwitterKit.Unity
@@ -25,7 +25,7 @@ namespace TwitterKit.Unity
 
     public static class Twitter
     {
-        /// <summary>The signed-in session; none, as no sign-in succeeds.</summary>
+        /// <summary>The signed-in session; none before LogIn.</summary>
         public static TwitterSession Session { get; private set; }
 
         public static void AwakeInit()
@@ -38,9 +38,10 @@ namespace TwitterKit.Unity
 
         public static void LogIn(Action<TwitterSession> successCallback, Action<ApiError> failureCallback)
         {
-            UnityEngine.Debug.Log("Twitter.LogIn: cancelled (no Twitter here)");
-            if (failureCallback != null)
-                failureCallback(new ApiError(1, "User cancelled login"));
+            UnityEngine.Debug.Log("Twitter.LogIn: local test identity");
+            Session = new TwitterSession { id = 1001, userName = "LocalTwitter" };
+            if (successCallback != null)
+                successCallback(Session);
         }
 
         public static void RequestEmail(TwitterSession session, Action<string> successCallback, Action<ApiError> failureCallback)
