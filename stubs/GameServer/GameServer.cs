@@ -776,11 +776,10 @@ public class GameServer
 
     private void Leave(Account me, League league)
     {
+        // A league left empty stays, to be found and joined.
         league.members.Remove(me.id);
         me.player.AllianceId = 0;
-        if (league.members.Count == 0)
-            leagues.Remove(league.baseData.AllianceId);
-        else if (league.baseData.LeaderId == me.id)
+        if (league.baseData.LeaderId == me.id && league.members.Count > 0)
             league.baseData.LeaderId = league.members[0];
     }
 
@@ -1083,6 +1082,8 @@ public class GameServer
         else if (thirdParty)
         {
             a = NewAccount(login.Account, lastUserId + 1, string.Empty);
+            // The sign-in's name, which the game sends as the login's remarks.
+            a.player.Name = login.Remarks;
             res.PlatformUid = login.Account;
             res.Status = msg.cmd == NetAPIDef.eCTS_LOGIN_CHECK ? Login_status.RegisterSuccess : Login_status.LoginSuccess;
         }

@@ -1,0 +1,137 @@
+using System;
+using System.IO;
+using System.Net;
+using UnityEngine;
+using Xunit;
+
+// The login screen's sign-ins against the game server stand-in, which keeps its accounts for its run: a
+// wrong password refused, a first Facebook or Twitter sign-in registered under the sign-in's name; and
+// "contact us" (SendMailUI) posted to the stand-in's web service.
+public class SignInTests : IDisposable
+{
+	private readonly GameServer server = new GameServer(0);
+	private int loadedUid;
+
+	public SignInTests()
+	{
+		Camp.Scene();
+		PlayerProfile.ClearAccountData();
+		if (NetMgr.OnReceiveData == null)
+			NetAPI.Init();
+		NetMgr.Init();
+		// GameMgr as the login reaches it (its server); the test plays its part once connected.
+		GameObject go = new GameObject("GameMgr");
+		go.SetActive(false);
+		GameMgr.Instance = go.AddComponent<GameMgr>();
+		GameMgr.Instance.GameServerHost = "127.0.0.1";
+		GameMgr.Instance.GameServerPort = server.Start();
+		LoginUIModel.Event_StartLoadGameData += OnStartLoadGameData;
+	}
+
+	public void Dispose()
+	{
+		LoginUIModel.Event_StartLoadGameData -= OnStartLoadGameData;
+		NetMgr.CloseConnect("test over");
+		NetMgr.Init();
+		server.Stop();
+		UIMgr.HideAllUI();
+		PlayerProfile.ClearAccountData();
+		EngineLoop.Reset();
+	}
+
+	private void OnStartLoadGameData(int uid)
+	{
+		loadedUid = uid;
+	}
+
+	// GameMgr's part once connected: the action the login screen set.
+	private static void Connected(Action then)
+	{
+		bool connected = false;
+		Action onConnect = () => connected = true;
+		NetMgr.Event_CompleteConnect += onConnect;
+		Online.Pump(() => connected);
+		NetMgr.Event_CompleteConnect -= onConnect;
+		then();
+	}
+
+	[Fact]
+	public void WrongPasswordIsRefusedAndTheFirstLoginPanelComesBack()
+	{
+		LoginUI ui = (LoginUI)UIMgr.ShowUI("LoginUI", LoginType.Idle);
+		bool registered = false;
+		Action onRegister = () => registered = true;
+		LoginUIModel.Event_RegisterSucceed += onRegister;
+		LoginUIModel.ActionAfterConnectedType = ActionAfterConnected.RegistGuestAccount;
+		GameMgr.Instance.ConnectGameServer();
+		Connected(LoginUIModel.RegisterGuestAccount);
+		Online.Pump(() => registered);
+		LoginUIModel.Event_RegisterSucceed -= onRegister;
+		string account = LoginUIModel.UserAccount.account;
+		Assert.NotEmpty(LoginUIModel.UserAccount.password);
+
+		ui.firstloginPanel.loginBtn.onClick.Invoke();
+		ui.inputAccountPanel.accountField.text = account;
+		ui.inputAccountPanel.passwordField.text = "wrong1";
+		ui.inputAccountPanel.loginBtn.onClick.Invoke();
+		Connected(LoginUIModel.GuestAccountLogin);
+		Online.Pump(() => ui.firstloginPanel.gameObject.activeSelf);
+		Assert.Equal(L10NMgr.GetText(20400012), CommonObjectMgr.ThirdLevelTip.text.text);
+		Assert.Equal(0, loadedUid);
+	}
+
+	// A first sign-in with a platform from the first-login panel: registered, named as the sign-in.
+	private void FirstSignIn(Func<FirstLoginUI, UnityEngine.UI.Button> button, string name)
+	{
+		LoginUI ui = (LoginUI)UIMgr.ShowUI("LoginUI", LoginType.Idle);
+		ui.ShowFirstLoginPanel();
+		button(ui.firstloginPanel).onClick.Invoke();
+		Connected(LoginUIModel.RegisterThridpartyAccount);
+		Online.Pump(() => loadedUid != 0);
+		Assert.True(LoginUIModel.IsFirstLogin);
+		Assert.Equal(name, PlayerModel.Data.UserName);
+		Assert.Equal(name, PlayerProfile.LoadGuestAccountData().UserName);
+	}
+
+	[Fact]
+	public void FirstFacebookSignInRegistersUnderTheSignInsName()
+	{
+		FirstSignIn(panel => panel.facebookOrQQBtn, "LocalFacebook");
+	}
+
+	[Fact]
+	public void FirstTwitterSignInRegistersUnderTheSignInsName()
+	{
+		FirstSignIn(panel => panel.twitterOrWechatBtn, "LocalTwitter");
+	}
+
+	[Fact]
+	public void ContactUsIsReceivedByTheWebService()
+	{
+		using (new Online(80906))
+		{
+			GameServer web = new GameServer(0);
+			string cert = Path.GetTempFileName();
+			web.StartWebService(8001, cert);
+			// The stand-in's certificate, trusted as start.sh has the game trust it.
+			System.Security.Cryptography.X509Certificates.X509Certificate2 trusted = System.Security.Cryptography.X509Certificates.X509Certificate2.CreateFromPemFile(cert);
+			ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => certificate.GetRawCertData().AsSpan().SequenceEqual(trusted.RawData);
+			GameMgr.Instance.GameServerHost = "127.0.0.1";
+			try
+			{
+				SendMailUICtrl ui = (SendMailUICtrl)UIMgr.ShowUI("SendMailUI");
+				ui.mailTitleInput.text = "Stuck";
+				ui.mailContentInput.text = "The egg will not hatch.";
+				ui.submitButton.onClick.Invoke();
+				Assert.Equal(L10NMgr.GetText(27800072), CommonObjectMgr.ThirdLevelTip.text.text);
+				Assert.False(UIMgr.IsOpen("SendMailUI"));
+			}
+			finally
+			{
+				ServicePointManager.ServerCertificateValidationCallback = null;
+				web.Stop();
+				File.Delete(cert);
+			}
+		}
+	}
+}

@@ -1,0 +1,138 @@
+using System.Linq;
+using GameProto;
+using Xunit;
+
+// The social screens as MainUI opens them, on a new account with the game server stand-in and the
+// players, league, mail and events it holds from its data file (stubs/GameServer/ServerData.json).
+public class SocialServerTests
+{
+	static T Item<T>(APWrapContent list, int index)
+	{
+		return list.ItemList[index].GetComponent<T>();
+	}
+
+	[Fact]
+	public void PlayerFoundByNameIsAskedAndAPlayerAskingIsAcceptedThenRemoved()
+	{
+		using (new Online(80901))
+		{
+			FriendUICtrl ui = (FriendUICtrl)UIMgr.ShowUI("FriendUI");
+			ui.searchLabelButton.onClick.Invoke();
+			ui.searchInput.text = "Bo";
+			ui.searchButton.onClick.Invoke();
+			Online.Pump(() => FriendModel.SearchList.Count > 0 && ui.searchWrapContent.ItemList[0].gameObject.activeSelf);
+			FriendSearchItem bob = Item<FriendSearchItem>(ui.searchWrapContent, 0);
+			Assert.Equal("Bob", bob.nameText.text);
+			bob.addFriendButton.onClick.Invoke();
+			Online.Pump(() => FriendModel.SearchList[0].IsSend);
+
+			// the data file's Anna asks every new account
+			ui.applyLabelButton.onClick.Invoke();
+			Online.Pump(() => FriendModel.ApplyList.Count == 1);
+			Item<FriendApplyItem>(ui.applyWrapContent, 0).acceptButton.onClick.Invoke();
+			Online.Pump(() => FriendModel.FriendList.Count == 1);
+			ui.friendLabelButton.onClick.Invoke();
+			FriendListItem anna = Item<FriendListItem>(ui.friendWrapContent, 0);
+			Assert.Equal("Anna", anna.nameText.text);
+			Assert.Empty(FriendModel.ApplyList);
+
+			anna.avatarButton.onClick.Invoke();
+			Online.Pump(() => UIMgr.IsOpen("PlayerDetailedInforUI"));
+			UIMgr.GetUI<PlayerDetailedInforUICtrl>("PlayerDetailedInforUI").deleteFriendButton.onClick.Invoke();
+			UIMgr.GetUI<DeleteFriendConfirmUICtrl>("DeleteFriendConfirmUI").deleteButton.onClick.Invoke();
+			Online.Pump(() => FriendModel.FriendList.Count == 0);
+			// the server no longer lists her
+			FriendModel.Request_RefreshFriendList();
+			Online.Pump(() => true);
+			Online.Pump(() => FriendModel.FriendList.Count == 0);
+		}
+	}
+
+	[Fact]
+	public void LeagueCreatedIsFoundByNameThenLeftForTheServersLeague()
+	{
+		using (new Online(80902))
+		{
+			PlayerModel.ChangePlayerData(PlayerDataType.CurrentGem, LeagueModel.CreateExpend);
+			LeagueUI ui = (LeagueUI)UIMgr.ShowUI("LeagueUI");
+			ui.createBtn.onClick.Invoke();
+			ui.createLeagueUI.createButton.onClick.Invoke();
+			Online.Pump(() => true);
+			Assert.Null(LeagueModel.MyLeagueAllData);
+			ui.createLeagueUI.inputLeagueName.text = "Dragons";
+			ui.createLeagueUI.createButton.onClick.Invoke();
+			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
+
+			ui.searchBtn.onClick.Invoke();
+			ui.searchUI.inputLeagueName.text = "drag";
+			ui.searchUI.searchBtn.onClick.Invoke();
+			Online.Pump(() => LeagueModel.SearchDataList.Count == 2);
+			Assert.Contains(LeagueModel.SearchDataList, l => l.AllianceName == "Dragons" && l.MemberCount == 1);
+
+			ui.quitBtn.onClick.Invoke();
+			ui.ensureQuit.onClick.Invoke();
+			Online.Pump(() => LeagueModel.MyLeagueAllData == null);
+			ui.searchBtn.onClick.Invoke();
+			ui.searchUI.inputLeagueName.text = "drag";
+			ui.searchUI.searchBtn.onClick.Invoke();
+			Online.Pump(() => LeagueModel.SearchDataList.Count == 1);
+			Online.Pump(() => ui.searchUI.scrollComponent.ItemList[0].gameObject.activeSelf);
+			Item<CommonAllianceItem>(ui.searchUI.scrollComponent, 0).joinButton.onClick.Invoke();
+			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
+			Assert.Equal("Dragon Riders", LeagueModel.MyLeagueAllData.baseData.AllianceName);
+			Assert.Equal(3, LeagueModel.MyLeagueAllData.userList.Count);
+		}
+	}
+
+	[Fact]
+	public void LeaderboardListsThePlayersByTheScoreAskedWithThePlayersOwnRow()
+	{
+		using (new Online(80903))
+		{
+			LeaderboardUI ui = (LeaderboardUI)UIMgr.ShowUI("LeaderboardUI");
+			ui.taskBtn.onClick.Invoke();
+			Online.Pump(() => LeaderboardModel.RankDic.ContainsKey(RANK_TYPE.Task));
+			Online.Pump(() => true);
+			string[] names = LeaderboardModel.RankDic[RANK_TYPE.Task].Select(d => d.info.PlayerData.Name).ToArray();
+			Assert.Equal(new[] { "Anna", "Dora", "Bob", "Chen" }, names.Take(4));
+			Assert.Equal(80903u, LeaderboardModel.MyRankData[RANK_TYPE.Task].info.UserId);
+			Assert.Equal(80903u, ui.selfInfoItem.Data.info.UserId);
+		}
+	}
+
+	[Fact]
+	public void MailIsReadItsAttachmentClaimedThenDeleted()
+	{
+		using (new Online(80904))
+		{
+			int gems = PlayerModel.Data.CurrentGem;
+			AnnouncementsAndMailUICtrl ui = (AnnouncementsAndMailUICtrl)UIMgr.ShowUI("AnnouncementsAndMailUI");
+			ui.mailTabButton.onClick.Invoke();
+			Online.Pump(() => AnnouncementsAndMailUIModel.MailDataList.Count == 1);
+			Online.Pump(() => ui.mailContent.ItemList[0].gameObject.activeSelf);
+			Item<MailItem>(ui.mailContent, 0).mailItemButton.onClick.Invoke();
+			ui.receiveButton.onClick.Invoke();
+			Online.Pump(() => PlayerModel.Data.CurrentGem == gems + 100);
+			ui.deleteButton.onClick.Invoke();
+			Online.Pump(() => AnnouncementsAndMailUIModel.MailDataList.Count == 0);
+			// gone from the server too
+			AnnouncementsAndMailUIModel.RequestMailLisForServer();
+			Online.Pump(() => true);
+			Online.Pump(() => AnnouncementsAndMailUIModel.MailDataList.Count == 0);
+		}
+	}
+
+	[Fact]
+	public void EventTheServerRunsIsListedInTheEventsTab()
+	{
+		using (new Online(80905))
+		{
+			ActivityTaskUIModel.SendServerToGetAllActivityData();
+			Online.Pump(() => ActivityTaskUIModel.HaveActivity);
+			AllActivityUICtrl ui = (AllActivityUICtrl)UIMgr.ShowUI("AllActivityUI");
+			ui.activityTaskButton.onClick.Invoke();
+			ActivityTaskUI events = UnityEngine.Object.FindObjectOfType<ActivityTaskUI>();
+			Assert.Equal("Gem hunt", Item<ActivityTaskItem>(events.aPWrapContent, 0).nameText.text);
+		}
+	}
+}
