@@ -71,6 +71,7 @@ public class SignInTests : IDisposable
 		Assert.NotEmpty(LoginUIModel.UserAccount.password);
 
 		ui.firstloginPanel.loginBtn.onClick.Invoke();
+		Online.Pump(() => true);
 		ui.inputAccountPanel.accountField.text = account;
 		ui.inputAccountPanel.passwordField.text = "wrong1";
 		ui.inputAccountPanel.loginBtn.onClick.Invoke();
@@ -114,7 +115,7 @@ public class SignInTests : IDisposable
 			string cert = Path.GetTempFileName();
 			web.StartWebService(8001, cert);
 			// The stand-in's certificate, trusted as start.sh has the game trust it.
-			System.Security.Cryptography.X509Certificates.X509Certificate2 trusted = System.Security.Cryptography.X509Certificates.X509Certificate2.CreateFromPemFile(cert);
+			System.Security.Cryptography.X509Certificates.X509Certificate2 trusted = System.Security.Cryptography.X509Certificates.X509CertificateLoader.LoadCertificateFromFile(cert);
 			ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => certificate.GetRawCertData().AsSpan().SequenceEqual(trusted.RawData);
 			GameMgr.Instance.GameServerHost = "127.0.0.1";
 			try

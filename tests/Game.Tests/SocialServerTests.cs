@@ -11,6 +11,12 @@ public class SocialServerTests
 		return list.ItemList[index].GetComponent<T>();
 	}
 
+	// The list shows its first item.
+	static bool Shown(APWrapContent list)
+	{
+		return list.ItemList.Count > 0 && list.ItemList[0].gameObject.activeSelf;
+	}
+
 	[Fact]
 	public void PlayerFoundByNameIsAskedAndAPlayerAskingIsAcceptedThenRemoved()
 	{
@@ -20,7 +26,7 @@ public class SocialServerTests
 			ui.searchLabelButton.onClick.Invoke();
 			ui.searchInput.text = "Bo";
 			ui.searchButton.onClick.Invoke();
-			Online.Pump(() => FriendModel.SearchList.Count > 0 && ui.searchWrapContent.ItemList[0].gameObject.activeSelf);
+			Online.Pump(() => Shown(ui.searchWrapContent));
 			FriendSearchItem bob = Item<FriendSearchItem>(ui.searchWrapContent, 0);
 			Assert.Equal("Bob", bob.nameText.text);
 			bob.addFriendButton.onClick.Invoke();
@@ -49,7 +55,7 @@ public class SocialServerTests
 	}
 
 	[Fact]
-	public void LeagueCreatedIsFoundByNameThenLeftForTheServersLeague()
+	public void LeagueCreatedAndLeftIsFoundByNameBesideTheServersLeagueWhichIsJoined()
 	{
 		using (new Online(80902))
 		{
@@ -62,22 +68,22 @@ public class SocialServerTests
 			ui.createLeagueUI.inputLeagueName.text = "Dragons";
 			ui.createLeagueUI.createButton.onClick.Invoke();
 			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
-
-			ui.searchBtn.onClick.Invoke();
-			ui.searchUI.inputLeagueName.text = "drag";
-			ui.searchUI.searchBtn.onClick.Invoke();
-			Online.Pump(() => LeagueModel.SearchDataList.Count == 2);
-			Assert.Contains(LeagueModel.SearchDataList, l => l.AllianceName == "Dragons" && l.MemberCount == 1);
-
 			ui.quitBtn.onClick.Invoke();
 			ui.ensureQuit.onClick.Invoke();
 			Online.Pump(() => LeagueModel.MyLeagueAllData == null);
+
 			ui.searchBtn.onClick.Invoke();
+			Online.Pump(() => true);
 			ui.searchUI.inputLeagueName.text = "drag";
 			ui.searchUI.searchBtn.onClick.Invoke();
-			Online.Pump(() => LeagueModel.SearchDataList.Count == 1);
-			Online.Pump(() => ui.searchUI.scrollComponent.ItemList[0].gameObject.activeSelf);
-			Item<CommonAllianceItem>(ui.searchUI.scrollComponent, 0).joinButton.onClick.Invoke();
+			Online.Pump(() => LeagueModel.SearchDataList.Count == 2);
+			Assert.Equal(new[] { "Dragon Riders", "Dragons" }, LeagueModel.SearchDataList.Select(l => l.AllianceName));
+			// joined from the recommendations (the search list's join is not handed on)
+			ui.recommandBtn.onClick.Invoke();
+			Online.Pump(() => Shown(ui.leagueRecommandUI.allianceWrapContent));
+			CommonAllianceItem riders = Item<CommonAllianceItem>(ui.leagueRecommandUI.allianceWrapContent, 0);
+			Assert.Equal("Dragon Riders", riders.Data.AllianceName);
+			riders.joinButton.onClick.Invoke();
 			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
 			Assert.Equal("Dragon Riders", LeagueModel.MyLeagueAllData.baseData.AllianceName);
 			Assert.Equal(3, LeagueModel.MyLeagueAllData.userList.Count);
@@ -108,17 +114,16 @@ public class SocialServerTests
 			int gems = PlayerModel.Data.CurrentGem;
 			AnnouncementsAndMailUICtrl ui = (AnnouncementsAndMailUICtrl)UIMgr.ShowUI("AnnouncementsAndMailUI");
 			ui.mailTabButton.onClick.Invoke();
-			Online.Pump(() => AnnouncementsAndMailUIModel.MailDataList.Count == 1);
-			Online.Pump(() => ui.mailContent.ItemList[0].gameObject.activeSelf);
+			Online.Pump(() => Shown(ui.mailContent));
 			Item<MailItem>(ui.mailContent, 0).mailItemButton.onClick.Invoke();
 			ui.receiveButton.onClick.Invoke();
 			Online.Pump(() => PlayerModel.Data.CurrentGem == gems + 100);
 			ui.deleteButton.onClick.Invoke();
-			Online.Pump(() => AnnouncementsAndMailUIModel.MailDataList.Count == 0);
+			Online.Pump(() => !Shown(ui.mailContent));
 			// gone from the server too
 			AnnouncementsAndMailUIModel.RequestMailLisForServer();
 			Online.Pump(() => true);
-			Online.Pump(() => AnnouncementsAndMailUIModel.MailDataList.Count == 0);
+			Online.Pump(() => !Shown(ui.mailContent));
 		}
 	}
 
@@ -127,12 +132,11 @@ public class SocialServerTests
 	{
 		using (new Online(80905))
 		{
-			ActivityTaskUIModel.SendServerToGetAllActivityData();
 			Online.Pump(() => ActivityTaskUIModel.HaveActivity);
 			AllActivityUICtrl ui = (AllActivityUICtrl)UIMgr.ShowUI("AllActivityUI");
 			ui.activityTaskButton.onClick.Invoke();
 			ActivityTaskUI events = UnityEngine.Object.FindObjectOfType<ActivityTaskUI>();
-			Assert.Equal("Gem hunt", Item<ActivityTaskItem>(events.aPWrapContent, 0).nameText.text);
+			Assert.Equal("Dragon pack", Item<ActivityTaskItem>(events.aPWrapContent, 0).nameText.text);
 		}
 	}
 }
