@@ -1070,8 +1070,10 @@ public class GameServer
         uint guestId;
         if (msg.cmd == NetAPIDef.eCTS_LOGIN_GUEST_REGISTER)
         {
+            // The account asked for, or (as the game asks) a new guest name carrying the id.
             uint id = lastUserId + 1;
-            a = NewAccount("guest" + id, id, new Random().Next(100000, 1000000).ToString());
+            string name = string.IsNullOrEmpty(login.Account) || accounts.ContainsKey(login.Account) ? "guest" + id : login.Account;
+            a = NewAccount(name, id, new Random().Next(100000, 1000000).ToString());
             res.Status = Login_status.RegisterSuccess;
         }
         else if (accounts.TryGetValue(login.Account, out a))

@@ -70,8 +70,9 @@ public class SignInTests : IDisposable
 		string account = LoginUIModel.UserAccount.account;
 		Assert.NotEmpty(LoginUIModel.UserAccount.password);
 
+		// back from the name panel to the first-login panel, and its account login
+		ui.guestEnterGamePanel.backBtn.onClick.Invoke();
 		ui.firstloginPanel.loginBtn.onClick.Invoke();
-		Online.Pump(() => true);
 		ui.inputAccountPanel.accountField.text = account;
 		ui.inputAccountPanel.passwordField.text = "wrong1";
 		ui.inputAccountPanel.loginBtn.onClick.Invoke();

@@ -87,6 +87,9 @@ public class SocialServerTests
 			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
 			Assert.Equal("Dragon Riders", LeagueModel.MyLeagueAllData.baseData.AllianceName);
 			Assert.Equal(3, LeagueModel.MyLeagueAllData.userList.Count);
+			ui.quitBtn.onClick.Invoke();
+			ui.ensureQuit.onClick.Invoke();
+			Online.Pump(() => LeagueModel.MyLeagueAllData == null);
 		}
 	}
 
@@ -97,12 +100,11 @@ public class SocialServerTests
 		{
 			LeaderboardUI ui = (LeaderboardUI)UIMgr.ShowUI("LeaderboardUI");
 			ui.taskBtn.onClick.Invoke();
-			Online.Pump(() => LeaderboardModel.RankDic.ContainsKey(RANK_TYPE.Task));
-			Online.Pump(() => true);
+			// the player's own row, in the list's fifth place (no task finished yet)
+			Online.Pump(() => ui.selfInfoItem.Data != null && ui.selfInfoItem.Data.info.UserId == 80903);
 			string[] names = LeaderboardModel.RankDic[RANK_TYPE.Task].Select(d => d.info.PlayerData.Name).ToArray();
 			Assert.Equal(new[] { "Anna", "Dora", "Bob", "Chen" }, names.Take(4));
-			Assert.Equal(80903u, LeaderboardModel.MyRankData[RANK_TYPE.Task].info.UserId);
-			Assert.Equal(80903u, ui.selfInfoItem.Data.info.UserId);
+			Assert.Equal(5, LeaderboardModel.MyRankData[RANK_TYPE.Task].actualRanking);
 		}
 	}
 
@@ -136,6 +138,7 @@ public class SocialServerTests
 			AllActivityUICtrl ui = (AllActivityUICtrl)UIMgr.ShowUI("AllActivityUI");
 			ui.activityTaskButton.onClick.Invoke();
 			ActivityTaskUI events = UnityEngine.Object.FindObjectOfType<ActivityTaskUI>();
+			Online.Pump(() => Shown(events.aPWrapContent));
 			Assert.Equal("Dragon pack", Item<ActivityTaskItem>(events.aPWrapContent, 0).nameText.text);
 		}
 	}

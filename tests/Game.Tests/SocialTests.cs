@@ -1,42 +1,9 @@
-using System.Reflection;
-using GameProto;
-using Google.Protobuf;
 using Xunit;
 
-// The social screens as MainUI opens them, online with the game server stand-in: chat, friends, leagues
-// and the leaderboard. Where a reply would carry other players, which the stand-in (keeping no game
-// state) never does, the test hands the screen that reply as NetMgr would.
+// The social screens as MainUI opens them, online with the game server stand-in: chat, leagues and the
+// leaderboard (SocialServerTests: friends, leagues, ranks and mail with the players the stand-in holds).
 public class SocialTests
 {
-	// The reply handed to a screen's (or a model's) callback as NetMgr hands it.
-	static void Reply(object target, string callback, IMessage reply)
-	{
-		System.Type type = target as System.Type ?? target.GetType();
-		type.GetMethod(callback, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
-			.Invoke(target is System.Type ? null : target, new object[] { 0, reply, true });
-	}
-
-	[Fact]
-	public void PlayerFoundByNameGetsAFriendRequest()
-	{
-		using (new Online(80814))
-		{
-			FriendUICtrl ui = (FriendUICtrl)UIMgr.ShowUI("FriendUI");
-			ui.searchLabelButton.onClick.Invoke();
-			ui.searchInput.text = "Bob";
-			ui.searchButton.onClick.Invoke();
-			Find_friend_response found = new Find_friend_response();
-			found.FriendList.Add(new Friend_data { UserId = 90001, Player = new Player_data { Name = "Bob" }, Essential = new Essential_data() });
-			Reply(ui, "CallBack_SearchFriendWithName", found);
-			Online.Pump(() => ui.searchWrapContent.ItemList.Count > 0 && ui.searchWrapContent.ItemList[0].gameObject.activeSelf);
-			FriendSearchItem bob = ui.searchWrapContent.ItemList[0].GetComponent<FriendSearchItem>();
-
-			bob.addFriendButton.onClick.Invoke();
-			Online.Pump(() => FriendModel.SearchList[0].IsSend);
-			Assert.Equal(L10NMgr.GetText(25300005), bob.buttonText.text);
-		}
-	}
-
 	[Fact]
 	public void LeagueCreatedForItsGemsIsJoinedUntilQuit()
 	{
@@ -64,16 +31,11 @@ public class SocialTests
 	{
 		using (new Online(80817))
 		{
-			// The rankings' refresh, its handbook ranking answered with Ann in it instead of the stand-in's empty one.
-			LeaderboardModel.RequestAllRankData();
-			NetMgr.ClearAllMessages();
-			Rank_response ranks = new Rank_response { Data = new Rank_Data { Type = RANK_TYPE.Sign }, MyInfo = new Rank_Info { UserId = 80817, PlayerData = new Player_data() } };
-			ranks.Data.Info.Add(new Rank_Info { UserId = 90002, PlayerData = new Player_data { Name = "Ann" }, Score = 5 });
-			Reply(typeof(LeaderboardModel), "GetRankData", ranks);
+			// the rankings of the server's players (its data file's Anna among them)
 			LeaderboardUI ui = (LeaderboardUI)UIMgr.ShowUI("LeaderboardUI");
-			Online.Pump(() => true);
-			LeaderboardItem ann = ui.scrollComponent.ItemList.ConvertAll(i => i.GetComponent<LeaderboardItem>()).Find(i => i.Data != null && i.Data.info.UserId == 90002);
-			ann.avatorImage.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+			System.Func<LeaderboardItem> anna = () => ui.scrollComponent.ItemList.ConvertAll(i => i.GetComponent<LeaderboardItem>()).Find(i => i.gameObject.activeSelf && i.Data != null && i.Data.info.UserId == 20002);
+			Online.Pump(() => anna() != null);
+			anna().avatorImage.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
 			Online.Pump(() => UIMgr.IsOpen("PlayerMsgUI"));
 
 			UIMgr.GetUI<PlayerMsgUICtrl>("PlayerMsgUI").detailButton.onClick.Invoke();
