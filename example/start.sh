@@ -16,9 +16,7 @@ for project in stubs/GameServer/GameServer.csproj example/Example.csproj; do
 	dotnet build "$project" -v q -nologo > "$RUN/build.log" || { grep -m 20 "error" "$RUN/build.log"; exit 1; }
 done
 
-# The game server's web service ("contact us", https on port 8001) makes its certificate in the run
-# folder; the game trusts it as the one certificate authority (SSL_CERT_FILE).
-GAME_SERVER_CERT="$RUN/gameserver-cert.pem" dotnet stubs/GameServer/bin/Debug/net10.0/GameServer.dll "$GAME_PORT" > "$RUN/gameserver.log" 2>&1 &
+dotnet stubs/GameServer/bin/Debug/net10.0/GameServer.dll "$GAME_PORT" > "$RUN/gameserver.log" 2>&1 &
 SERVERS=$!
 python3 -m http.server --bind 127.0.0.1 --directory "$RUN/assets" "$ASSET_PORT" > "$RUN/assetserver.log" 2>&1 &
 SERVERS="$SERVERS $!"
@@ -33,4 +31,4 @@ done
 grep -q listening "$RUN/gameserver.log" || { echo "the game server did not start: see $RUN/gameserver.log"; exit 1; }
 
 echo "run folder: $RUN (game log: $RUN/game.log)"
-SSL_CERT_FILE="$RUN/gameserver-cert.pem" GAME_DATA_DIR="$RUN/data" dotnet example/bin/Debug/net10.0/Example.dll 2> "$RUN/game.log"
+GAME_DATA_DIR="$RUN/data" dotnet example/bin/Debug/net10.0/Example.dll 2> "$RUN/game.log"

@@ -8,7 +8,7 @@
 // announcements, a mail, events and the check-in's sections. Requests it holds nothing for are
 // answered Success with the request's fields carried back. A new account's first tasks and default
 // avatars come from the data tables. The game server's web service (https, port 8001: "contact us")
-// logs what it is sent (WebService).
+// logs what it is sent (StartWebService).
 // Start: dotnet run --project stubs/GameServer [port]
 // (the port defaults to GameServerPort in 001_GameProto/Resources/config.json).
 using GameProto;
@@ -223,29 +223,22 @@ public class GameServer
         return ((IPEndPoint)listener.LocalEndpoint).Port;
     }
 
-    // The game server's web service, where SendMailUICtrl posts "contact us" to https://host:8001/contact_us.
-    // Over TLS with a certificate made at the start for 127.0.0.1 and localhost, whose PEM goes to
-    // certPath for the game's side to trust (start.sh hands it to the example as SSL_CERT_FILE). Each
-    // request's body goes to the log; /contact_us is answered 200 with what was received, anything
-    // else 404.
-    public void StartWebService(int port, string certPath)
+    // The game server's web service, where SendMailUICtrl posts "contact us" to https://host:8001/contact_us,
+    // over TLS with a certificate made here for 127.0.0.1 (the game trusts any: GameMgr.Awake). Each
+    // request's body goes to the log; /contact_us is answered 200 with a short JSON body, anything
+    // else 404. The port is not shared: a second server on the machine does not serve it.
+    public void StartWebService(int port)
     {
         X509Certificate2 cert;
         using (RSA rsa = RSA.Create(2048))
         {
             CertificateRequest request = new CertificateRequest("CN=127.0.0.1", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
-            SubjectAlternativeNameBuilder names = new SubjectAlternativeNameBuilder();
-            names.AddIpAddress(IPAddress.Loopback);
-            names.AddDnsName("localhost");
-            request.CertificateExtensions.Add(names.Build());
             using (X509Certificate2 made = request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddYears(1)))
             {
-                File.WriteAllText(certPath, made.ExportCertificatePem());
                 cert = X509CertificateLoader.LoadPkcs12(made.Export(X509ContentType.Pkcs12), null);
             }
         }
         web = new TcpListener(IPAddress.Loopback, port);
-        web.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
         web.Start();
         Thread thread = new Thread(() =>
         {
@@ -873,15 +866,16 @@ public class GameServer
                 Game_common_status status = leader ? Game_common_status.Success : Game_common_status.NotHavePower;
                 if (leader && cmd == NetAPIDef.eCTS_ALLIANCE_AGREE_APPLY)
                 {
-                    Account applicant = players[user];
-                    if (applicant.player.AllianceId != 0)
+                    Account applicant;
+                    if (!mine.applies.Remove(user) || !players.TryGetValue(user, out applicant))
+                        status = Game_common_status.IdError;
+                    else if (applicant.player.AllianceId != 0)
                         status = Game_common_status.AlreadyInAlliance;
-                    else if (mine.applies.Remove(user))
+                    else
                     {
                         mine.members.Add(user);
                         applicant.player.AllianceId = mine.baseData.AllianceId;
                     }
-                    mine.applies.Remove(user);
                 }
                 else if (leader && cmd == NetAPIDef.eCTS_ALLIANCE_DELETE_APPLY)
                     mine.applies.Remove(user);
@@ -1211,7 +1205,7 @@ public class GameServer
         GameServer server = new GameServer(port);
         try
         {
-            server.StartWebService(WebServicePort, Environment.GetEnvironmentVariable("GAME_SERVER_CERT") ?? "gameserver-cert.pem");
+            server.StartWebService(WebServicePort);
             Console.WriteLine("web service on https://127.0.0.1:" + WebServicePort);
         }
         catch (SocketException e)

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Net;
 using UnityEngine;
 using Xunit;
@@ -113,11 +112,9 @@ public class SignInTests : IDisposable
 		using (new Online(80906))
 		{
 			GameServer web = new GameServer(0);
-			string cert = Path.GetTempFileName();
-			web.StartWebService(8001, cert);
-			// The stand-in's certificate, trusted as start.sh has the game trust it.
-			System.Security.Cryptography.X509Certificates.X509Certificate2 trusted = System.Security.Cryptography.X509Certificates.X509CertificateLoader.LoadCertificateFromFile(cert);
-			ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => certificate.GetRawCertData().AsSpan().SequenceEqual(trusted.RawData);
+			web.StartWebService(8001);
+			// GameMgr.Awake's trust of any certificate.
+			ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => true;
 			GameMgr.Instance.GameServerHost = "127.0.0.1";
 			try
 			{
@@ -132,7 +129,6 @@ public class SignInTests : IDisposable
 			{
 				ServicePointManager.ServerCertificateValidationCallback = null;
 				web.Stop();
-				File.Delete(cert);
 			}
 		}
 	}

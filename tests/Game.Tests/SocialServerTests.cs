@@ -98,10 +98,12 @@ public class SocialServerTests
 	{
 		using (new Online(80903))
 		{
+			// the rankings the login asked for
+			Online.Pump(() => LeaderboardModel.MyRankData.ContainsKey(RANK_TYPE.Task) && LeaderboardModel.MyRankData[RANK_TYPE.Task].info.UserId == 80903);
 			LeaderboardUI ui = (LeaderboardUI)UIMgr.ShowUI("LeaderboardUI");
 			ui.taskBtn.onClick.Invoke();
 			// the player's own row, in the list's fifth place (no task finished yet)
-			Online.Pump(() => ui.selfInfoItem.Data != null && ui.selfInfoItem.Data.info.UserId == 80903);
+			Assert.Equal(80903u, ui.selfInfoItem.Data.info.UserId);
 			string[] names = LeaderboardModel.RankDic[RANK_TYPE.Task].Select(d => d.info.PlayerData.Name).ToArray();
 			Assert.Equal(new[] { "Anna", "Dora", "Bob", "Chen" }, names.Take(4));
 			Assert.Equal(5, LeaderboardModel.MyRankData[RANK_TYPE.Task].actualRanking);

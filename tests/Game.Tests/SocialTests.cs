@@ -31,7 +31,8 @@ public class SocialTests
 	{
 		using (new Online(80817))
 		{
-			// the rankings of the server's players (its data file's Anna among them)
+			// the rankings the login asked for: the server's players (its data file's Anna among them)
+			Online.Pump(() => LeaderboardModel.RankDic.Count == 5);
 			LeaderboardUI ui = (LeaderboardUI)UIMgr.ShowUI("LeaderboardUI");
 			System.Func<LeaderboardItem> anna = () => ui.scrollComponent.ItemList.ConvertAll(i => i.GetComponent<LeaderboardItem>()).Find(i => i.gameObject.activeSelf && i.Data != null && i.Data.info.UserId == 20002);
 			Online.Pump(() => anna() != null);
