@@ -80,6 +80,12 @@ public class LeagueSearchUI : MonoBehaviour
     {
         CommonAllianceItem item = obj.GetComponent<CommonAllianceItem>();
         item.Event_OnAllianceIconClick += Response_AllianceIconClick;
+        item.Event_OnJoinButtonClick += Response_JoinButtonClick;
+    }
+
+    private void Response_JoinButtonClick(Alliance_base_data data)
+    {
+        LeagueModel.Request_JoinTheAlliance(data.AllianceId);
     }
     /// <summary>
     /// 响应点击查看联盟详细资料

@@ -78,12 +78,8 @@ public class SocialServerTests
 			ui.searchUI.searchBtn.onClick.Invoke();
 			Online.Pump(() => LeagueModel.SearchDataList.Count == 2);
 			Assert.Equal(new[] { "Dragon Riders", "Dragons" }, LeagueModel.SearchDataList.Select(l => l.AllianceName));
-			// joined from the recommendations (the search list's join is not handed on)
-			ui.recommandBtn.onClick.Invoke();
-			Online.Pump(() => Shown(ui.leagueRecommandUI.allianceWrapContent));
-			CommonAllianceItem riders = Item<CommonAllianceItem>(ui.leagueRecommandUI.allianceWrapContent, 0);
-			Assert.Equal("Dragon Riders", riders.Data.AllianceName);
-			riders.joinButton.onClick.Invoke();
+			Online.Pump(() => Shown(ui.searchUI.scrollComponent));
+			Item<CommonAllianceItem>(ui.searchUI.scrollComponent, 0).joinButton.onClick.Invoke();
 			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
 			Assert.Equal("Dragon Riders", LeagueModel.MyLeagueAllData.baseData.AllianceName);
 			Assert.Equal(3, LeagueModel.MyLeagueAllData.userList.Count);
