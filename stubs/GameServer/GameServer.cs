@@ -275,7 +275,9 @@ public class GameServer
                 {
                     int b = ssl.ReadByte();
                     if (b < 0)
+                    {
                         return;
+                    }
                     head.Add((byte)b);
                 }
                 string[] lines = Encoding.ASCII.GetString(head.ToArray()).Split("\r\n");
@@ -283,14 +285,18 @@ public class GameServer
                 foreach (string line in lines)
                 {
                     if (line.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase))
+                    {
                         length = int.Parse(line.Substring(15).Trim());
+                    }
                 }
                 byte[] body = new byte[length];
                 for (int read = 0; read < length; )
                 {
                     int n = ssl.Read(body, read, length - read);
                     if (n <= 0)
+                    {
                         return;
+                    }
                     read += n;
                 }
                 string[] requestLine = lines[0].Split(' ');
@@ -486,6 +492,10 @@ public class GameServer
         {
             rank.Data.Type = Rank_event.Parser.ParseFrom(msg.data).Type;
         }
+        if (answer is Friend_list_response friends)
+        {
+            friends.ApResetTime = NextMidnight();
+        }
         foreach (FieldDescriptor f in type.Fields.InDeclarationOrder())
         {
             if (f.FieldType != FieldType.Enum || f.IsRepeated)
@@ -579,6 +589,13 @@ public class GameServer
         return new Friend_data { UserId = id, Player = a.player.Clone(), Essential = a.essential.Clone() };
     }
 
+    // When the day's stamina gifts start again: the next midnight (UTC). A reset time already past has
+    // the client ask for the friend list again at once.
+    private static ulong NextMidnight()
+    {
+        return (ulong)new DateTimeOffset(DateTime.UtcNow.Date.AddDays(1)).ToUnixTimeSeconds();
+    }
+
     // The day's stamina gifts start again at midnight (UTC).
     private static void NewDay(Account a)
     {
@@ -603,8 +620,7 @@ public class GameServer
                 {
                     Status = Game_common_status.Success, FriendList = new Friend_data_list(), SendList = new User_id_list(),
                     RecvList = new Recv_ap_list(), ApplyList = new Friend_data_list(),
-                    // A reset time already past has the client ask for the list again at once.
-                    ApResetTime = (ulong)new DateTimeOffset(DateTime.UtcNow.Date.AddDays(1)).ToUnixTimeSeconds(),
+                    ApResetTime = NextMidnight(),
                 };
                 foreach (uint id in me.friends)
                 {
@@ -638,19 +654,29 @@ public class GameServer
                 if (act.Type == Act_friend_type.Add)
                 {
                     if (other == null || other == me)
+                    {
                         done.Status = Game_common_status.IdError;
+                    }
                     else if (me.friends.Contains(other.id))
+                    {
                         done.Status = Game_common_status.FriendExist;
+                    }
                     else if (!other.applies.Contains(me.id))
+                    {
                         other.applies.Add(me.id);
+                    }
                 }
                 else if (act.Type == Act_friend_type.AgreeApply)
                 {
                     me.applies.Remove(act.DstUserId);
                     if (other == null)
+                    {
                         done.Status = Game_common_status.IdError;
+                    }
                     else if (!me.friends.Add(other.id))
+                    {
                         done.Status = Game_common_status.FriendExist;
+                    }
                     else
                     {
                         other.friends.Add(me.id);
@@ -661,16 +687,24 @@ public class GameServer
                 else if (act.Type == Act_friend_type.DeleteApply)
                 {
                     if (act.DeleteAllApply)
+                    {
                         me.applies.Clear();
+                    }
                     else
+                    {
                         me.applies.Remove(act.DstUserId);
+                    }
                 }
                 else if (act.Type == Act_friend_type.Delete)
                 {
                     if (!me.friends.Remove(act.DstUserId))
+                    {
                         done.Status = Game_common_status.FriendNotExist;
+                    }
                     else
+                    {
                         other.friends.Remove(me.id);
+                    }
                 }
                 return done;
             case NetAPIDef.eCTS_FRIEND_ACT_AP:
@@ -683,9 +717,13 @@ public class GameServer
                     foreach (uint id in ap.Type == Act_ap_type.Send ? ids : new List<uint>(me.friends))
                     {
                         if (!me.friends.Contains(id))
+                        {
                             gifts.Status = Game_common_status.FriendNotExist;
+                        }
                         else if (!me.apSent.Add(id))
+                        {
                             gifts.Status = ap.Type == Act_ap_type.Send ? Game_common_status.SendApAlready : gifts.Status;
+                        }
                         else
                         {
                             gifts.SendList.List.Add(id);
@@ -700,9 +738,13 @@ public class GameServer
                     {
                         bool got;
                         if (!me.friends.Contains(id))
+                        {
                             gifts.Status = Game_common_status.FriendNotExist;
+                        }
                         else if (!me.apFrom.TryGetValue(id, out got) || got)
+                        {
                             gifts.Status = ap.Type == Act_ap_type.Get ? Game_common_status.GetApAlready : gifts.Status;
+                        }
                         else
                         {
                             me.apFrom[id] = true;
@@ -773,7 +815,9 @@ public class GameServer
         league.members.Remove(me.id);
         me.player.AllianceId = 0;
         if (league.baseData.LeaderId == me.id && league.members.Count > 0)
+        {
             league.baseData.LeaderId = league.members[0];
+        }
     }
 
     // Leagues: recommended (those of the language asked first), searched by name, created, joined
@@ -792,7 +836,9 @@ public class GameServer
                 foreach (League l in leagues.Values.OrderBy(l => l.baseData.Language == language ? 0 : 1))
                 {
                     if (l != mine)
+                    {
                         recommended.BaseList.Add(Base(l));
+                    }
                 }
                 return recommended;
             case NetAPIDef.eCTS_ALLIANCE_SEARCH:
@@ -801,17 +847,25 @@ public class GameServer
                 foreach (League l in leagues.Values)
                 {
                     if (l.baseData.AllianceName.IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0)
+                    {
                         found.BaseList.Add(Base(l));
+                    }
                 }
                 return found;
             case NetAPIDef.eCTS_ALLIANCE_CREATE:
                 Alliance_base_data asked = Create_alliance_event.Parser.ParseFrom(data).BaseData ?? new Alliance_base_data();
                 if (mine != null)
+                {
                     return LeagueData<Create_alliance_response>(null, Game_common_status.AlreadyInAlliance);
+                }
                 if (string.IsNullOrWhiteSpace(asked.AllianceName))
+                {
                     return LeagueData<Create_alliance_response>(null, Game_common_status.NameError);
+                }
                 if (leagues.Values.Any(l => l.baseData.AllianceName == asked.AllianceName))
+                {
                     return LeagueData<Create_alliance_response>(null, Game_common_status.AllianceNameExist);
+                }
                 league = new League { baseData = asked.Clone() };
                 league.baseData.AllianceId = ++lastAllianceId;
                 league.baseData.LeaderId = me.id;
@@ -824,24 +878,36 @@ public class GameServer
                 return LeagueData<Alliance_data_response>(league, league != null ? Game_common_status.Success : Game_common_status.NotExist);
             case NetAPIDef.eCTS_ALLIANCE_JOIN:
                 if (!leagues.TryGetValue(Join_alliance_event.Parser.ParseFrom(data).AllianceId, out league))
+                {
                     return LeagueData<Join_alliance_response>(null, Game_common_status.NotExist);
+                }
                 if (mine != null)
+                {
                     return LeagueData<Join_alliance_response>(null, Game_common_status.AlreadyInAlliance);
+                }
                 league.members.Add(me.id);
                 league.applies.Remove(me.id);
                 me.player.AllianceId = league.baseData.AllianceId;
                 return LeagueData<Join_alliance_response>(league, Game_common_status.Success);
             case NetAPIDef.eCTS_ALLIANCE_APPLY:
                 if (!leagues.TryGetValue(Apply_alliance_event.Parser.ParseFrom(data).AllianceId, out league))
+                {
                     return new Game_common_response { Status = Game_common_status.NotExist };
+                }
                 if (mine != null)
+                {
                     return new Game_common_response { Status = Game_common_status.AlreadyInAlliance };
+                }
                 if (!league.applies.Contains(me.id))
+                {
                     league.applies.Add(me.id);
+                }
                 return new Game_common_response { Status = Game_common_status.Success };
             case NetAPIDef.eCTS_ALLIANCE_QUIT:
                 if (mine == null)
+                {
                     return new Game_common_response { Status = Game_common_status.NotInAlliance };
+                }
                 Leave(me, mine);
                 return new Game_common_response { Status = Game_common_status.Success };
             case NetAPIDef.eCTS_ALLIANCE_UPDATE:
@@ -868,9 +934,13 @@ public class GameServer
                 {
                     Account applicant;
                     if (!mine.applies.Remove(user) || !players.TryGetValue(user, out applicant))
+                    {
                         status = Game_common_status.IdError;
+                    }
                     else if (applicant.player.AllianceId != 0)
+                    {
                         status = Game_common_status.AlreadyInAlliance;
+                    }
                     else
                     {
                         mine.members.Add(user);
@@ -878,34 +948,56 @@ public class GameServer
                     }
                 }
                 else if (leader && cmd == NetAPIDef.eCTS_ALLIANCE_DELETE_APPLY)
+                {
                     mine.applies.Remove(user);
+                }
                 else if (leader && !mine.members.Contains(user))
+                {
                     status = Game_common_status.IdError;
+                }
                 else if (leader && cmd == NetAPIDef.eCTS_ALLIANCE_APPOINT_LEADER)
+                {
                     mine.baseData.LeaderId = user;
+                }
                 else if (leader && user != me.id)
+                {
                     Leave(players[user], mine);
+                }
                 if (cmd == NetAPIDef.eCTS_ALLIANCE_APPOINT_LEADER)
+                {
                     return new Alliance_appoint_leader_response { Status = status, BaseData = mine != null ? Base(mine) : null };
+                }
                 Alliance_data_response all = LeagueData<Alliance_data_response>(mine, status);
                 if (cmd == NetAPIDef.eCTS_ALLIANCE_DELETE_APPLY)
+                {
                     return new Alliance_delete_apply_response { Status = status, ApplyList = { all.ApplyList } };
+                }
                 if (cmd == NetAPIDef.eCTS_ALLIANCE_AGREE_APPLY)
+                {
                     return new Alliance_agree_apply_response { Status = status, UserList = { all.UserList } };
+                }
                 return new Alliance_kickout_user_response { Status = status, UserList = { all.UserList } };
             case NetAPIDef.eCTS_ALLIANCE_DONATE:
                 if (mine == null)
+                {
                     return new Alliance_donate_response { Status = Game_common_status.NotInAlliance };
+                }
                 Alliance_donate_event donate = Alliance_donate_event.Parser.ParseFrom(data);
                 Black_tech_data tech = mine.tech.List.FirstOrDefault(t => t.Type == donate.BlackType);
                 if (tech == null)
+                {
                     mine.tech.List.Add(tech = new Black_tech_data { Type = donate.BlackType });
+                }
                 tech.Count += donate.Count;
                 if (!mine.donations.ContainsKey(me.id))
+                {
                     mine.donations[me.id] = new Donate_data_list();
+                }
                 Donate_data given = mine.donations[me.id].List.FirstOrDefault(g => g.Type == donate.BlackType);
                 if (given == null)
+                {
                     mine.donations[me.id].List.Add(given = new Donate_data { Type = donate.BlackType });
+                }
                 given.Count += donate.Count;
                 return new Alliance_donate_response { Status = Game_common_status.Success, BlackTech = mine.tech.Clone() };
         }
@@ -924,7 +1016,9 @@ public class GameServer
             Mail_identity identity = Delete_mail_event.Parser.ParseFrom(data).Identity ?? new Mail_identity();
             mail = me.mails.FirstOrDefault(m => m.Identity.Equals(identity));
             if (mail == null)
+            {
                 return cmd == NetAPIDef.eCTS_MESSAGE_RECEIVED_MAIL ? (IMessage)new Received_mail_response { Status = Game_common_status.MailNotExist } : new Game_common_response { Status = Game_common_status.MailNotExist };
+            }
         }
         switch (cmd)
         {
@@ -935,11 +1029,15 @@ public class GameServer
             case NetAPIDef.eCTS_MESSAGE_STATUS_READ:
             case NetAPIDef.eCTS_MESSAGE_STATUS_NOT_RECEIVED:
                 if (mail.Status == MAIL_STATUS.NotRead)
+                {
                     mail.Status = cmd == NetAPIDef.eCTS_MESSAGE_STATUS_READ ? MAIL_STATUS.Read : MAIL_STATUS.NotReceived;
+                }
                 return new Game_common_response { Status = Game_common_status.Success };
             case NetAPIDef.eCTS_MESSAGE_RECEIVED_MAIL:
                 if (mail.RewardList.Count == 0 || mail.Status == MAIL_STATUS.Received)
+                {
                     return new Received_mail_response { Status = mail.RewardList.Count == 0 ? Game_common_status.MailNotReward : Game_common_status.MailStatusError };
+                }
                 mail.Status = MAIL_STATUS.Received;
                 return new Received_mail_response { Status = Game_common_status.Success, List = { mail.RewardList } };
             case NetAPIDef.eCTS_MESSAGE_RECEIVED_ALL:
@@ -978,12 +1076,16 @@ public class GameServer
                 Activity_data_update_event update = Activity_data_update_event.Parser.ParseFrom(data);
                 e = me.events.FirstOrDefault(x => x.OnlyId == update.OnlyId);
                 if (e != null)
+                {
                     e.Count += update.Count;
+                }
                 return new Act_activity_data_response { Type = e != null ? ACTIVITY_RESPONSE_TYPE.ReceiveActivityResponseSuccess : ACTIVITY_RESPONSE_TYPE.ReceiveActivityResponseError, Data = e != null ? e.Clone() : null };
             case NetAPIDef.eCTS_GET_ACTIVITY_REWARD:
                 e = me.events.FirstOrDefault(x => x.OnlyId == Receive_activity_reward_event.Parser.ParseFrom(data).OnlyId);
                 if (e == null)
+                {
                     return new Act_activity_data_response { Type = ACTIVITY_RESPONSE_TYPE.ReceiveActivityResponseError };
+                }
                 return new Act_activity_data_response { Type = ACTIVITY_RESPONSE_TYPE.ReceiveActivityResponseSuccess, Data = e.Clone() };
         }
         return null;
@@ -1073,7 +1175,9 @@ public class GameServer
         else if (accounts.TryGetValue(login.Account, out a))
         {
             if (!thirdParty && a.password != login.Password)
+            {
                 return new Login_response { Status = Login_status.AccountPasswrodErr, Type = login.Type, Account = login.Account };
+            }
         }
         else if (thirdParty)
         {
