@@ -56,14 +56,14 @@ public class DailyChestTests
 			List<string> notified = new List<string>();
 			LogCallback onLog = (text, stack, type) =>
 			{
-				if (text.StartsWith("[Device] notification"))
+				// The chest's own (the server's events schedule theirs too).
+				if (text.StartsWith("[Device] notification") && text.EndsWith(L10NMgr.GetText(28000002)))
 					notified.Add(text);
 			};
 			Application.logMessageReceivedThreaded += onLog;
 			EngineLoop.Pause(true);
 			EngineLoop.Pause(false);
 			Assert.Single(notified);
-			Assert.EndsWith(L10NMgr.GetText(28000002), notified[0]);
 
 			SettingUICtrl settings = (SettingUICtrl)UIMgr.ShowUI("SettingUI");
 			settings.notificationSettingButton.onClick.Invoke();

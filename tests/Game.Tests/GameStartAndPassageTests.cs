@@ -21,28 +21,17 @@ public class GameStartAndPassageTests
 			data.PlunderData.HistoryList = new Plunder_history_list();
 			data.PlunderData.HistoryList.HistoryInfo.Add(new Plunder_history { TrophyChange = 12, StartTime = (ulong)TimerMgr.GetSeconds(), PlayerData = new Player_data { Name = "Raider" } });
 			LoadGameDataMgr.GetLoginDataCallBack(12290, data, true);
-			// No announcement from the server: the prompt comes alone.
-			Online.Pump(() => UIMgr.IsOpen("PlunderInitialPromptUI"));
-			PlunderInitialPromptUICtrl prompt = UIMgr.GetUI<PlunderInitialPromptUICtrl>("PlunderInitialPromptUI");
-			Assert.Equal("+12", prompt.torPhyMountText.text);
-			Assert.Equal("Raider", prompt.sixPlunderList[0].playerNameText.text);
-			Assert.False(UIMgr.IsOpen("InGameAnnouncementUI"));
-			UIMgr.HideUI("PlunderInitialPromptUI");
-
-			// With an announcement, it shows first and the prompt follows its close.
-			LoadGameDataMgr.LoadServerEveryUpdateGameData(data);
-			Notice_data_response notices = new Notice_data_response { List = new Notice_list() };
-			notices.List.List.Add(new Notice_data { Title = "Old", Content = "old", Icon = "a.png", BeginTime = 1 });
-			notices.List.List.Add(new Notice_data { Title = "Welcome", Content = "New chapters", Icon = "b.png", BeginTime = 2 });
-			typeof(AnnouncementsAndMailUIModel).GetMethod("RequestAnnouncementListCallback", BindingFlags.NonPublic | BindingFlags.Static)
-				.Invoke(null, new object[] { 33028, notices, true });
+			// The game server's announcement shows first, the prompt follows its close.
+			Online.Pump(() => UIMgr.IsOpen("InGameAnnouncementUI") && NetMgr.WaitingReplies == 0);
 			InGameAnnouncementUICtrl announcement = UIMgr.GetUI<InGameAnnouncementUICtrl>("InGameAnnouncementUI");
-			Assert.True(UIMgr.IsOpen("InGameAnnouncementUI"));
+			Assert.Equal("Welcome to the islands", announcement.titleText.text);
 			Assert.False(UIMgr.IsOpen("PlunderInitialPromptUI"));
-			Assert.Equal("Welcome", announcement.titleText.text);
 			announcement.closeButton.onClick.Invoke();
 			Assert.False(UIMgr.IsOpen("InGameAnnouncementUI"));
+			PlunderInitialPromptUICtrl prompt = UIMgr.GetUI<PlunderInitialPromptUICtrl>("PlunderInitialPromptUI");
 			Assert.True(UIMgr.IsOpen("PlunderInitialPromptUI"));
+			Assert.Equal("+12", prompt.torPhyMountText.text);
+			Assert.Equal("Raider", prompt.sixPlunderList[0].playerNameText.text);
 		}
 	}
 

@@ -20,6 +20,9 @@ public class GuideSectionsTests
 	{
 		using (new Online(80841))
 		{
+			// The game server's announcement, over MainUI at the login, closed.
+			Online.Pump(() => UIMgr.IsOpen("InGameAnnouncementUI"));
+			UIMgr.GetUI<InGameAnnouncementUICtrl>("InGameAnnouncementUI").closeButton.onClick.Invoke();
 			Camp.Drag(Camp.Screen(8, 7), Camp.Screen(8, 6));
 			Camp.Drag(Camp.Screen(8, 6), Camp.Screen(8, 6));
 			Online.Pump(() => MapMgr.GetMapObjectEntityCountByID(50101) == 1);
