@@ -1,6 +1,6 @@
 // Not Unity API: the driver of the Unity stand-in. It plays the part of the
 // engine's player loop: Frame() moves Time by a fixed step and runs, in Unity's order, pending Start calls,
-// Update, coroutines and Invoke calls, OnFrame, LateUpdate, end-of-frame coroutines and deferred Destroy.
+// Update, coroutines, OnFrame, LateUpdate, end-of-frame coroutines and deferred Destroy.
 // It also keeps the scene's objects and feeds Input.
 using System;
 using System.Collections;
@@ -14,7 +14,7 @@ namespace UnityEngine
     {
         public static float FrameStep = 1f / 30f;
 
-        // Raised once a frame after Update, coroutines and Invoke calls (for libraries that tick).
+        // Raised once a frame after Update and coroutines (for libraries that tick).
         public static event Action OnFrame;
 
         // Set by Quit() and Application.Quit(): the program should stop its loop.
@@ -27,17 +27,9 @@ namespace UnityEngine
         static readonly List<MonoBehaviour> s_Behaviours = new List<MonoBehaviour>();
         static readonly List<MonoBehaviour> s_PendingStart = new List<MonoBehaviour>();
         static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
-        static readonly List<InvokeCall> s_Invokes = new List<InvokeCall>();
         static readonly List<KeyValuePair<Object, float>> s_Destroys = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<(Type, string, int), MethodInfo> s_Methods = new Dictionary<(Type, string, int), MethodInfo>();
         static string s_ResourcesPath;
-
-        sealed class InvokeCall
-        {
-            public MonoBehaviour Target;
-            public string Method;
-            public float Due, Rate;
-        }
 
         // ---- the frame ----
 
@@ -52,7 +44,6 @@ namespace UnityEngine
                 foreach (MonoBehaviour mb in s_Behaviours.ToArray())
                     if (mb.m_Started && mb.m_OnEnabled && !mb.m_Destroyed) Call(mb, "Update");
                 RunCoroutines(false);
-                RunInvokes();
                 try { OnFrame?.Invoke(); }
                 catch (Exception e) { Debug.LogException(e); }
                 foreach (MonoBehaviour mb in s_Behaviours.ToArray())
@@ -86,7 +77,6 @@ namespace UnityEngine
             s_Behaviours.Clear();
             s_PendingStart.Clear();
             s_Coroutines.Clear();
-            s_Invokes.Clear();
             s_Destroys.Clear();
             s_QuitSent = false;
             QuitRequested = false;
@@ -240,7 +230,7 @@ namespace UnityEngine
             return null;
         }
 
-        // ---- coroutines and Invoke ----
+        // ---- coroutines ----
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
         {
@@ -265,31 +255,6 @@ namespace UnityEngine
                 if (c.Ready(endOfFrame)) c.Step();
             }
             s_Coroutines.RemoveAll(c => c.m_Done);
-        }
-
-        internal static void AddInvoke(MonoBehaviour mb, string method, float time, float rate)
-        {
-            s_Invokes.Add(new InvokeCall { Target = mb, Method = method, Due = Time.time + time, Rate = rate });
-        }
-
-        internal static void CancelInvoke(MonoBehaviour mb, string method)
-        {
-            s_Invokes.RemoveAll(i => i.Target == (object)mb && (method == null || i.Method == method));
-        }
-
-        static void RunInvokes()
-        {
-            foreach (InvokeCall call in s_Invokes.ToArray())
-            {
-                if (!s_Invokes.Contains(call)) continue;
-                if (call.Target.m_Destroyed) { s_Invokes.Remove(call); continue; }
-                if (Time.time < call.Due) continue;
-                if (call.Rate >= 0f) call.Due += Mathf.Max(call.Rate, 1e-5f);
-                else s_Invokes.Remove(call);
-                if (FindMethod(call.Target.GetType(), call.Method, 0) == null)
-                    Debug.LogError("Trying to Invoke method: " + call.Target.GetType().Name + "." + call.Method + " couldn't be called.");
-                else Call(call.Target, call.Method);
-            }
         }
 
         // ---- destroy ----
@@ -370,7 +335,6 @@ namespace UnityEngine
                 Call(mb, "OnDisable");
             }
             mb.StopAllCoroutines();
-            CancelInvoke(mb, null);
             if (mb.m_Awoken) Call(mb, "OnDestroy");
             mb.m_Destroyed = true;
         }

@@ -1,6 +1,5 @@
 // Stand-in for UnityEngine.MonoBehaviour: the script base. EngineLoop calls its Awake, OnEnable, Start,
-// Update, LateUpdate, OnDisable and OnDestroy (found by name, any access, as Unity does); it owns coroutines
-// and Invoke calls.
+// Update, LateUpdate, OnDisable and OnDestroy (found by name, any access, as Unity does); it owns coroutines.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -32,14 +31,5 @@ namespace UnityEngine
         {
             foreach (Coroutine c in m_Coroutines.ToArray()) c.Stop();
         }
-
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            EngineLoop.AddInvoke(this, methodName, time, repeatRate);
-        }
-
-        public void CancelInvoke() { EngineLoop.CancelInvoke(this, null); }
-
-        public void CancelInvoke(string methodName) { EngineLoop.CancelInvoke(this, methodName); }
     }
 }
