@@ -310,7 +310,18 @@ static class Program
             foreach (MapObject obj in pair.Value)
             {
                 Vector3 at = cam.WorldToScreenPoint(obj.transform.position);
+                // A fighter's health bar (its blood text), while it has one.
+                HPSlider hp = obj.GetComponentInChildren<HPSlider>();
                 Console.WriteLine("  " + obj.Id + " " + L10NMgr.GetText(obj.BasicData.name) + " cell " + MapMgr.Instance.GetPointByWorldPos(obj.transform.position)
+                    + " at " + at.x.ToString("0", CultureInfo.InvariantCulture) + " " + at.y.ToString("0", CultureInfo.InvariantCulture)
+                    + (hp != null ? " health bar " + hp.bloodText.text : ""));
+            }
+        // A sealed high-end area's dragon power bar, where a tap opens its unlock.
+        foreach (MapUnlcokCache area in MapMgr.highEndAreaDic.Values)
+            if (!area.isUnlock)
+            {
+                Vector3 at = cam.WorldToScreenPoint(area.slider.transform.position);
+                Console.WriteLine("  high-end area " + area.data.id + " (dragon power " + area.data.dragonPower + ") cell " + MapMgr.Instance.GetPointByWorldPos(area.slider.transform.position)
                     + " at " + at.x.ToString("0", CultureInfo.InvariantCulture) + " " + at.y.ToString("0", CultureInfo.InvariantCulture));
             }
     }

@@ -67,6 +67,18 @@ public class ClickObjectMgr : MonoBehaviour
                 obj.Tap();
             }
         }
+        else if (GlobalVariable.GameState == GameState.MainSceneMode)
+        {
+            // 点到封印的高级区域: its unlock screen, for its dragon power bar.
+            Vector3 world = CameraGestureMgr.Instance.gameCamera.ScreenToWorldPoint(screenPos);
+            world.z = 0;
+            MapGrid grid = MapMgr.Instance.GetMapGridData(MapMgr.Instance.GetPointByWorldPos(world));
+            MapUnlcokCache area;
+            if (grid != null && MapMgr.highEndAreaDic.TryGetValue(grid.sealLockId, out area) && !area.isUnlock)
+            {
+                ((High_EndAreaUICtrl)UIMgr.ShowUI("High_EndAreaUI")).InitData(area.slider);
+            }
+        }
         if (Event_ClickObject != null)
         {
             List<MapObject> list;

@@ -309,8 +309,13 @@ public class HandbookUICtrl : UIBase
         {
             return;
         }
-        // Only items waiting to be clicked react. Clicks on Locked or Unlocked ids do nothing.
-        if (item.Data.Status == HandbookModel.HandbookStatus.UnlockButNoClick)
+        // Items waiting to be clicked play their unlock; an unlocked monster opens its details. Clicks
+        // on other ids do nothing.
+        if (item.Data.Status == HandbookModel.HandbookStatus.Unlocked && item.Data.TableData.illustration == 5 && item.Data.TableData.detachGrid)
+        {
+            ((MonsterDetailUICtrl)UIMgr.ShowUI("MonsterDetailUI")).InitData(item.Data.TableData);
+        }
+        else if (item.Data.Status == HandbookModel.HandbookStatus.UnlockButNoClick)
         {
             isPlayingUnlockAnim = true;
             GameProto.Update_sign_event updateMsg = new GameProto.Update_sign_event();

@@ -54,6 +54,10 @@ public class MapMgr : MonoBehaviour
     /// <summary>where the monsters were, by only id</summary>
     static Dictionary<int, Vector3> cacheMonsterPosDic = new Dictionary<int, Vector3>();
     static HashSet<int> unlockedAreaSet = new HashSet<int>();
+    /// <summary>
+    /// 高级区域: the camp's sealed areas by id, each with its dragon power bar.
+    /// </summary>
+    public static Dictionary<int, MapUnlcokCache> highEndAreaDic = new Dictionary<int, MapUnlcokCache>();
     #endregion
 
     #region 净化
@@ -70,6 +74,7 @@ public class MapMgr : MonoBehaviour
     public static MonoBehaviourPool<ClickToCollectTip> clickToCollectTipPool;
     public static MonoBehaviourPool<MapObjectTip> mapObjectTipPool;
     public static MonoBehaviourPool<MonsterTip> MonsterTipPool;
+    public static MonoBehaviourPool<HPSlider> hpSliderPool;
     public static MonoBehaviourPool<Universal.Tutorial.TutorialUIDataEditor> guidanCanvasUI;
     #endregion
 
@@ -98,6 +103,7 @@ public class MapMgr : MonoBehaviour
         clickToCollectTipPool = new MonoBehaviourPool<ClickToCollectTip>(ResMgr.Load<ClickToCollectTip>("ClickToCollectTip"), CommonObjectMgr.PoolParent);
         mapObjectTipPool = new MonoBehaviourPool<MapObjectTip>(ResMgr.Load<MapObjectTip>("MapObjectTip"), CommonObjectMgr.PoolParent);
         MonsterTipPool = new MonoBehaviourPool<MonsterTip>(ResMgr.Load<MonsterTip>("MonsterTip"), CommonObjectMgr.PoolParent);
+        hpSliderPool = new MonoBehaviourPool<HPSlider>(ResMgr.Load<HPSlider>("HPSlider"), CommonObjectMgr.PoolParent);
         guidanCanvasUI = new MonoBehaviourPool<Universal.Tutorial.TutorialUIDataEditor>(ResMgr.Load<Universal.Tutorial.TutorialUIDataEditor>("TutorialUIDataEditor"), CommonObjectMgr.PoolParent);
         UIMgr.Event_UIShow += Event_UIShow;
     }
@@ -697,6 +703,12 @@ public class MapMgr : MonoBehaviour
     public static void UnlockHighEndArea(int id)
     {
         unlockedAreaSet.Add(id);
+        MapUnlcokCache area;
+        if (highEndAreaDic.TryGetValue(id, out area) && !area.isUnlock)
+        {
+            area.isUnlock = true;
+            Destroy(area.slider.gameObject);
+        }
         ForEachGrid(grid =>
         {
             if (grid.sealLockId == id)
@@ -717,6 +729,31 @@ public class MapMgr : MonoBehaviour
         {
             Event_UnLockHighArea(id);
         }
+    }
+
+    /// <summary>
+    /// The area of a sealed cell: its cache, read from the unlock table, and its dragon power bar, over
+    /// its cell nearest the middle of the map.
+    /// </summary>
+    void AddHighEndArea(MapGrid grid)
+    {
+        MapUnlcokCache area;
+        Vector3 middle = GetWorldPosByPoint(new Point(mapWidth / 2, mapHeight / 2));
+        Vector3 pos = GetWorldPosByPoint(grid.point);
+        if (!highEndAreaDic.TryGetValue(grid.sealLockId, out area))
+        {
+            area = new MapUnlcokCache();
+            area.data = TableDataMgr.GetSingleMapUnlockData(grid.sealLockId);
+            area.slider = new GameObject("DragonPowerSlider").AddComponent<DragonPowerSlider>();
+            area.slider.area = area;
+            area.slider.transform.SetParent(mapRoot, false);
+            highEndAreaDic.Add(grid.sealLockId, area);
+        }
+        else if (Vector3.Distance(pos, middle) >= Vector3.Distance(area.slider.transform.position, middle))
+        {
+            return;
+        }
+        area.slider.transform.position = pos;
     }
 
     /// <summary>
@@ -1043,6 +1080,7 @@ public class MapMgr : MonoBehaviour
                 {
                     grid.sealLock = new GameObject("SealLock");
                     grid.sealLock.transform.SetParent(grid.Terrain.transform, false);
+                    AddHighEndArea(grid);
                 }
                 else
                 {
@@ -1208,6 +1246,14 @@ public class MapMgr : MonoBehaviour
                 }
             }
         }
+        foreach (MapUnlcokCache area in highEndAreaDic.Values)
+        {
+            if (area.slider != null)
+            {
+                Destroy(area.slider.gameObject);
+            }
+        }
+        highEndAreaDic.Clear();
         Instance.MapGrids = null;
         mapWidth = 0;
         mapHeight = 0;

@@ -356,6 +356,7 @@ public class MapObject : MonoBehaviour, IFingerResponse
             MapMgr.clickToCollectTipPool.RecycleInstance(clickToCollectTip);
             clickToCollectTip = null;
         }
+        RecycleHpSlider();
     }
 
     public void ReturnPoolClearAssociation()
@@ -680,6 +681,11 @@ public class MapObject : MonoBehaviour, IFingerResponse
         else if (tapData != null && ClickOutPutCurrentMount > 0)
         {
             ClickOutput();
+        }
+        else if ((ObjectType == MapObjectType.RestingBuilding && SleeperList.Count > 0) || (ObjectType == MapObjectType.Foundation && FoundationData != null))
+        {
+            // 跳过睡眠或建造
+            UIMgr.ShowUI("SkipTimeUI", this);
         }
     }
 
@@ -1172,6 +1178,10 @@ public class MapObject : MonoBehaviour, IFingerResponse
         {
             return;
         }
+        if (diamond)
+        {
+            PlayerModel.ChangePlayerDataSendServer(MATERIAL_TYPE.MaterialDiamond, AFFECT_MATERIAL_TYPE.EsmtDiamondSkipBuiltTime, -FoundationData.skipNeedDiamond);
+        }
         Point point = StaticPos;
         int buildingId = FoundationData.buildingID;
         DataConvert.StartAddObjectUpdate(this, false);
@@ -1287,7 +1297,7 @@ public class MapObject : MonoBehaviour, IFingerResponse
     public void RequestServer_SkipSleepTime()
     {
         int gem = CalculateSkipSleepTimeGem(SleeperList.Count);
-        PlayerModel.ChangePlayerData(PlayerDataType.CurrentGem, -gem);
+        PlayerModel.ChangePlayerDataSendServer(MATERIAL_TYPE.MaterialDiamond, AFFECT_MATERIAL_TYPE.EsmtSkipMonsterRest, -gem);
         WakeUpSleepers();
         DataConvert.StartAddObjectUpdate(this);
         DataConvert.ConverUpdateObjectToSendServer(Object_act_type.Update);
@@ -1343,13 +1353,30 @@ public class MapObject : MonoBehaviour, IFingerResponse
         tip.Init(tipIndex, this);
     }
 
+    HPSlider hpSlider;
+
+    /// <summary>
+    /// 战斗血条: a bar of the pool in the camp's colour over the fighter, recycled when the fight ends or it dies.
+    /// </summary>
     public void PlunderBindHpSlider(Color color)
     {
         CurrentHP = CurrentHP > 0 ? CurrentHP : MaxHP;
+        if (hpSlider == null)
+        {
+            hpSlider = MapMgr.hpSliderPool.GetInstance();
+            hpSlider.transform.SetParent(tipMountPosition, false);
+        }
+        hpSlider.slider.foreground.color = color;
+        hpSlider.InitializeHpSlider(CurrentHP, MaxHP);
     }
 
     public void RecycleHpSlider()
     {
+        if (hpSlider != null)
+        {
+            MapMgr.hpSliderPool.RecycleInstance(hpSlider);
+            hpSlider = null;
+        }
     }
 
     public void MoveToAttackStatusEnter()
@@ -1454,10 +1481,15 @@ public class MapObject : MonoBehaviour, IFingerResponse
             return;
         }
         CurrentHP = Math.Max(0, CurrentHP - damage);
+        if (hpSlider != null)
+        {
+            hpSlider.SetValueWithAniamtion(CurrentHP, MaxHP);
+        }
         if (CurrentHP > 0)
         {
             return;
         }
+        RecycleHpSlider();
         if (Event_SelfDeadBeforAnimation != null)
         {
             Event_SelfDeadBeforAnimation(this);

@@ -19,8 +19,22 @@ public class MonsterDetailUICtrl : UIBase
        
     }
 
+    /// <summary>
+    /// A kind of monster (the handbook's): the panel shows it through a monster of that kind kept off
+    /// the map (inactive, so it never acts).
+    /// </summary>
     public void InitData(MapObjectData data)
     {
-
+        if (monster == null)
+        {
+            GameObject go = new GameObject("Monster");
+            go.SetActive(false);
+            go.transform.SetParent(transform, false);
+            monster = go.AddComponent<MapObject>();
+        }
+        monster.InitBasicData(data);
+        detail.Init(monster);
     }
+
+    private MapObject monster;
 }

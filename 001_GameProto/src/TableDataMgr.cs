@@ -503,6 +503,14 @@ public static class TableDataMgr
     }
     #endregion
 
+    #region 区域解锁表
+    private static Table<MapUnlockData> mapUnlockTable;
+    public static MapUnlockData GetSingleMapUnlockData(int id)
+    {
+        return GetSingle(Load(ref mapUnlockTable, Event_LoadMapUnlockDataTable, "MapUnlockDataTable", t => t.mapUnlockDataTable, r => r.id), id);
+    }
+    #endregion
+
     #region 出生事件表
     private static Table<SpawnEventData> spawnEventTable;
     private static Table<SpawnEventData> LoadSpawnEvent()

@@ -247,6 +247,12 @@ public class GameServer
         // section means none (e.g. the sign-in sections).
         IMessage answer = filled.Contains(type) ? Empty(type, new List<MessageDescriptor>()) : (IMessage)Activator.CreateInstance(type.ClrType);
         CarryBack(msg.data, answer);
+        if (answer is Plunder_response raid && Plunder_event.Parser.ParseFrom(msg.data).Operate is Plunder_operate.Match or Plunder_operate.Revenge)
+        {
+            // The AI met (a match's, or the revenge the first raid is) defends its camp with the first
+            // monster of the monster table.
+            raid.DefenseArmy.Add(AiDefender());
+        }
         if (answer is Rank_response rank)
         {
             rank.Data.Type = Rank_event.Parser.ParseFrom(msg.data).Type;
@@ -477,6 +483,16 @@ public class GameServer
             }
         }
         return icons;
+    }
+
+    // A raid's AI defender: the first row of MonsterAttributesDataTable.
+    private static Monster_data AiDefender()
+    {
+        using (JsonDocument table = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), "MonsterAttributesDataTable.json"))))
+        {
+            uint id = (uint)table.RootElement.GetProperty("monsterAttributesDataTable")[0].GetProperty("id").GetInt32();
+            return new Monster_data { Identity = new Monster_identity_data { OnlyId = 1, MonsterId = id } };
+        }
     }
 
     // The level-0 tasks of TaskDataTable that no other task names as its next one.
