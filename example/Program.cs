@@ -311,10 +311,10 @@ static class Program
             {
                 Vector3 at = cam.WorldToScreenPoint(obj.transform.position);
                 // A fighter's health bar (its blood text), while it has one.
-                HPSlider hp = obj.GetComponentInChildren<HPSlider>();
+                HPSlider[] hp = obj.GetComponentsInChildren<HPSlider>();
                 Console.WriteLine("  " + obj.Id + " " + L10NMgr.GetText(obj.BasicData.name) + " cell " + MapMgr.Instance.GetPointByWorldPos(obj.transform.position)
                     + " at " + at.x.ToString("0", CultureInfo.InvariantCulture) + " " + at.y.ToString("0", CultureInfo.InvariantCulture)
-                    + (hp != null ? " health bar " + hp.bloodText.text : ""));
+                    + (hp.Length > 0 ? " health bar " + hp[0].bloodText.text : ""));
             }
         // A sealed high-end area's dragon power bar, where a tap opens its unlock.
         foreach (MapUnlcokCache area in MapMgr.highEndAreaDic.Values)

@@ -135,13 +135,14 @@ public class MapObjectScreensTests
 
 			MapObject dragon = PlunderFightingMgr.Instance.PlayerSquad[0];
 			MapObject enemy = PlunderFightingMgr.Instance.EnemySquad[0];
-			Assert.Equal(PlunderFightingMgr.Player_Color, dragon.GetComponentInChildren<HPSlider>().slider.foreground.color);
-			Assert.Equal(PlunderFightingMgr.Enemy_Color, enemy.GetComponentInChildren<HPSlider>().slider.foreground.color);
-			Assert.Equal("100/100", enemy.GetComponentInChildren<HPSlider>().bloodText.text);
+			Assert.Equal(PlunderFightingMgr.Player_Color, Assert.Single(dragon.GetComponentsInChildren<HPSlider>()).slider.foreground.color);
+			HPSlider enemyBar = Assert.Single(enemy.GetComponentsInChildren<HPSlider>());
+			Assert.Equal(PlunderFightingMgr.Enemy_Color, enemyBar.slider.foreground.color);
+			Assert.Equal("100/100", enemyBar.bloodText.text);
 			Online.Pump(() => !PlunderFightingMgr.IsFighting);
 
-			Assert.Null(dragon.GetComponentInChildren<HPSlider>());
-			Assert.Null(enemy.GetComponentInChildren<HPSlider>());
+			Assert.Empty(dragon.GetComponentsInChildren<HPSlider>());
+			Assert.Empty(enemy.GetComponentsInChildren<HPSlider>());
 		}
 	}
 }
