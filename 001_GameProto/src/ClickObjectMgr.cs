@@ -31,7 +31,8 @@ public class ClickObjectMgr : MonoBehaviour
         {
             foreach (MapObject obj in list)
             {
-                if (obj.StaticMapGridList.Count > 0 || !obj.gameObject.activeInHierarchy)
+                // A sleeper's entity is hidden in its nest: the tap goes to the nest.
+                if (obj.StaticMapGridList.Count > 0 || !obj.entityTransform.gameObject.activeInHierarchy)
                 {
                     continue;
                 }

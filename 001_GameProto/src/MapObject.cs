@@ -150,6 +150,8 @@ public class MapObject : MonoBehaviour, IFingerResponse
     public void InitBasicData(MapObjectData data)
     {
         BasicData = data;
+        // Not a foundation till InitialzieFoundationData: the prefab's serialized field holds a blank row.
+        FoundationData = null;
         monsterData = TableDataMgr.GetSingleMonsterAttributesData(data.id);
         tapData = data.canClick ? TableDataMgr.GetSingleTapEventData(data.id) : null;
         harvestData = data.canHarvest ? TableDataMgr.GetSingleHarvestEventData(data.id) : null;
