@@ -4,7 +4,8 @@
 // where the reply has them (lists the client reads unchecked there, empty). It keeps no game state: only the
 // user id of each account, for its run (a guest account's id is read back from its name), and the
 // name a connection's player took, for that connection. A new account's first tasks and default
-// avatars come from the data tables; the month's check-in is a plain one (CheckActivity).
+// avatars come from the data tables; the month's check-in is a plain one (CheckActivity); a raid's AI
+// defends with the monster table's first monster (AiDefender).
 // Start: dotnet run --project stubs/GameServer [port]
 // (the port defaults to GameServerPort in 001_GameProto/Resources/config.json).
 using GameProto;
