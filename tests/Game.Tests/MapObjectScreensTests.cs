@@ -53,6 +53,19 @@ public class MapObjectScreensTests
 	}
 
 	[Fact]
+	public void DragonOnTheCampBuildsNothingButFoundations()
+	{
+		OnCamp(() =>
+		{
+			MapMgr.GetEntityMapObject(50101);
+			EngineLoop.Run(240f);
+
+			Assert.Equal(30101, MapMgr.Instance.GetMapGridData(new Point(10, 10)).Entity.Id);
+			Assert.Equal(74001, MapMgr.Instance.GetMapGridData(new Point(6, 6)).Entity.Id);
+		});
+	}
+
+	[Fact]
 	public void SealedAreaTappedUnlocksWithTheDragonPowerItNeeds()
 	{
 		OnCamp(() =>
