@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -5,4 +6,5 @@ using UnityEngine;
 /// </summary>
 public class MapUnlockDataTable : ScriptableObject
 {
+    public List<MapUnlockData> mapUnlockDataTable;
 }
