@@ -57,7 +57,7 @@ public static class Camp
 
 	// The screens stay subscribed to the models' static events for the game's life; a scene reset
 	// (the tests' own) takes the screens, so their handlers go too.
-	static void DropHandlersOfDestroyedObjects()
+	public static void DropHandlersOfDestroyedObjects()
 	{
 		foreach (Type type in typeof(GameMgr).Assembly.GetTypes())
 			foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static))

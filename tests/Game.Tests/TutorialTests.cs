@@ -29,6 +29,8 @@ public class TutorialTests : IDisposable
 	public TutorialTests()
 	{
 		EngineLoop.Reset();
+		// The boot scene's TutorialMgr of an earlier test loads the guide's own rows: it went with that scene.
+		Camp.DropHandlersOfDestroyedObjects();
 		TableDataEventMgr.BindAllEvent();
 		TutorialUIModel.Init();
 		TutorialModel.TutorialDataList.Clear();
