@@ -113,7 +113,8 @@ namespace DG.Tweening
                 t.active = false;
                 return;
             }
-            t.Goto(Mathf.Clamp(time - item.start, 0f, item.end - item.start));
+            // Past its end, a nested tween goes to its own full length: item.end - item.start can round below it.
+            t.Goto(time >= item.end ? t.duration * System.Math.Max(t.loops, 1) : Mathf.Clamp(time - item.start, 0f, item.end - item.start));
         }
 
         void RewindItems()
