@@ -27,6 +27,7 @@ public class GemBarTests : IDisposable
 	public void GemsOfARewardWindowShowOnTheGemBarOnceTheyLand()
 	{
 		MainUICtrl main = (MainUICtrl)UIMgr.ShowUI("MainUI");
+		int gems = PlayerModel.Data.CurrentGem;
 		// each flight draws its own burst, pause and time
 		for (int claim = 1; claim <= 5; claim++)
 		{
@@ -37,7 +38,7 @@ public class GemBarTests : IDisposable
 			CommonObjectMgr.GetObjectCtrl.confirmButton.onClick.Invoke();
 			for (int i = 0; i < 120; i++) EngineLoop.Frame();
 
-			Assert.Equal((claim * 10).ToString(), main.gemBar.text.text);
+			Assert.Equal((gems + claim * 10).ToString(), main.gemBar.text.text);
 		}
 	}
 }
