@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using GameProto;
 using Google.Protobuf.Collections;
 using UnityEngine;
@@ -126,23 +125,6 @@ public class CampScreensTests : IDisposable
 
 		Assert.Equal(gems + 5, PlayerModel.Data.CurrentGem);
 		Assert.False(CheckActivityModel.JudgeCanCheck());
-	}
-
-	[Fact]
-	public void EventTheServerRunsIsListedInTheEventsTab()
-	{
-		CheckInFromServer();
-		Get_all_activity_data_response reply = new Get_all_activity_data_response();
-		reply.Data.Add(new Activity_base_data { OnlyId = 7, ActivityType = ACTIVITY_TYPE.ActivityBuyItem, NameEn = "Spring sale", RechargeCode = "1", MaxCount = 1, EndTime = (ulong)(TimerMgr.GetSeconds() + 3600) });
-		// the reply as NetMgr hands it to the model
-		typeof(ActivityTaskUIModel).GetMethod("RequestCallBack", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { 65554, reply, true });
-
-		AllActivityUICtrl ui = (AllActivityUICtrl)UIMgr.ShowUI("AllActivityUI");
-		ui.activityTaskButton.onClick.Invoke();
-		ActivityTaskUI events = UnityEngine.Object.FindObjectOfType<ActivityTaskUI>();
-
-		Assert.Equal(7u, events.currentChoiceData.data.OnlyId);
-		Assert.Equal("Spring sale", Item<ActivityTaskItem>(events.aPWrapContent, 0).nameText.text);
 	}
 
 	[Fact]

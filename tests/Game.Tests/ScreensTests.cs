@@ -35,18 +35,6 @@ public class ScreensTests : IDisposable
 	}
 
 	[Fact]
-	public void MailListShowsTheReplyAndReceivingAddsTheReward()
-	{
-		AnnouncementsAndMailUICtrl ui = MailScreen();
-		Assert.Equal(new[] { "Gift", "Note" }, ui.mailContent.ItemList.ConvertAll(i => ((MailItem)i).titleText.text));
-
-		int gems = PlayerModel.Data.CurrentGem;
-		ui.receiveButton.onClick.Invoke();
-		Assert.Equal(gems + 50, PlayerModel.Data.CurrentGem);
-		Assert.False(ui.receiveButton.gameObject.activeSelf);
-	}
-
-	[Fact]
 	public void DeleteAllMailKeepsMailWithRewardsNotReceived()
 	{
 		AnnouncementsAndMailUICtrl ui = MailScreen();

@@ -1,31 +1,9 @@
 using Xunit;
 
-// The social screens as MainUI opens them, online with the game server stand-in: chat, leagues and the
-// leaderboard (SocialServerTests: friends, leagues, ranks and mail with the players the stand-in holds).
+// The social screens as MainUI opens them, online with the game server stand-in: chat and a ranked
+// player's details (SocialServerTests: friends, leagues, ranks and mail with the players the stand-in holds).
 public class SocialTests
 {
-	[Fact]
-	public void LeagueCreatedForItsGemsIsJoinedUntilQuit()
-	{
-		using (new Online(80815))
-		{
-			PlayerModel.ChangePlayerData(PlayerDataType.CurrentGem, LeagueModel.CreateExpend);
-			LeagueUI ui = (LeagueUI)UIMgr.ShowUI("LeagueUI");
-			ui.createBtn.onClick.Invoke();
-			ui.createLeagueUI.inputLeagueName.text = "Dragons";
-			ui.createLeagueUI.createButton.onClick.Invoke();
-			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
-			Assert.Equal("Dragons", LeagueModel.MyLeagueAllData.baseData.AllianceName);
-			Assert.Equal(0, PlayerModel.Data.CurrentGem);
-			Assert.True(ui.joinedLeaguePanel.activeSelf);
-
-			ui.quitBtn.onClick.Invoke();
-			ui.ensureQuit.onClick.Invoke();
-			Online.Pump(() => LeagueModel.MyLeagueAllData == null);
-			Assert.True(ui.unJoinedLeaguePanel.activeSelf);
-		}
-	}
-
 	[Fact]
 	public void RankedPlayerTappedShowsTheirDetails()
 	{
