@@ -35,7 +35,8 @@ public class SignInTests : IDisposable
 		server.Stop();
 		UIMgr.HideAllUI();
 		PlayerProfile.ClearAccountData();
-		EngineLoop.Reset();
+		// the boot scene's TutorialMgr and screens go with their handlers on the models' events
+		Camp.Leave(loadedUid);
 	}
 
 	private void OnStartLoadGameData(int uid)
