@@ -25,6 +25,7 @@ static class Program
     const string GUIDE = "guide";
     static bool paused;
     static readonly List<string> tipsShown = new List<string>();
+    static string printed = "";
 
     static void Main()
     {
@@ -93,7 +94,8 @@ static class Program
 
     // Frames, at about four times real speed so that the network keeps up, until the screens have not changed
     // for 0.4 s of real time (at most 4 s) and no request waits for its reply or the link being made (at most 15 s).
-    // A countdown's ticking is no change; a tip shown meanwhile is kept for the printout.
+    // A countdown's ticking is no change; a tip shown meanwhile is kept for the printout, as is a screen that opens
+    // and closes meanwhile (MainAndChapterSwichUI, the passage between the camp and a chapter).
     static void Settle()
     {
         tipsShown.Clear();
@@ -107,13 +109,23 @@ static class Program
             Run(5 * EngineLoop.FrameStep);
             string now = Snapshot();
             foreach (string item in now.Split('\n'))
-                if (item.StartsWith("  " + TIP_CANVAS) && !tipsShown.Contains(item))
+                if ((item.StartsWith("  " + TIP_CANVAS) || Came(item, printed)) && !tipsShown.Contains(item))
                     tipsShown.Add(item);
             now = Steady(now);
             if (now != last)
                 still.Restart();
             last = now;
         }
+    }
+
+    // An item of a screen (not the guide's, not a tip's) that the printout given does not hold (the last one: the
+    // screen opened since).
+    static bool Came(string item, string printout)
+    {
+        string path = Regex.Replace(item, @"^  (\[\w+\] )?", "");
+        int slash = path.IndexOf('/');
+        return item.StartsWith("  ") && slash > 0 && !path.StartsWith(GUIDE + "/") && !path.StartsWith(TIP_CANVAS)
+            && !printout.Contains("=== " + path.Substring(0, slash) + " ===\n");
     }
 
     // The printout with the times a countdown shows (12:34, 01:02:03, 1d 01:02:03) blanked.
@@ -311,10 +323,10 @@ static class Program
 
     static void Print()
     {
-        string snapshot = Snapshot();
+        string snapshot = printed = Snapshot();
         Console.Write(snapshot);
         // The tips that came and went while the screens settled.
-        List<string> gone = tipsShown.FindAll(item => !snapshot.Contains(item + "\n"));
+        List<string> gone = tipsShown.FindAll(item => !snapshot.Contains(item + "\n") && (item.StartsWith("  " + TIP_CANVAS) || Came(item, snapshot)));
         if (gone.Count > 0)
             Console.Write("=== tips shown ===\n" + string.Join("\n", gone) + "\n");
         if (paused)
