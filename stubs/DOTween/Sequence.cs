@@ -10,7 +10,7 @@ namespace DG.Tweening
         {
             public Tween tween;
             public TweenCallback callback;
-            public float start, end;
+            public float start, end, length;
             public bool fired;
         }
 
@@ -36,7 +36,7 @@ namespace DG.Tweening
             t.autoKill = false;
             if (t.loops < 0)
                 t.loops = 1;
-            Item item = new Item { tween = t, start = atPosition, end = atPosition + t.duration * System.Math.Max(t.loops, 1) };
+            Item item = new Item { tween = t, start = atPosition, end = atPosition + t.duration * System.Math.Max(t.loops, 1), length = t.duration * System.Math.Max(t.loops, 1) };
             items.Add(item);
             lastInsertTime = atPosition;
             if (item.end > duration)
@@ -113,8 +113,8 @@ namespace DG.Tweening
                 t.active = false;
                 return;
             }
-            // Past its end, a nested tween goes to its own full length: item.end - item.start can round below it.
-            t.Goto(time >= item.end ? t.duration * System.Math.Max(t.loops, 1) : Mathf.Clamp(time - item.start, 0f, item.end - item.start));
+            // Past its end, a nested tween goes to its full length as inserted: item.end - item.start can round below it.
+            t.Goto(time >= item.end ? item.length : Mathf.Clamp(time - item.start, 0f, item.end - item.start));
         }
 
         void RewindItems()
