@@ -56,8 +56,8 @@ public class LoginTests : IDisposable
 		then();
 	}
 
-	[Fact]
-	public void GuestRegisteredGetsAUserIdAndTheSavedAccountLogsStraightInAtTheNextStart()
+	// A guest account registered, as the first-login panel's "play now" does once connected.
+	private static void RegisterGuest()
 	{
 		bool registered = false;
 		Action onRegister = () => registered = true;
@@ -67,6 +67,12 @@ public class LoginTests : IDisposable
 		Connected(LoginUIModel.RegisterGuestAccount);
 		Online.Pump(() => registered);
 		LoginUIModel.Event_RegisterSucceed -= onRegister;
+	}
+
+	[Fact]
+	public void GuestRegisteredGetsAUserIdAndTheSavedAccountLogsStraightInAtTheNextStart()
+	{
+		RegisterGuest();
 		int uid = LoginUIModel.UserAccount.userID;
 		Assert.NotEqual(0, uid);
 		Assert.True(LoginUIModel.IsFirstLogin);
@@ -109,14 +115,7 @@ public class LoginTests : IDisposable
 	public void WrongPasswordIsRefusedAndTheFirstLoginPanelComesBack()
 	{
 		LoginUI ui = (LoginUI)UIMgr.ShowUI("LoginUI", LoginType.Idle);
-		bool registered = false;
-		Action onRegister = () => registered = true;
-		LoginUIModel.Event_RegisterSucceed += onRegister;
-		LoginUIModel.ActionAfterConnectedType = ActionAfterConnected.RegistGuestAccount;
-		GameMgr.Instance.ConnectGameServer();
-		Connected(LoginUIModel.RegisterGuestAccount);
-		Online.Pump(() => registered);
-		LoginUIModel.Event_RegisterSucceed -= onRegister;
+		RegisterGuest();
 		string account = LoginUIModel.UserAccount.account;
 		Assert.NotEmpty(LoginUIModel.UserAccount.password);
 
