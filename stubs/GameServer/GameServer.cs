@@ -101,6 +101,8 @@ public class GameServer
         public Dictionary<uint, bool> apFrom = new Dictionary<uint, bool>();
         public List<Mail_data> mails = new List<Mail_data>();
         public List<Activity_base_data> events = new List<Activity_base_data>();
+        // Whether the raids on this player's camp have been shown (RESET_PLUNDER_SHOW).
+        public bool raidsSeen;
     }
 
     private class League
@@ -130,9 +132,11 @@ public class GameServer
     private uint lastUserId = 10000;
     private uint lastAllianceId;
     private uint lastMailId;
-    // From ServerData.json: the players that ask every new account to be friends, the announcements,
+    // From ServerData.json: the players that ask every new account to be friends, the raids of its
+    // players on every new account (start times from the account's creation), the announcements,
     // the mails and events every account has, the check-in's novice and online-reward sections.
     private readonly List<uint> askEveryone = new List<uint>();
+    private readonly List<Plunder_history> raidEveryone = new List<Plunder_history>();
     private Notice_list notices;
     private Mail_data_list mails;
     private Activity_data_list events;
@@ -166,6 +170,15 @@ public class GameServer
                 if (p.GetProperty("asksNewAccounts").GetBoolean())
                 {
                     askEveryone.Add(a.id);
+                }
+                if (p.TryGetProperty("raidsNewAccounts", out JsonElement raid))
+                {
+                    Plunder_history h = JsonParser.Default.Parse<Plunder_history>(raid.GetRawText());
+                    h.EnemyId = a.id;
+                    h.PlayerData = a.player;
+                    h.Level = a.essential.Level;
+                    h.Trophy = a.essential.Trophy;
+                    raidEveryone.Add(h);
                 }
             }
             foreach (JsonElement l in root.GetProperty("leagues").EnumerateArray())
@@ -430,6 +443,18 @@ public class GameServer
                     data.PlayerData.Name = me.player.Name;
                     data.PlayerData.Icon = me.player.Icon;
                     data.PlayerData.AllianceId = me.player.AllianceId;
+                    // The raids on every new account whose time has come, unseen till the game says so.
+                    ulong created = (ulong)new DateTimeOffset(me.created).ToUnixTimeSeconds();
+                    foreach (Plunder_history r in raidEveryone)
+                    {
+                        Plunder_history h = r.Clone();
+                        h.StartTime += created;
+                        h.ShowFlag = me.raidsSeen;
+                        if (h.StartTime <= (ulong)DateTimeOffset.UtcNow.ToUnixTimeSeconds())
+                        {
+                            data.PlunderData.HistoryList.HistoryInfo.Add(h);
+                        }
+                    }
                 }
                 // The resource ceilings, which only the server sets: at 0 the game keeps nothing
                 // the player collects.
@@ -463,6 +488,12 @@ public class GameServer
             case NetAPIDef.eCTS_ALLIANCE_CHAT_EVENT:
                 Chat(s, msg);
                 return;
+            case NetAPIDef.eCTS_GAMESER_RESET_PLUNDER_SHOW:
+                if (me != null)
+                {
+                    me.raidsSeen = true;
+                }
+                break;
             case NetAPIDef.eCTS_MESSAGE_NOTICE_DATA_EVENT:
                 held = new Notice_data_response { Status = Game_common_status.Success, List = notices.Clone() };
                 break;

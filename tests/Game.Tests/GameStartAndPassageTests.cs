@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
-using GameProto;
 using Xunit;
 
 /// <summary>
@@ -16,12 +14,8 @@ public class GameStartAndPassageTests
 	{
 		using (new Online(80831))
 		{
-			// The game data again, as the game server hands it, now with a raid on the camp not yet seen.
-			Login_data data = (Login_data)typeof(LoadGameDataMgr).GetField("loginData", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-			data.PlunderData.HistoryList = new Plunder_history_list();
-			data.PlunderData.HistoryList.HistoryInfo.Add(new Plunder_history { TrophyChange = 12, StartTime = (ulong)TimerMgr.GetSeconds(), PlayerData = new Player_data { Name = "Raider" } });
-			LoadGameDataMgr.GetLoginDataCallBack(12290, data, true);
-			// The game server's announcement shows first, the prompt follows its close.
+			// The game server's announcement shows first, the prompt of the data file's raid on every new
+			// account (Dora's) follows its close.
 			Online.Pump(() => UIMgr.IsOpen("InGameAnnouncementUI") && NetMgr.WaitingReplies == 0);
 			InGameAnnouncementUICtrl announcement = UIMgr.GetUI<InGameAnnouncementUICtrl>("InGameAnnouncementUI");
 			Assert.Equal("Welcome to the islands", announcement.titleText.text);
@@ -30,8 +24,8 @@ public class GameStartAndPassageTests
 			Assert.False(UIMgr.IsOpen("InGameAnnouncementUI"));
 			PlunderInitialPromptUICtrl prompt = UIMgr.GetUI<PlunderInitialPromptUICtrl>("PlunderInitialPromptUI");
 			Assert.True(UIMgr.IsOpen("PlunderInitialPromptUI"));
-			Assert.Equal("+12", prompt.torPhyMountText.text);
-			Assert.Equal("Raider", prompt.sixPlunderList[0].playerNameText.text);
+			Assert.Equal("-9", prompt.torPhyMountText.text);
+			Assert.Equal("Dora", prompt.sixPlunderList[0].playerNameText.text);
 		}
 	}
 

@@ -20,9 +20,11 @@ public class GuideSectionsTests
 	{
 		using (new Online(80841))
 		{
-			// The game server's announcement, over MainUI at the login, closed.
+			// The game server's announcement, over MainUI at the login, closed, then the raid prompt after it.
 			Online.Pump(() => UIMgr.IsOpen("InGameAnnouncementUI"));
 			UIMgr.GetUI<InGameAnnouncementUICtrl>("InGameAnnouncementUI").closeButton.onClick.Invoke();
+			UIMgr.GetUI<PlunderInitialPromptUICtrl>("PlunderInitialPromptUI").confirmButtonClick.onClick.Invoke();
+			Online.Pump(() => !UIMgr.IsOpen("PlunderInitialPromptUI"));
 			Camp.Drag(Camp.Screen(8, 7), Camp.Screen(8, 6));
 			Camp.Drag(Camp.Screen(8, 6), Camp.Screen(8, 6));
 			Online.Pump(() => MapMgr.GetMapObjectEntityCountByID(50101) == 1);
