@@ -13,6 +13,7 @@ using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -34,7 +35,7 @@ static class Program
         Settle();
         Print();
         string line;
-        while (!EngineLoop.QuitRequested && (line = Console.ReadLine()) != null)
+        while (!EngineLoop.QuitRequested && (line = NextLine()) != null)
         {
             line = line.TrimStart();
             string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -132,6 +133,22 @@ static class Program
     static string Steady(string snapshot)
     {
         return Regex.Replace(snapshot, @"\d+(:\d\d)+", "#");
+    }
+
+    static Task<string> pending;
+
+    // The next command. While the person thinks, the game runs on at real speed, as on a phone (its
+    // heartbeat keeps the link); a paused app runs no frames. A piped line is there at once.
+    static string NextLine()
+    {
+        pending = pending ?? Task.Run(() => Console.ReadLine());
+        // A tenth of a second without a line: its three frames.
+        while (!pending.Wait(100) && !EngineLoop.QuitRequested)
+            for (int i = 0; i < 3 && !paused; i++)
+                EngineLoop.Frame();
+        string line = pending.IsCompleted ? pending.Result : null;
+        pending = null;
+        return line;
     }
 
     static void Run(float seconds)

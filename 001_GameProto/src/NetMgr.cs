@@ -58,6 +58,7 @@ public static class NetMgr
     private static bool loggedIn;
     private static double lastSent;
     private static double lastHeard;
+    private static readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
     // In arrival order: a received message, a connect (both null) or a close (its reason).
     private static readonly ConcurrentQueue<(int link, MsgData msg, string closed)> events = new ConcurrentQueue<(int, MsgData, string)>();
     private static readonly Dictionary<int, Callback> callbacks = new Dictionary<int, Callback>();
@@ -77,12 +78,11 @@ public static class NetMgr
         }
     }
 
-    // The player's clock (Unity's real time since the start): the heartbeat keeps time while the game runs.
     private static double Now
     {
         get
         {
-            return Time.realtimeSinceStartup;
+            return clock.Elapsed.TotalSeconds;
         }
     }
 
