@@ -466,8 +466,8 @@ public class GameServer
                 data.GameData.CampData.TaskData.Add(StartingTasks());
                 // The avatars and frames every player has from the start (unlock type 1, Default):
                 // the game takes the server's unlocks as they are.
-                data.GameData.AvatarData.IndexData.Add(DefaultIcons("HeadIconDataTable", "headIconDataTable"));
-                data.GameData.AvatarData.FrameData.Add(DefaultIcons("HeadBoxDataTable", "headBoxDataTable"));
+                data.GameData.AvatarData.IndexData.Add(DefaultIcons("HeadIconDataTable"));
+                data.GameData.AvatarData.FrameData.Add(DefaultIcons("HeadBoxDataTable"));
                 // The first daily chest (the chest table's first row), ready to claim, as the game starts
                 // one when it holds none.
                 data.GameData.TreasureData.DailyBox.ConfigIndex = 1;
@@ -611,15 +611,12 @@ public class GameServer
     private static void AddExp(Account a, uint exp)
     {
         a.essential.Exp += exp;
-        using (JsonDocument table = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), "RoleExpDataTable.json"))))
+        JsonElement rows = Rows("RoleExpDataTable");
+        int last = rows.GetArrayLength() - 1;
+        while (a.essential.Level < last && a.essential.Exp >= rows[(int)a.essential.Level].GetProperty("exp").GetUInt32())
         {
-            JsonElement rows = table.RootElement.GetProperty("roleExpDataTable");
-            int last = rows.GetArrayLength() - 1;
-            while (a.essential.Level < last && a.essential.Exp >= rows[(int)a.essential.Level].GetProperty("exp").GetUInt32())
-            {
-                a.essential.Exp -= rows[(int)a.essential.Level].GetProperty("exp").GetUInt32();
-                a.essential.Level++;
-            }
+            a.essential.Exp -= rows[(int)a.essential.Level].GetProperty("exp").GetUInt32();
+            a.essential.Level++;
         }
     }
 
@@ -1403,43 +1400,44 @@ public class GameServer
         return new Response_get_check_activity { Status = Game_common_status.Success, DailyCheck = daily, DailyCheckStage = stages };
     }
 
+    // The rows of a data table in Resources (its list is named as the table, its first letter small).
+    private static JsonElement Rows(string table)
+    {
+        using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), table + ".json"))))
+        {
+            return doc.RootElement.GetProperty(char.ToLowerInvariant(table[0]) + table.Substring(1)).Clone();
+        }
+    }
+
     // A new account's AP: full, the VIP table's ceiling (apLimit) at VIP 0. At 0 the first chapter, where
     // the guide sends a new player, cannot be entered for the next 50 minutes.
     private static uint NewAccountAP()
     {
-        using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), "VIPDataTable.json"))))
+        foreach (JsonElement row in Rows("VIPDataTable").EnumerateArray())
         {
-            foreach (JsonElement row in doc.RootElement.GetProperty("vIPDataTable").EnumerateArray())
+            if (row.GetProperty("id").GetInt32() == 0)
             {
-                if (row.GetProperty("id").GetInt32() == 0)
-                {
-                    return (uint)row.GetProperty("apLimit").GetInt32();
-                }
+                return (uint)row.GetProperty("apLimit").GetInt32();
             }
         }
         throw new InvalidDataException("VIPDataTable has no VIP 0 row");
     }
 
-    // The rows of an avatar or frame table unlocked by default (unlockType 1), as unlocked.
+    // The daily chest a new account starts with: the first of DailyChestsDataTable.
     private static uint FirstDailyChest()
     {
-        using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), "DailyChestsDataTable.json"))))
-        {
-            return (uint)doc.RootElement.GetProperty("dailyChestsDataTable")[0].GetProperty("index").GetInt32();
-        }
+        return (uint)Rows("DailyChestsDataTable")[0].GetProperty("index").GetInt32();
     }
 
-    private static List<Icon_data> DefaultIcons(string table, string rowsName)
+    // The rows of an avatar or frame table unlocked by default (unlockType 1), as unlocked.
+    private static List<Icon_data> DefaultIcons(string table)
     {
         List<Icon_data> icons = new List<Icon_data>();
-        using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), table + ".json"))))
+        foreach (JsonElement row in Rows(table).EnumerateArray())
         {
-            foreach (JsonElement row in doc.RootElement.GetProperty(rowsName).EnumerateArray())
+            if (row.GetProperty("unlockType").GetInt32() == 1)
             {
-                if (row.GetProperty("unlockType").GetInt32() == 1)
-                {
-                    icons.Add(new Icon_data { Id = (uint)row.GetProperty("id").GetInt32(), FinishFlag = true });
-                }
+                icons.Add(new Icon_data { Id = (uint)row.GetProperty("id").GetInt32(), FinishFlag = true });
             }
         }
         return icons;
@@ -1448,32 +1446,26 @@ public class GameServer
     // A raid's AI defender: the first row of MonsterAttributesDataTable.
     private static Monster_data AiDefender()
     {
-        using (JsonDocument table = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), "MonsterAttributesDataTable.json"))))
-        {
-            uint id = (uint)table.RootElement.GetProperty("monsterAttributesDataTable")[0].GetProperty("id").GetInt32();
-            return new Monster_data { Identity = new Monster_identity_data { OnlyId = 1, MonsterId = id } };
-        }
+        uint id = (uint)Rows("MonsterAttributesDataTable")[0].GetProperty("id").GetInt32();
+        return new Monster_data { Identity = new Monster_identity_data { OnlyId = 1, MonsterId = id } };
     }
 
     // The level-0 tasks of TaskDataTable that no other task names as its next one.
     private static List<Task_data> StartingTasks()
     {
         List<Task_data> heads = new List<Task_data>();
-        using (JsonDocument table = JsonDocument.Parse(File.ReadAllText(Path.Combine(ResourcesDir(), "TaskDataTable.json"))))
+        JsonElement rows = Rows("TaskDataTable");
+        HashSet<int> next = new HashSet<int>();
+        foreach (JsonElement row in rows.EnumerateArray())
         {
-            JsonElement rows = table.RootElement.GetProperty("taskDataTable");
-            HashSet<int> next = new HashSet<int>();
-            foreach (JsonElement row in rows.EnumerateArray())
+            next.Add(row.GetProperty("nextTask").GetInt32());
+        }
+        foreach (JsonElement row in rows.EnumerateArray())
+        {
+            int id = row.GetProperty("id").GetInt32();
+            if (row.GetProperty("level").GetInt32() == 0 && !next.Contains(id))
             {
-                next.Add(row.GetProperty("nextTask").GetInt32());
-            }
-            foreach (JsonElement row in rows.EnumerateArray())
-            {
-                int id = row.GetProperty("id").GetInt32();
-                if (row.GetProperty("level").GetInt32() == 0 && !next.Contains(id))
-                {
-                    heads.Add(new Task_data { Id = (uint)id });
-                }
+                heads.Add(new Task_data { Id = (uint)id });
             }
         }
         return heads;
