@@ -90,6 +90,8 @@ public static class U3DToPlatform
         Debug.Log(string.Format("U3DToPlatform: {0} sign-in for {1} did not succeed", type, purpose));
         // The first-login panel hid itself for the sign-in: it comes back to choose again.
         if (purpose == ThirdPartyAuthorizationPurpose.RegisterOrLogin)
+        {
             UIMgr.GetUI<LoginUI>("LoginUI").ShowFirstLoginPanel();
+        }
     }
 }
