@@ -297,7 +297,8 @@ public class MapObject : MonoBehaviour, IFingerResponse
     public void InitialzieFoundationData(int key, float progress)
     {
         FoundationData = TableDataMgr.GetSingleBuildShopData(key);
-        buildingTime = progress;
+        // progress is the percentage that GetBuildProgress gives and the save keeps.
+        buildingTime = progress / 100f * TOTAL_BUILDING_TIME;
     }
 
     public void InitEffect()

@@ -28,6 +28,7 @@ public class ProgressKeptTests
 			EngineLoop.SetMouse(Camp.Screen(6, 6), false);
 			EngineLoop.Frame();
 			Assert.Equal("Gold chest", main.mapObjectNameText.text);
+			MapMgr.Instance.AddMapObjectEntity(new Point(4, 11), 73201).InitialzieFoundationData(1, 50);
 			main.chapterButton.onClick.Invoke();
 			EngineLoop.Frame();
 
@@ -40,6 +41,8 @@ public class ProgressKeptTests
 			Assert.Equal(GameState.MainSceneMode, GlobalVariable.GameState);
 			Assert.Equal(50802, At(8, 6).Id);
 			Assert.Equal(0, MapMgr.GetMapObjectEntityCountByID(50801));
+			// A building half built is half built again.
+			Assert.Equal(50, At(4, 11).GetBuildProgress());
 			Assert.Equal(string.Empty, main.mapObjectNameText.text);
 		}
 		finally
