@@ -310,12 +310,14 @@ public class MapObject : MonoBehaviour, IFingerResponse
     }
 
     /// <summary>
-    /// 风吹来的叶子: a floating leaf drifts across the map at speed.
+    /// 风吹来的叶子: blown in at the view's left edge (LeafMgr.GetCreatePos), it drifts across the view
+    /// at speed (units a second) and is gone past its right edge; a tap on its way catches it (Tap).
     /// </summary>
     public void InitFloatLeaves(float speed)
     {
-        transform.position = MapMgr.Instance.RandomLandPosition();
-        transform.DOMove(transform.position + new Vector3(speed, 0, 0), 10f);
+        transform.position = LeafMgr.GetCreatePos();
+        float right = CameraGestureMgr.Instance.gameCamera.ScreenToWorldPoint(new Vector3(Screen.width, 0, 0)).x;
+        transform.DOMoveX(right, (right - transform.position.x) / speed).SetEase(Ease.Linear).OnComplete(() => MapMgr.Instance.RemoveMapObjectEntity(this));
     }
 
     /// <summary>
@@ -689,6 +691,18 @@ public class MapObject : MonoBehaviour, IFingerResponse
         {
             // 跳过睡眠或建造
             UIMgr.ShowUI("SkipTimeUI", this);
+        }
+        else if (!BasicData.detachGrid && StaticMapGridList.Count == 0)
+        {
+            // 接住风吹来的叶子: it lands on the free cell nearest to it.
+            List<MapGrid> grids = new List<MapGrid>();
+            if (MapMgr.Instance.GetPlacableGrids(transform.position, BasicData, null, ref grids))
+            {
+                DOTween.Kill(transform, false);
+                MapMgr.Instance.SetMapObjectEntity(grids[0].point, this);
+                DataConvert.addList.Add(this);
+                DataConvert.ConverUpdateObjectToSendServer(Object_act_type.Add);
+            }
         }
     }
 

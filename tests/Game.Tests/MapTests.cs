@@ -55,6 +55,35 @@ public class MapTests : IDisposable
 	}
 
 	[Fact]
+	public void WindLeavesDriftAcrossTheViewFromItsLeftEdgeTillATapCatchesThemOrTheyAreGone()
+	{
+		Camera cam = CameraGestureMgr.Instance.gameCamera;
+		float left = cam.ScreenToWorldPoint(Vector3.zero).x;
+		float right = cam.ScreenToWorldPoint(new Vector3(Screen.width, 0, 0)).x;
+		int sprouts = MapMgr.GetMapObjectEntityCountByID(10101);
+		// a gust of two sprouts a second apart, blown at 2 units a second
+		WindOutput wind = new WindOutput { levelIndex = ChapterModel.CurrentChapterIndex, itemID = 10101, speed = 2, itemOutputInterval = 1, outputCount = 2 };
+		LeafMgr.Instance.WindOutputDic[wind.levelIndex] = wind;
+		LeafMgr.Instance.GenetateItems(wind);
+		EngineLoop.Run(1.5f);
+
+		MapObject leaf = MapMgr.entityMapObjectDic[10101].Find(o => o.StaticMapGridList.Count == 0);
+		Assert.InRange(leaf.transform.position.x, left + 0.9f, left + 1.1f);
+		Assert.InRange(leaf.transform.position.y - cam.transform.position.y, -3, 2);
+		Vector2 at = cam.WorldToScreenPoint(leaf.transform.position);
+		EngineLoop.SetMouse(at, true);
+		EngineLoop.Frame();
+		EngineLoop.SetMouse(at, false);
+		EngineLoop.Frame();
+		// caught, it lands on the camp
+		Assert.Single(leaf.StaticMapGridList);
+
+		EngineLoop.Run((right - left) / 2 + 1);
+		Assert.Equal(sprouts + 1, MapMgr.GetMapObjectEntityCountByID(10101));
+		Assert.True(leaf);
+	}
+
+	[Fact]
 	public void SavedCampLoadsBackAsItWasLeft()
 	{
 		Camp.Drag(Camp.Screen(8, 7), Camp.Screen(8, 6));
