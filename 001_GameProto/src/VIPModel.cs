@@ -766,21 +766,21 @@ public static class VIPModel
         }
         if (currentLevel.sleepTimeReduceRate != 0)
         {
-            string str = string.Format(L10NMgr.GetText(28200012), ((currentLevel.sleepTimeReduceRate - preLevel.sleepTimeReduceRate) * 100).ToString() + "%");
+            string str = string.Format(L10NMgr.GetText(28200012), ((currentLevel.sleepTimeReduceRate - preLevel.sleepTimeReduceRate) * 100).ToString("G7") + "%");
             str = string.Format("<color=#914444FF>{0}.</color>{1}", preStr, str);//914444
             VIPPrivilegeDesList.Add(str);
             preStr++;
         }
         if (currentLevel.builtReduceTimeRate != 0)
         {
-            string str = string.Format(L10NMgr.GetText(28200013), ((currentLevel.builtReduceTimeRate - preLevel.builtReduceTimeRate) * 100).ToString() + "%");
+            string str = string.Format(L10NMgr.GetText(28200013), ((currentLevel.builtReduceTimeRate - preLevel.builtReduceTimeRate) * 100).ToString("G7") + "%");
             str = string.Format("<color=#914444FF>{0}.</color>{1}", preStr, str);//914444
             VIPPrivilegeDesList.Add(str);
             preStr++;
         }
         if (currentLevel.chestReduceRate != 0)
         {
-            string str = string.Format(L10NMgr.GetText(28200008), ((currentLevel.chestReduceRate - preLevel.chestReduceRate) * 100).ToString() + "%");
+            string str = string.Format(L10NMgr.GetText(28200008), ((currentLevel.chestReduceRate - preLevel.chestReduceRate) * 100).ToString("G7") + "%");
             str = string.Format("<color=#914444FF>{0}.</color>{1}", preStr, str);//914444
             VIPPrivilegeDesList.Add(str);
             preStr++;

@@ -101,6 +101,18 @@ public class CampScreensTests : IDisposable
 		Assert.Equal(balls + 1, Balls());
 	}
 
+	[Fact]
+	public void VipPrivilegesShowTheirRatesAsWholePercentages()
+	{
+		VIPUICtrl vip = (VIPUICtrl)UIMgr.ShowUI("VIPUI");
+		vip.morePrerogativButton.onClick.Invoke();
+		vip.vIPPrivilegeRightBtn.onClick.Invoke();
+		vip.vIPPrivilegeRightBtn.onClick.Invoke();
+
+		// level 3's rates are 0.3 (as floats, 30.000002 a hundred times)
+		Assert.Contains(vip.aPWrapPrivilegeDesContent.ItemList, i => i.GetComponent<VIPDesItem>().desText.text.EndsWith("Rest time -30%"));
+	}
+
 	// The game server stand-in, connected, and the month's check-in it hands out, as the game data's
 	// load asks for it (the activity window opens on it).
 	void CheckInFromServer()
