@@ -105,20 +105,22 @@ public class MapMgr : MonoBehaviour
         MonsterTipPool = new MonoBehaviourPool<MonsterTip>(ResMgr.Load<MonsterTip>("MonsterTip"), CommonObjectMgr.PoolParent);
         hpSliderPool = new MonoBehaviourPool<HPSlider>(ResMgr.Load<HPSlider>("HPSlider"), CommonObjectMgr.PoolParent);
         guidanCanvasUI = new MonoBehaviourPool<Universal.Tutorial.TutorialUIDataEditor>(ResMgr.Load<Universal.Tutorial.TutorialUIDataEditor>("TutorialUIDataEditor"), CommonObjectMgr.PoolParent);
-        UIMgr.Event_UIShow += Event_UIShow;
+        UIMgr.Event_UIOpening += Event_UIOpening;
     }
 
     void OnDestroy()
     {
-        UIMgr.Event_UIShow -= Event_UIShow;
+        UIMgr.Event_UIOpening -= Event_UIOpening;
     }
 
     /// <summary>
     /// MainUI shows the base camp: coming from login, a chapter or plunder, the camp is built. The
     /// passage between the camp and the chapters (their choice or one) shows MainAndChapterSwichUI, a
-    /// tip, for SWICH_TIME.
+    /// tip, for SWICH_TIME. The map is built as the screen opens: after the screen is made, so that it
+    /// hears the map's load (MainUI's buttons follow the guide), and before what it shows on the map
+    /// (the guide's step of chapter 1's first play).
     /// </summary>
-    void Event_UIShow(UIBase ui)
+    void Event_UIOpening(UIBase ui)
     {
         if (ui.Name == "MainUI" && GlobalVariable.GameState != GameState.MainSceneMode)
         {

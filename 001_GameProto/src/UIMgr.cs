@@ -12,6 +12,11 @@ public static class UIMgr
 {
     public const string UI_Root_Name = "UIRoot";
 
+    /// <summary>
+    /// Raised as a screen is shown, before its OnSetActiveTrue and OnShow (after its OnCreate).
+    /// </summary>
+    public static event Action<UIBase> Event_UIOpening;
+
     public static event Action<UIBase> Event_UIShow;
 
     public static event Action<UIBase> Event_UIHide;
@@ -77,6 +82,10 @@ public static class UIMgr
         {
             Debug.LogError("UIMgr: no screen " + name);
             return null;
+        }
+        if (Event_UIOpening != null)
+        {
+            Event_UIOpening(ui);
         }
         bool wasOpen = openList.Contains(ui);
         openList.Remove(ui);

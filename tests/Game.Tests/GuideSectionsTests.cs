@@ -6,7 +6,7 @@ using Xunit;
 
 // Guide sections that TutorialMgr and the screens start, on a new account: the plunder guides (the unlock guide to
 // the attack line-up, the fight guide in the raid, the result guide back on the camp), each played to its end and
-// opening what it gates; the ancient god's guide on the first play of chapter 2.
+// opening what it gates; the ancient god's dialogue on the first play of chapter 1, his guide on that of chapter 2.
 public class GuideSectionsTests
 {
 	static void Next(TutorialSection section)
@@ -78,21 +78,58 @@ public class GuideSectionsTests
 		}
 	}
 
+	// Chapter 1 won, as the game data hands it over.
+	static void ChapterOneWon()
+	{
+		RepeatedField<Chapter_data> chapters = new RepeatedField<Chapter_data>();
+		chapters.Add(new Chapter_data { Level = 1, Info = new Chapter_info { FinishCount = 1 } });
+		ChapterModel.LoadDataFromServer(chapters);
+	}
+
+	static void StartChapter(string name)
+	{
+		ChapterSelectUICtrl select = (ChapterSelectUICtrl)UIMgr.ShowUI("ChapterSelectUI");
+		Online.Pump(() => true);
+		select.selectContent.ItemList.Select(i => i.GetComponent<ChapterItem>()).First(i => i.nameText.text == name).itemButton.onClick.Invoke();
+		Online.Pump(() => select.generalChapterInterface.gameObject.activeSelf);
+		select.generalChapterInterface.startButton.onClick.Invoke();
+		Online.Pump(() => GlobalVariable.GameState == GameState.LevelModel);
+	}
+
+	[Fact]
+	public void FirstPlayOfTheFirstChapterShowsTheGodsDialogueThenHisGuideWithItsTips()
+	{
+		using (new Online(80843))
+		{
+			// The first guides done in the session: back on the camp the VIP shop's and the AP's guides unlock, one
+			// shows and the other waits in the guide's queue.
+			foreach (TutorialSection done in new[] { TutorialSection.Save, TutorialSection.NewOwner, TutorialSection.NewTask })
+				TutorialModel.SkipChooseTutorial(done);
+			TutorialMgr.Instance.CheckToShowTutorialUI();
+
+			StartChapter("Chapter 1");
+			Assert.True(TutorialUIModel.IsUIActive(TutorialSection.RescueAncientGod));
+			Next(TutorialSection.RescueAncientGod);
+			Online.Pump(() => UIMgr.IsOpen("AncientGodGuideUI"));
+			Assert.Equal("Chapter 1", UIMgr.GetUI<AncientGodGuideUICtrl>("AncientGodGuideUI").titleText.text);
+
+			// Chapter 1 won: chapter 2 shows the god's guide alone.
+			ChapterModel.ChapterSceneBackChapterSelect();
+			ChapterOneWon();
+			StartChapter("Chapter 2");
+			Online.Pump(() => TutorialUIModel.IsUIActive(TutorialSection.AncientGodGuide));
+			Assert.False(TutorialUIModel.IsUIActive(TutorialSection.RescueAncientGod));
+		}
+	}
+
 	[Fact]
 	public void FirstPlayOfTheSecondChapterShowsTheGodsGuideToItsEnd()
 	{
 		using (new Online(80842))
 		{
-			// Chapter 1 won, as the game data hands it over.
-			RepeatedField<Chapter_data> chapters = new RepeatedField<Chapter_data>();
-			chapters.Add(new Chapter_data { Level = 1, Info = new Chapter_info { FinishCount = 1 } });
-			ChapterModel.LoadDataFromServer(chapters);
-			ChapterSelectUICtrl select = (ChapterSelectUICtrl)UIMgr.ShowUI("ChapterSelectUI");
-			Online.Pump(() => true);
-			select.selectContent.ItemList.Select(i => i.GetComponent<ChapterItem>()).First(i => i.nameText.text == "Chapter 2").itemButton.onClick.Invoke();
-			Online.Pump(() => select.generalChapterInterface.gameObject.activeSelf);
-			select.generalChapterInterface.startButton.onClick.Invoke();
-			Online.Pump(() => GlobalVariable.GameState == GameState.LevelModel && TutorialUIModel.IsUIActive(TutorialSection.AncientGodGuide));
+			ChapterOneWon();
+			StartChapter("Chapter 2");
+			Online.Pump(() => TutorialUIModel.IsUIActive(TutorialSection.AncientGodGuide));
 			Next(TutorialSection.AncientGodGuide);
 			Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.AncientGodGuide));
 		}
