@@ -247,6 +247,7 @@ public class DebugUI : MonoBehaviour
     public void OnSkipAllTutorialButtonClick()
     {
         TutorialModel.SkipAllTutorial();
+        TutorialMgr.Instance.CheckToShowTutorialUI();
     }
 
     /// <summary>

@@ -183,12 +183,13 @@ public static class LoginUIModel
     }
 
     /// <summary>
-    /// The game data is loaded: builds the base camp and shows the main screen.
+    /// The game data is loaded: shows the main screen, on whose opening MapMgr builds the base camp
+    /// (from the login's game state: a logout leaves the game's as it was).
     /// </summary>
     public static void StartGame()
     {
         ChangeLoadingSliderTextType(LoadingSliderTextType.LoadingGameData3);
-        MapMgr.Instance.InitBaseCamp();
+        GlobalVariable.GameState = GameState.LoginModel;
         UIMgr.HideUI("LoginUI");
         UIMgr.ShowUI("MainUI");
     }

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
@@ -26,6 +28,30 @@ public class GameStartAndPassageTests
 			Assert.True(UIMgr.IsOpen("PlunderInitialPromptUI"));
 			Assert.Equal("-9", prompt.torPhyMountText.text);
 			Assert.Equal("Dora", prompt.sixPlunderList[0].playerNameText.text);
+		}
+	}
+
+	[Fact]
+	public void MainScreenShowsTheButtonsTheGuideAllowsFromItsFirstFrame()
+	{
+		using (new Online(80837))
+		{
+			// LoginUI starts the game once the game data is loaded: MainUI on the camp, a new account's guide.
+			LoginUIModel.StartGame();
+			MainUICtrl main = UIMgr.GetUI<MainUICtrl>("MainUI");
+			Button[] gated = { main.plunderUIButton, main.leagueButton, main.shieldButton, main.activityButton, main.chatButton, main.monsterButton };
+			Assert.All(gated, button => Assert.False(button.gameObject.activeSelf));
+
+			// The debug menu's skip shows them at once; the account's next start, its game loaded from its save
+			// with the guide done, shows them on a new MainUI.
+			GameObject.Find(BootScene.DEBUG_UI).GetComponent<DebugUI>().skipTutorialButton.onClick.Invoke();
+			Assert.All(gated, button => Assert.True(button.gameObject.activeSelf));
+			LocalCache.SaveAllData();
+			UIMgr.DestoryUI("MainUI");
+			LoadGameDataMgr.LoadCacheGameData();
+			LoginUIModel.StartGame();
+			main = UIMgr.GetUI<MainUICtrl>("MainUI");
+			Assert.True(main.plunderUIButton.gameObject.activeSelf && main.activityButton.gameObject.activeSelf);
 		}
 	}
 
