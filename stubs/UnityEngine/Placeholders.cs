@@ -1,9 +1,10 @@
 // Part of the Unity stand-in (not Unity API): blank placeholders for the prefabs and art that exist only in the
 // Unity project. A placeholder prefab carries its script; the script's serialized references are filled with
 // blank objects named after the fields (depth-limited), each in a blank group of the same name, so that a
-// field object's parent is its own group, not the screen. A component field takes that component from the
-// object itself or its parents when one is there; else a new field object carries it. A panel script that
-// shows and hides itself (ShowUI and HideUI) is one per prefab, at its top level beside the other panels
+// field object's parent is its own group, not the screen. A field of one of the game's scripts takes that
+// script from the object itself or its parents when one is there (a part's reference to the script that holds
+// it, as a guide reply's editor); any other component field gets a new field object of its own. A panel script
+// that shows and hides itself (ShowUI and HideUI) is one per prefab, at its top level beside the other panels
 // (the fields of its type share it), and starts inactive, as it waits hidden in a prefab. Arrays and lists
 // of objects or [Serializable] classes get ArrayLength items, or as many as <Resources>/PrefabListLengths.json
 // gives for "Script.field" (the prefabs' fixed slot lists that the code pairs with data); of an abstract script type, one item of each of
@@ -109,7 +110,7 @@ namespace UnityEngine
             if (ft == typeof(Transform) || ft == typeof(RectTransform)) return FieldObject(go, name).m_Transform;
             if (typeof(Component).IsAssignableFrom(ft))
             {
-                for (Transform p = go.m_Transform; p != null; p = p.m_Parent)
+                for (Transform p = go.m_Transform; p != null && ft.Assembly != typeof(Object).Assembly; p = p.m_Parent)
                     foreach (Component c in p.m_GameObject.m_Components)
                         if (ft.IsInstanceOfType(c) && !c.m_Destroyed) return c;
                 Type t = Concrete(ft);

@@ -182,6 +182,37 @@ public class CampScreensTests : IDisposable
 	}
 
 	[Fact]
+	public void AvatarPickerListsTheAvatarsTipsALockedOneAndChangesTheAvatar()
+	{
+		Avatar_data avatars = new Avatar_data();
+		avatars.IndexData.Add(new Icon_data { Id = 100, FinishFlag = true });
+		avatars.FrameData.Add(new Icon_data { Id = 100, FinishFlag = true });
+		UserInforModel.LoadGameDataFromServer(avatars);
+		// level 3 unlocks avatar 101, whose unlock plays in the picker
+		PlayerModel.ChangePlayerData(PlayerDataType.CurrentExp, 25);
+		UserInforUICtrl ui = (UserInforUICtrl)UIMgr.ShowUI("UserInforUI");
+		ui.userInfor.avatarButton.onClick.Invoke();
+		for (int i = 0; i < 90; i++)
+			EngineLoop.Frame();
+		UserInfor_AvatarInfor picker = ui.avatarInfor;
+		Assert.True(Item<AvatarItem>(picker.headWrapContent, 2).itemButton.gameObject.activeInHierarchy);
+
+		Item<AvatarItem>(picker.headWrapContent, 2).itemButton.onClick.Invoke();
+		picker.confirmButton.onClick.Invoke();
+		Assert.Equal(L10NMgr.GetText(27600015), CommonObjectMgr.ThirdLevelTip.text.text);
+		Item<AvatarItem>(picker.headWrapContent, 1).itemButton.onClick.Invoke();
+		picker.avatarFrameButton.onClick.Invoke();
+		Item<AvatarFrameItem>(picker.frameWrapContent, 0).avatarFrameButton.onClick.Invoke();
+		picker.confirmButton.onClick.Invoke();
+		Assert.Equal(L10NMgr.GetText(27600017), CommonObjectMgr.ThirdLevelTip.text.text);
+		Assert.Equal(101, PlayerModel.Data.AvatarID);
+		Assert.Equal(100, PlayerModel.Data.AvatarBoxID);
+
+		picker.backButton.onClick.Invoke();
+		Assert.True(ui.userInfor.gameObject.activeInHierarchy);
+	}
+
+	[Fact]
 	public void NotificationSwitchedOffStaysOffInTheSavedSettings()
 	{
 		// a switch of the settings screen, as its prefab holds it
