@@ -7,8 +7,9 @@ using Universal.Tutorial;
 /// (Resources/PrefabListLengths.json), set on the loaded prefabs (Resources keeps them) before screens are made
 /// from them: the raid screen's sword animation clip, the guide overlay's dialogue box items (its title, message
 /// and icon, marked as the guide files' dialogue steps name them), the task strips' tip panels (the task's text and
-/// progress), the settings screen's notification switches, the main screen's daily treasure chest, and the debug
-/// menu's and the device console's layout. The boot scene (BootScene) sets it.
+/// progress), the settings screen's notification switches, the main screen's daily treasure chest, the chapter
+/// result's reward cards (two free, then four bought with gems), and the debug menu's and the device console's
+/// layout. The boot scene (BootScene) sets it.
 /// </summary>
 public static class PrefabValues
 {
@@ -43,6 +44,11 @@ public static class PrefabValues
         foreach (ClickToCollectTip tip in new[] { chestObject.chapterTip, chestObject.clickToCollectTip })
             tip.transform.parent.gameObject.SetActive(false);
         chestObject.chapterTip = chestObject.clickToCollectTip = null;
+        // The chapter result's reward cards: the two free picks' cards, then the four that gems buy (10, 20, 30, 40).
+        List<ChapterRwardSelectItem> cards = Resources.Load<GameObject>("ChapterBillingPageUI").GetComponent<ChapterBillingPageUICtrl>()
+            .selectRewardInterface.rewardList;
+        for (int i = 2; i < cards.Count; i++)
+            cards[i].type = ChapterRewardSelectItemType.DiamondBuy;
         // The debug menu's buttons and dropdowns sit in its button container, which its toggle button shows and hides.
         DebugUI debug = Resources.Load<GameObject>(BootScene.DEBUG_UI).GetComponent<DebugUI>();
         foreach (Component part in new Component[] { debug.clearAccount, debug.gameServerDropdown, debug.dataServerDropdown,

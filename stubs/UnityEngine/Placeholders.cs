@@ -7,7 +7,8 @@
 // that shows and hides itself (ShowUI and HideUI) is one per prefab, at its top level beside the other panels
 // (the fields of its type share it), and starts inactive, as it waits hidden in a prefab. Arrays and lists
 // of objects or [Serializable] classes get ArrayLength items, or as many as <Resources>/PrefabListLengths.json
-// gives for "Script.field" (the prefabs' fixed slot lists that the code pairs with data); of an abstract script type, one item of each of
+// gives for "Script.field" (the prefabs' fixed slot lists that the code pairs with data, filled even when the
+// script starts them empty); of an abstract script type, one item of each of
 // its concrete subclasses in name order. Lookups on a placeholder (Find by path, GetChild, GetComponent of a
 // missing concrete type) answer with new blank placeholders, so the scripts run.
 using System;
@@ -27,6 +28,11 @@ namespace UnityEngine
 
         static int Length(FieldInfo f)
         {
+            return Listed(f, out int n) ? n : ArrayLength;
+        }
+
+        static bool Listed(FieldInfo f, out int n)
+        {
             if (s_Lengths == null)
             {
                 string file = System.IO.Path.Combine(EngineLoop.ResourcesPath, "PrefabListLengths.json");
@@ -34,7 +40,7 @@ namespace UnityEngine
                     ? System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, int>>(System.IO.File.ReadAllText(file))
                     : new Dictionary<string, int>();
             }
-            return s_Lengths.TryGetValue(f.DeclaringType.Name + "." + f.Name, out int n) ? n : ArrayLength;
+            return s_Lengths.TryGetValue(f.DeclaringType.Name + "." + f.Name, out n);
         }
 
         internal static GameObject MakePrefab(string name, Type script)
@@ -95,7 +101,7 @@ namespace UnityEngine
             {
                 if (f.DeclaringType.Assembly == typeof(Object).Assembly) continue;
                 object v = f.GetValue(target);
-                if (v == null || (v is Object o && !o))
+                if (v == null || (v is Object o && !o) || (v is IList l && l.Count == 0 && Listed(f, out _)))
                 {
                     v = Make(f.FieldType, f.Name, go, nest, Length(f));
                     if (v != null) f.SetValue(target, v);
