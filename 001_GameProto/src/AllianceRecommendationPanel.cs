@@ -194,7 +194,7 @@ public class AllianceRecommendationPanel : MonoBehaviour
         // The status is reported on success as well as failure; a null response shows nothing.
         if (response != null)
         {
-            LeagueModel.ShowServerResponseStatus(response.Status, true);
+            LeagueModel.ShowServerResponseStatus(response.Status, false);
         }
     }
     #endregion
@@ -259,7 +259,7 @@ public class AllianceRecommendationPanel : MonoBehaviour
         LeagueModel.Request_JoinTheAlliance(data.AllianceId);
     }
 
-    private void Response_ApplyButtonClick(Alliance_base_data data)
+    public static void Response_ApplyButtonClick(Alliance_base_data data)
     {
         if (LeagueModel.AlreadyApplyAlliance(data.AllianceId))
         {

@@ -81,6 +81,7 @@ public class LeagueSearchUI : MonoBehaviour
         CommonAllianceItem item = obj.GetComponent<CommonAllianceItem>();
         item.Event_OnAllianceIconClick += Response_AllianceIconClick;
         item.Event_OnJoinButtonClick += Response_JoinButtonClick;
+        item.Event_OnApplyButtonClick += AllianceRecommendationPanel.Response_ApplyButtonClick;
     }
 
     private void Response_JoinButtonClick(Alliance_base_data data)
@@ -112,7 +113,7 @@ public class LeagueSearchUI : MonoBehaviour
         }
         if (response != null)
         {
-            LeagueModel.ShowServerResponseStatus(response.Status, true);
+            LeagueModel.ShowServerResponseStatus(response.Status, false);
         }
     }
 
