@@ -8,7 +8,8 @@
 // of objects or [Serializable] classes get ArrayLength items, or as many as <Resources>/PrefabListLengths.json
 // gives for "Script.field" (the prefabs' fixed slot lists that the code pairs with data); of an abstract script type, one item of each of
 // its concrete subclasses in name order. Lookups on a placeholder (Find by path, GetChild, GetComponent of a
-// missing concrete type) answer with new blank placeholders, so the scripts run.
+// missing concrete type) answer with new blank placeholders, so the scripts run. A part's field of a sub-panel
+// type (Init, OnShow, OnHide) that the prefab's own script holds in one field is that field's object.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -114,6 +115,8 @@ namespace UnityEngine
                         if (ft.IsInstanceOfType(c) && !c.m_Destroyed) return c;
                 Type t = Concrete(ft);
                 if (t == null) return null;
+                Component screens = ScreensOwn(go, ft);
+                if (screens != null) return screens;
                 bool panel = t.GetMember("ShowUI").Length > 0 && t.GetMember("HideUI").Length > 0;
                 if (panel)
                 {
@@ -151,6 +154,29 @@ namespace UnityEngine
                 object obj = Cloner.NewInstance(ft);
                 FillFields(obj, go, nest + 1);
                 return obj;
+            }
+            return null;
+        }
+
+        // A part's reference to a sub-panel (Init, OnShow, OnHide) of the type that its screen's script holds in one
+        // field of its own is the screen's (the league screen's details and member panels, which its lists open and
+        // refresh; the screen inits them).
+        static Component ScreensOwn(GameObject go, Type ft)
+        {
+            GameObject top = go;
+            while (top.m_Transform.m_Parent != null && top.m_Transform.m_Parent.m_GameObject.m_IsPlaceholder)
+                top = top.m_Transform.m_Parent.m_GameObject;
+            if (top == go || ft.GetMethod("Init") == null || ft.GetMethod("OnShow") == null || ft.GetMethod("OnHide") == null) return null;
+            foreach (Component c in top.m_Components)
+            {
+                FieldInfo[] own = Array.FindAll(Cloner.SerializedFields(c.GetType()), f => f.FieldType == ft);
+                if (own.Length != 1) continue;
+                if (!(own[0].GetValue(c) is Component v) || !v)
+                {
+                    v = (Component)Make(ft, own[0].Name, top, 0);
+                    own[0].SetValue(c, v);
+                }
+                return v;
             }
             return null;
         }
