@@ -4,8 +4,9 @@
 // its run: the accounts made on it (account, password, user id, name, icon, experience and level, and
 // the scores the ranks use, as the game's requests report them), friend requests, friendships and the
 // day's stamina gifts, leagues with their members and applications, each player's mail and events.
-// ServerData.json beside this file holds what a live server already holds: other players, a league,
-// announcements, a mail, events and the check-in's sections. Requests it holds nothing for are
+// ServerData.json beside this file holds what a live server already holds: other players (some ask
+// every new account to be friends, some to join every new league), a league, announcements, a mail,
+// events and the check-in's sections. Requests it holds nothing for are
 // answered Success with the request's fields carried back. A new account's first tasks and default
 // avatars come from the data tables; a raid's AI defends with the monster table's first monster
 // (AiDefender). The game server's web service (https, port 8001: "contact us") logs what it is sent
@@ -132,10 +133,12 @@ public class GameServer
     private uint lastUserId = 10000;
     private uint lastAllianceId;
     private uint lastMailId;
-    // From ServerData.json: the players that ask every new account to be friends, the raids of its
-    // players on every new account (start times from the account's creation), the announcements,
-    // the mails and events every account has, the check-in's novice and online-reward sections.
+    // From ServerData.json: the players that ask every new account to be friends, those that ask to
+    // join every league a player creates, the raids of its players on every new account (start times
+    // from the account's creation), the announcements, the mails and events every account has, the
+    // check-in's novice and online-reward sections.
     private readonly List<uint> askEveryone = new List<uint>();
+    private readonly List<uint> askLeagues = new List<uint>();
     private readonly List<Plunder_history> raidEveryone = new List<Plunder_history>();
     private Notice_list notices;
     private Mail_data_list mails;
@@ -170,6 +173,10 @@ public class GameServer
                 if (p.GetProperty("asksNewAccounts").GetBoolean())
                 {
                     askEveryone.Add(a.id);
+                }
+                if (p.TryGetProperty("asksNewLeagues", out JsonElement asks) && asks.GetBoolean())
+                {
+                    askLeagues.Add(a.id);
                 }
                 if (p.TryGetProperty("raidsNewAccounts", out JsonElement raid))
                 {
@@ -909,6 +916,8 @@ public class GameServer
                 league.members.Add(me.id);
                 leagues[league.baseData.AllianceId] = league;
                 me.player.AllianceId = league.baseData.AllianceId;
+                // The data file's players that ask every new league, those in none, ask to join it.
+                league.applies.AddRange(askLeagues.Where(id => players[id].player.AllianceId == 0));
                 return LeagueData<Create_alliance_response>(league, Game_common_status.Success);
             case NetAPIDef.eCTS_ALLIANCE_GET_DATA:
                 leagues.TryGetValue(Alliance_data_event.Parser.ParseFrom(data).AllianceId, out league);
