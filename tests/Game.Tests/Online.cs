@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -21,6 +22,8 @@ public sealed class Online : IDisposable
 		Universal.Tutorial.TutorialModel.TutorialDataList.Clear();
 		Universal.Tutorial.TutorialModel.TutorialIndexStartDict.Clear();
 		Universal.Tutorial.TutorialModel.TutorialIndexEndDict.Clear();
+		// GameMgr's part when the assets are checked (ResUpdateMgr.Event_DownloadFinish): the league's tables.
+		typeof(LeagueModel).GetMethod("InitializeTableData", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
 		Connect(server);
 		// A guest account's login (its id is read back from its name), as LoginUIModel makes it.
 		LoginUIModel.SetUserAccount("guest" + uid, "pw", GameProto.Platform_type.GuestAndriod);

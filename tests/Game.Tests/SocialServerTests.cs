@@ -90,6 +90,145 @@ public class SocialServerTests
 	}
 
 	[Fact]
+	public void LeaguesIconInTheRecommendedListShowsItsDetailsTillClosed()
+	{
+		using (new Online(80906))
+		{
+			LeagueUI ui = (LeagueUI)UIMgr.ShowUI("LeagueUI");
+			Online.Pump(() => Shown(ui.leagueRecommandUI.allianceWrapContent));
+			Item<CommonAllianceItem>(ui.leagueRecommandUI.allianceWrapContent, 0).allianceIconButton.onClick.Invoke();
+			DetailInfoPanel details = ui.leagueRecommandUI.infoPanel;
+			Online.Pump(() => details.leagueName.text == "Dragon Riders");
+			Online.Pump(() => true);
+			Assert.True(details.gameObject.activeSelf);
+			Assert.Equal("Merge, raid and donate together.", details.announcementInfo.text);
+			details.closeBtn.onClick.Invoke();
+			Assert.False(details.gameObject.activeSelf);
+			Assert.True(Shown(ui.leagueRecommandUI.allianceWrapContent));
+		}
+	}
+
+	[Fact]
+	public void JoinConditionListShowsEachRowsTrophiesAndThePickedOneIsSaved()
+	{
+		using (new Online(80907))
+		{
+			PlayerModel.ChangePlayerData(PlayerDataType.CurrentGem, LeagueModel.CreateExpend);
+			LeagueUI ui = (LeagueUI)UIMgr.ShowUI("LeagueUI");
+			ui.createBtn.onClick.Invoke();
+			ui.createLeagueUI.selectConditionBtn.onClick.Invoke();
+			APWrapContent rows = ui.createLeagueUI.conditionPanel.scrollComponent;
+			Assert.Equal(new[] { ">100", ">600", ">1100", ">1600", ">2100", ">2600", ">3100" },
+				rows.ItemList.Skip(2).Select(r => ((ConditionItem)r).conditonTrophyText.text));
+			Item<ConditionItem>(rows, 3).chooseCondition.onClick.Invoke();
+			ui.createLeagueUI.inputLeagueName.text = "Dragons";
+			ui.createLeagueUI.createButton.onClick.Invoke();
+			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
+			ui.editBtn.onClick.Invoke();
+			Assert.Equal(">600", ui.editInfoPanel.conditionText.text);
+			ui.quitBtn.onClick.Invoke();
+			ui.ensureQuit.onClick.Invoke();
+			Online.Pump(() => LeagueModel.MyLeagueAllData == null);
+		}
+	}
+
+	[Fact]
+	public void LeagueFoundByNameThatTakesRequestsIsAppliedToOnce()
+	{
+		using (new Online(80908))
+		{
+			PlayerModel.ChangePlayerData(PlayerDataType.CurrentGem, LeagueModel.CreateExpend);
+			LeagueUI ui = (LeagueUI)UIMgr.ShowUI("LeagueUI");
+			ui.createBtn.onClick.Invoke();
+			// its join condition: all players, by request
+			ui.createLeagueUI.selectConditionBtn.onClick.Invoke();
+			Item<ConditionItem>(ui.createLeagueUI.conditionPanel.scrollComponent, 0).chooseCondition.onClick.Invoke();
+			ui.createLeagueUI.inputLeagueName.text = "Dragons";
+			ui.createLeagueUI.createButton.onClick.Invoke();
+			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
+			ui.quitBtn.onClick.Invoke();
+			ui.ensureQuit.onClick.Invoke();
+			Online.Pump(() => LeagueModel.MyLeagueAllData == null);
+
+			ui.searchBtn.onClick.Invoke();
+			ui.searchUI.inputLeagueName.text = "Dragons";
+			ui.searchUI.searchBtn.onClick.Invoke();
+			Online.Pump(() => Shown(ui.searchUI.scrollComponent));
+			CommonAllianceItem dragons = Item<CommonAllianceItem>(ui.searchUI.scrollComponent, 0);
+			dragons.applyButton.onClick.Invoke();
+			Online.Pump(() => CommonObjectMgr.ThirdLevelTip.text.text == L10NMgr.GetText(26400006));
+			dragons.applyButton.onClick.Invoke();
+			Assert.Equal(L10NMgr.GetText(26400010), CommonObjectMgr.ThirdLevelTip.text.text);
+		}
+	}
+
+	[Fact]
+	public void TechnologyTabShowsTheSciencesCostsAndADonationPaysStoneForProgress()
+	{
+		using (new Online(80909))
+		{
+			LeagueUI ui = (LeagueUI)UIMgr.ShowUI("LeagueUI");
+			Online.Pump(() => Shown(ui.leagueRecommandUI.allianceWrapContent));
+			Item<CommonAllianceItem>(ui.leagueRecommandUI.allianceWrapContent, 0).joinButton.onClick.Invoke();
+			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
+			ui.technologyBtn.onClick.Invoke();
+			TechnologyInfoPanel tech = ui.technologyUI;
+			Online.Pump(() => tech.gameObject.activeSelf);
+			Assert.Equal(new[] { "100", "500", "100", "500" }, tech.donateCount.Select(t => t.text));
+			Assert.Equal("300", tech.hpCurrentProgress.text);
+
+			PlayerModel.ChangePlayerData(PlayerDataType.CurrentStone, 150);
+			tech.hpDonateBtn.onClick.Invoke();
+			Online.Pump(() => tech.hpCurrentProgress.text == "400");
+			Assert.Equal(50, PlayerModel.Data.CurrentStone);
+			// 50 stone short of the next
+			tech.hpDonateBtn.onClick.Invoke();
+			Assert.True(UIMgr.IsOpen("CurrencyNotEnoughUI"));
+			Online.Pump(() => true);
+			Assert.Equal("400", tech.hpCurrentProgress.text);
+			UIMgr.HideUI("CurrencyNotEnoughUI");
+			ui.quitBtn.onClick.Invoke();
+			ui.ensureQuit.onClick.Invoke();
+			Online.Pump(() => LeagueModel.MyLeagueAllData == null);
+		}
+	}
+
+	[Fact]
+	public void LeaderAgreesToADataFilePlayersRequestThenKicksHerOut()
+	{
+		using (new Online(80910))
+		{
+			PlayerModel.ChangePlayerData(PlayerDataType.CurrentGem, LeagueModel.CreateExpend);
+			LeagueUI ui = (LeagueUI)UIMgr.ShowUI("LeagueUI");
+			ui.createBtn.onClick.Invoke();
+			ui.createLeagueUI.inputLeagueName.text = "Dragons";
+			ui.createLeagueUI.createButton.onClick.Invoke();
+			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
+
+			// the data file's Anna and Dora ask every new league
+			ui.applyInfoBtn.onClick.Invoke();
+			APWrapContent requests = ui.applyInfoPanel.scrollComponent;
+			Online.Pump(() => requests.ItemList.Count == 2);
+			ApplyItem dora = Item<ApplyItem>(requests, 1);
+			Assert.Equal("Dora", dora.userName.text);
+			dora.agree.onClick.Invoke();
+			APWrapContent members = ui.leagueInfoUI.scrollComponent;
+			Online.Pump(() => members.ItemList.Count == 2);
+			UserInfoItem member = members.ItemList.Cast<UserInfoItem>().Single(m => m.userName.text == "Dora");
+			Assert.Equal("2/30", ui.memberCount.text);
+
+			member.ShowInfoDetailBtn.onClick.Invoke();
+			ui.leagueInfoUI.kickoutBtn.onClick.Invoke();
+			Online.Pump(() => members.ItemList.Count == 1);
+			Assert.Equal(80910u, ((UserInfoItem)members.ItemList[0]).UserData.UserId);
+			Assert.Equal("1/30", ui.memberCount.text);
+			ui.quitBtn.onClick.Invoke();
+			ui.ensureQuit.onClick.Invoke();
+			Online.Pump(() => LeagueModel.MyLeagueAllData == null);
+		}
+	}
+
+	[Fact]
 	public void LeaderboardListsThePlayersByTheScoreAskedWithThePlayersOwnRow()
 	{
 		using (new Online(80903))
