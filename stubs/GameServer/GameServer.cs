@@ -8,8 +8,8 @@
 // announcements, a mail, events and the check-in's sections. Requests it holds nothing for are
 // answered Success with the request's fields carried back. A new account's first tasks and default
 // avatars come from the data tables; a raid's AI defends with the monster table's first monster
-// (AiDefender). The game server's web service (https, port 8001: "contact us") logs what it is sent
-// (StartWebService).
+// (AiDefender), and a raid's result check is answered with the new trophy totals (Verify). The
+// game server's web service (https, port 8001: "contact us") logs what it is sent (StartWebService).
 // Start: dotnet run --project stubs/GameServer [port]
 // (the port defaults to GameServerPort in 001_GameProto/Resources/config.json).
 using GameProto;
@@ -119,6 +119,8 @@ public class GameServer
     // SendMailUICtrl's address for the web service: https://{GameServerHost}:8001/contact_us.
     private const int WebServicePort = 8001;
     private const uint NewAccountResourceLimit = 1000;
+    // A new account's trophies, which its first lost raid lowers.
+    private const uint NewAccountTrophies = 100;
     // Gems, as a reward's id (DirectPlayerDataType.Gem).
     private const uint CheckInGem = 3;
     // The most players a rank lists.
@@ -443,6 +445,7 @@ public class GameServer
                     data.PlayerData.Name = me.player.Name;
                     data.PlayerData.Icon = me.player.Icon;
                     data.PlayerData.AllianceId = me.player.AllianceId;
+                    data.EssentialData.Trophy = me.essential.Trophy;
                     // The raids on every new account whose time has come, unseen till the game says so.
                     ulong created = (ulong)new DateTimeOffset(me.created).ToUnixTimeSeconds();
                     foreach (Plunder_history r in raidEveryone)
@@ -525,8 +528,13 @@ public class GameServer
         if (answer is Plunder_response raid && Plunder_event.Parser.ParseFrom(msg.data).Operate is Plunder_operate.Match or Plunder_operate.Revenge)
         {
             // The AI met (a match's, or the revenge the first raid is) defends its camp with the first
-            // monster of the monster table.
+            // monster of the monster table, at the player's trophies.
             raid.DefenseArmy.Add(AiDefender());
+            raid.RankData.Trophy = me != null ? me.essential.Trophy : 0;
+        }
+        if (answer is Plunder_response verified && me != null && Plunder_event.Parser.ParseFrom(msg.data).Operate == Plunder_operate.Verify)
+        {
+            verified.ResultData = Verify(me, Plunder_event.Parser.ParseFrom(msg.data).CheckData);
         }
         if (answer is Rank_response rank)
         {
@@ -599,6 +607,40 @@ public class GameServer
                 me.scores[RANK_TYPE.Level] = Math.Max(Score(me, RANK_TYPE.Level), Finish_level_event.Parser.ParseFrom(data).Level);
                 break;
         }
+    }
+
+    // A raid's result check: the new trophy totals of the player and of the AI it raided, from the
+    // stars won (the request's), the player's trophies and the AI's the request reports, as the game
+    // checks them (PlunderInProgressModel.PlunderCheckData); the player's are kept (its trophies,
+    // its raid rank).
+    private static Plunder_check_result Verify(Account me, Plunder_check_data check)
+    {
+        int mine = (int)me.essential.Trophy;
+        me.essential.Trophy = (uint)Math.Max(0, mine + Trophies(mine, check.EnemyTrophy, check.StarLevel, true));
+        me.scores[RANK_TYPE.Plunder] = me.essential.Trophy;
+        uint enemy = (uint)Math.Max(0, check.EnemyTrophy + Trophies(check.EnemyTrophy, mine, check.StarLevel, false));
+        return new Plunder_check_result { StarLevel = check.StarLevel, MyRank = new Plunder_rank_data { Trophy = me.essential.Trophy }, EnemyRank = new Plunder_rank_data { Trophy = enemy } };
+    }
+
+    // The trophies a raid wins or loses one side (PlunderInProgressModel.GetCupNumber): the attacker
+    // wins with a star, the defender without; the k value of the side's row in RankDataTable (the
+    // last whose needScore it reaches) times its odds (1000 trophies more: ten to one) and a factor
+    // by the stars, rounded up.
+    private static int Trophies(int trophies, int other, uint stars, bool attacker)
+    {
+        float odds = 1 / (1 + (float)Math.Pow(10, (other - trophies) / 1000f));
+        float[] factors = attacker ? new float[] { -0.4f, -0.2f, 0, 0.2f } : new float[] { -0.5f, -0.6f, -0.5f, -0.4f };
+        float factor = stars < factors.Length ? factors[stars] : 0;
+        JsonElement rows = Rows("RankDataTable");
+        float k = rows[0].GetProperty("kValue").GetSingle();
+        foreach (JsonElement row in rows.EnumerateArray())
+        {
+            if (row.GetProperty("needScore").GetInt32() <= trophies)
+            {
+                k = row.GetProperty("kValue").GetSingle();
+            }
+        }
+        return (int)Math.Ceiling(k * ((attacker == stars > 0 ? 1 : 0) - odds) * (1 + factor));
     }
 
     private static uint Score(Account a, RANK_TYPE type)
@@ -1161,6 +1203,8 @@ public class GameServer
     private Account NewAccount(string account, uint id, string password)
     {
         Account a = new Account { account = account, id = id, password = password };
+        a.essential.Trophy = NewAccountTrophies;
+        a.scores[RANK_TYPE.Plunder] = NewAccountTrophies;
         foreach (Mail_data m in mails.List)
         {
             a.mails.Add(m.Clone());

@@ -62,12 +62,14 @@ public class GuideSectionsTests
 			Assert.Equal(21030, TutorialModel.GetSectionIndex(TutorialSection.PlunderFighting));
 			raid.retreatButton.onClick.Invoke();
 			Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.PlunderFighting));
+			// the result check's reply in: the raid's loss recorded
+			Online.Pump(() => NetMgr.WaitingReplies == 0);
 			raid.returnPlunderUIButton.onClick.Invoke();
-			Online.Pump(() => GlobalVariable.GameState == GameState.MainSceneMode && TutorialUIModel.IsUIActive(TutorialSection.PlunderWin));
+			Online.Pump(() => GlobalVariable.GameState == GameState.MainSceneMode && TutorialUIModel.IsUIActive(TutorialSection.PlunderFail));
 
-			Next(TutorialSection.PlunderWin);
-			Next(TutorialSection.PlunderWin);
-			Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.PlunderWin));
+			Next(TutorialSection.PlunderFail);
+			Next(TutorialSection.PlunderFail);
+			Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.PlunderFail));
 			Assert.True(TutorialUIModel.IsUIActive(TutorialSection.Hint_HideShowButton));
 			Next(TutorialSection.Hint_HideShowButton);
 			Assert.True(TutorialModel.IsTutorialComplete(TutorialSection.Hint_HideShowButton));

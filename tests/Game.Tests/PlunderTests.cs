@@ -4,31 +4,56 @@ using Xunit;
 // battle screen, the result and back to the camp.
 public class PlunderTests
 {
+	// The starting camp's eggs merged as the guide has it, and the big egg tapped: a baby dragon, which
+	// raids from PlunderUI.
+	static PlunderInProgressUICtrl Raid()
+	{
+		Camp.Drag(Camp.Screen(8, 7), Camp.Screen(8, 6));
+		Camp.Drag(Camp.Screen(8, 6), Camp.Screen(8, 6));
+		Online.Pump(() => MapMgr.GetMapObjectEntityCountByID(50101) == 1);
+
+		PlunderUICtrl ui = (PlunderUICtrl)UIMgr.ShowUI("PlunderUI");
+		ui.battleUIButton.onClick.Invoke();
+		Online.Pump(() => ui.plunderlineUpUI.aPWrapContent.ItemList.Count > 0);
+		ui.plunderlineUpUI.aPWrapContent.ItemList[0].GetComponent<PlunderllineUpItem>().itemButton.onClick.Invoke();
+		ui.plunderlineUpUI.conserveButton.onClick.Invoke();
+		Assert.Equal(1, PlunderUIModel.GetCurrentBattleLineUpMount());
+		ui.plunderButton.onClick.Invoke();
+		Online.Pump(() => UIMgr.IsOpen("PlunderInProgressUI"));
+		return UIMgr.GetUI<PlunderInProgressUICtrl>("PlunderInProgressUI");
+	}
+
 	[Fact]
 	public void DragonInTheLineUpRaidsAndRetreatsWithTheResult()
 	{
 		using (new Online(80819))
 		{
-			// The starting camp's eggs merged as the guide has it, and the big egg tapped: a baby dragon.
-			Camp.Drag(Camp.Screen(8, 7), Camp.Screen(8, 6));
-			Camp.Drag(Camp.Screen(8, 6), Camp.Screen(8, 6));
-			Online.Pump(() => MapMgr.GetMapObjectEntityCountByID(50101) == 1);
-
-			PlunderUICtrl ui = (PlunderUICtrl)UIMgr.ShowUI("PlunderUI");
-			ui.battleUIButton.onClick.Invoke();
-			Online.Pump(() => ui.plunderlineUpUI.aPWrapContent.ItemList.Count > 0);
-			ui.plunderlineUpUI.aPWrapContent.ItemList[0].GetComponent<PlunderllineUpItem>().itemButton.onClick.Invoke();
-			ui.plunderlineUpUI.conserveButton.onClick.Invoke();
-			Assert.Equal(1, PlunderUIModel.GetCurrentBattleLineUpMount());
-			ui.plunderButton.onClick.Invoke();
-			Online.Pump(() => UIMgr.IsOpen("PlunderInProgressUI"));
-
-			PlunderInProgressUICtrl raid = UIMgr.GetUI<PlunderInProgressUICtrl>("PlunderInProgressUI");
+			PlunderInProgressUICtrl raid = Raid();
 			raid.retreatButton.onClick.Invoke();
 			Assert.True(raid.settlementUI.gameObject.activeSelf);
 			Assert.Equal(raid.failureText.text, raid.settlementUI.trophyMountText.text);
 			raid.returnPlunderUIButton.onClick.Invoke();
 			Online.Pump(() => UIMgr.IsOpen("MainUI") && GlobalVariable.GameState == GameState.MainSceneMode);
+		}
+	}
+
+	[Fact]
+	public void LostRaidIsRecordedAndTheServerKeepsTheLowerTrophies()
+	{
+		using (new Online(80820))
+		{
+			PlunderInProgressUICtrl raid = Raid();
+			int trophies = PlayerModel.Data.TrophyCount;
+			// as at a start: no raid's result yet
+			TutorialMgr.PlunderFightingValue = -1;
+			raid.retreatButton.onClick.Invoke();
+			// the result check matched the server's totals: the loss is recorded (the result guide to come
+			// is PlunderFail), an even match's 9 trophies less
+			Online.Pump(() => TutorialMgr.PlunderFightingValue == 0);
+			Assert.Equal(trophies - 9, PlayerModel.Data.TrophyCount);
+
+			LeaderboardModel.RequestRankData(GameProto.RANK_TYPE.Plunder);
+			Online.Pump(() => LeaderboardModel.MyRankData[GameProto.RANK_TYPE.Plunder].info.Score == trophies - 9);
 		}
 	}
 }
