@@ -482,8 +482,9 @@ public class GameServer
                 Write(s, cmd + 1, msg.flow, CheckActivity(me).ToByteArray());
                 return;
             case NetAPIDef.eCTS_ACT_SIGNIN_DATA:
-                // The days or stages claimed, handed back as taken.
-                Response_check_reward taken = new Response_check_reward { Status = Game_common_status.Success, Timestamp = (ulong)DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
+                // The days or stages claimed, handed back as taken, and when the next online reward is due:
+                // the data file's wait (dailyTimeStage's timestamp) from now.
+                Response_check_reward taken = new Response_check_reward { Status = Game_common_status.Success, Timestamp = (ulong)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + checkIn.DailyTimeStage.Timestamp };
                 taken.Index.Add(Recive_check_reward_event.Parser.ParseFrom(msg.data).IdList);
                 Write(s, cmd + 1, msg.flow, taken.ToByteArray());
                 return;
@@ -1406,7 +1407,8 @@ public class GameServer
     // its end counted from the account's creation) the novice rewards; after them, and on a connection
     // with no account, the month's: a day's reward for each day of this month (UTC), the first day's
     // weekday (Monday 1), the month's end, rewards for 7, 14 and 21 days checked in. An account has the
-    // data file's online rewards, the first due at their timestamp after the account's creation.
+    // data file's online rewards, the first due at their timestamp after the account's creation, each
+    // next as long after the claim of the one before.
     // Nothing is kept of what was claimed.
     private Response_get_check_activity CheckActivity(Account me)
     {

@@ -140,4 +140,42 @@ public class SocialServerTests
 			Assert.Equal("Dragon pack", Item<ActivityTaskItem>(events.aPWrapContent, 0).nameText.text);
 		}
 	}
+
+	// The game run on for the seconds given, its link to the server kept (as GameMgr.Update keeps it).
+	static void Run(float seconds)
+	{
+		for (float t = 0; t < seconds; t += UnityEngine.EngineLoop.FrameStep)
+		{
+			NetMgr.Update();
+			UnityEngine.EngineLoop.Frame();
+		}
+	}
+
+	[Fact]
+	public void OnlineRewardClaimedCountsDownToTheNextWhichIsClaimedWhenDue()
+	{
+		using (new Online(80906))
+		{
+			Online.Pump(() => CheckActivityModel.HourWelfareList.Count > 1);
+			UIMgr.ShowUI("AllActivityUI");
+			CheckActivityPanel panel = UnityEngine.Object.FindObjectOfType<CheckActivityPanel>();
+			panel.hourWelfareLabelButton.onClick.Invoke();
+			HourWelfareItem first = panel.hourWelfareItemList[0], next = panel.hourWelfareItemList[1];
+			// the first is due ten minutes after the account's creation
+			Run(600);
+			first.receiveButton.onClick.Invoke();
+			Online.Pump(() => first.receivedIcon.activeSelf);
+
+			// the next counts down the data file's ten minutes from the claim, refused till then
+			Assert.True(next.timeText.gameObject.activeSelf);
+			Run(590);
+			Assert.False(next.receiveButton.gameObject.activeSelf);
+			next.receiveButton.onClick.Invoke();
+			Online.Pump(() => true);
+			Assert.False(next.receivedIcon.activeSelf);
+			Run(15);
+			next.receiveButton.onClick.Invoke();
+			Online.Pump(() => next.receivedIcon.activeSelf);
+		}
+	}
 }
