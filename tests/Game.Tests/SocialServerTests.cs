@@ -165,6 +165,7 @@ public class SocialServerTests
 			Run(600);
 			first.receiveButton.onClick.Invoke();
 			Online.Pump(() => first.receivedIcon.activeSelf);
+			CommonObjectMgr.GetObjectCtrl.confirmButton.onClick.Invoke();
 
 			// the next counts down the data file's ten minutes from the claim, refused till then
 			Assert.True(next.timeText.gameObject.activeSelf);
@@ -176,6 +177,7 @@ public class SocialServerTests
 			Run(15);
 			next.receiveButton.onClick.Invoke();
 			Online.Pump(() => next.receivedIcon.activeSelf);
+			CommonObjectMgr.GetObjectCtrl.confirmButton.onClick.Invoke();
 		}
 	}
 }
