@@ -33,7 +33,7 @@ public static class BootScene
         PrefabValues.Apply();
         // Scene objects with serialized fields: the stand-in's placeholder of each, carrying its script.
         foreach (string name in new[] { "MapMgr", "AnimMgr", "VFXMgr", "TipFlyMgr", "LeafMgr", "MapSceneMgr", "PlunderMgr",
-            "PlunderFightingMgr", "BatterballMgr", "NotificationMgr", "SplashScreenAnimation" })
+            "PlunderFightingMgr", "PlunderInProgressModel", "BatterballMgr", "NotificationMgr", "SplashScreenAnimation" })
             Spawn(name, null);
         // The tip fly's scene values (TipFly: 600 canvas units with Distance 300 and Time 0.5 fly in 1 s).
         TipFlyMgr tipFlyMgr = UnityEngine.Object.FindObjectOfType<TipFlyMgr>();

@@ -12,6 +12,7 @@
 // its concrete subclasses in name order. Lookups on a placeholder (Find by path, GetChild, GetComponent of a
 // missing concrete type) answer with new blank placeholders, so the scripts run. A part's field of a sub-panel
 // type (Init, OnShow, OnHide) that the prefab's own script holds in one field is that field's object.
+// A script's field of its own type is left empty, not filled with the script itself (a monster's target).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -105,7 +106,7 @@ namespace UnityEngine
                 if (v == null || (v is Object o && !o) || (v is IList l && l.Count == 0 && Listed(f, out _)))
                 {
                     v = Make(f.FieldType, f.Name, go, nest, Length(f));
-                    if (v != null) f.SetValue(target, v);
+                    if (v != null && v != target) f.SetValue(target, v);
                 }
             }
         }

@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 // A raid from PlunderUI with the camp's dragon: line-up, match through the game server stand-in, the
@@ -54,6 +55,34 @@ public class PlunderTests
 
 			LeaderboardModel.RequestRankData(GameProto.RANK_TYPE.Plunder);
 			Online.Pump(() => LeaderboardModel.MyRankData[GameProto.RANK_TYPE.Plunder].info.Score == trophies - 9);
+		}
+	}
+
+	[Fact]
+	public void WonRaidEndsWithItsResultAndTheHigherTrophies()
+	{
+		using (new Online(80821))
+		{
+			PlunderInProgressUICtrl raid = Raid();
+			int trophies = PlayerModel.Data.TrophyCount;
+			string won = raid.winText.text;
+			TutorialMgr.PlunderFightingValue = -1;
+			raid.startPlunderButton.onClick.Invoke();
+			raid.allPlunderList[0].choiceButton.onClick.Invoke();
+			EngineLoop.SetMouse(Camp.Screen(8, 8), true);
+			EngineLoop.Frame();
+			EngineLoop.SetMouse(Camp.Screen(8, 8), false);
+			// the dragon stands on the raided map a while before the war
+			float placed = Time.time;
+			Online.Pump(() => Time.time > placed + 15);
+			raid.declareWarButton.onClick.Invoke();
+			Online.Pump(() => PlunderFightingMgr.IsFighting);
+			// the AI's defender one hit from its end: the dragon wins the fight
+			PlunderFightingMgr.Instance.EnemySquad[0].CurrentHP = 1;
+			// the raid goes on after the win till nothing is left to collect, then its result check
+			// records the win (the result guide to come is PlunderWin) with the win's trophies
+			Online.Pump(() => raid.settlementUI.gameObject.activeSelf && TutorialMgr.PlunderFightingValue == 1);
+			Assert.Equal(won, "+" + (PlayerModel.Data.TrophyCount - trophies));
 		}
 	}
 }
