@@ -12,6 +12,8 @@ public static class Camp
 {
 	public static void Scene()
 	{
+		// A new start: no timer of an earlier game (the leaderboard's hourly refresh) runs on.
+		TimerMgr.ClearAllTimer();
 		EngineLoop.Reset();
 		DropHandlersOfDestroyedObjects();
 		BootScene.Build();

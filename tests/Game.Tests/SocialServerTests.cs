@@ -271,7 +271,8 @@ public class SocialServerTests
 	{
 		using (new Online(80905))
 		{
-			Online.Pump(() => ActivityTaskUIModel.HaveActivity);
+			// the server's events, arrived (the red dot's flag may stand from an earlier game)
+			Online.Pump(() => ActivityTaskUIModel.allActivityData.Count > 0);
 			AllActivityUICtrl ui = (AllActivityUICtrl)UIMgr.ShowUI("AllActivityUI");
 			ui.activityTaskButton.onClick.Invoke();
 			ActivityTaskUI events = UnityEngine.Object.FindObjectOfType<ActivityTaskUI>();
@@ -296,6 +297,7 @@ public class SocialServerTests
 		using (new Online(80906))
 		{
 			Online.Pump(() => CheckActivityModel.HourWelfareList.Count > 1);
+			UIMgr.ShowUI("MainUI");
 			UIMgr.ShowUI("AllActivityUI");
 			CheckActivityPanel panel = UnityEngine.Object.FindObjectOfType<CheckActivityPanel>();
 			panel.hourWelfareLabelButton.onClick.Invoke();
