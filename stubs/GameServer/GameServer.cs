@@ -540,9 +540,9 @@ public class GameServer
             raid.DefenseArmy.Add(AiDefender());
             raid.RankData.Trophy = me != null ? me.essential.Trophy : 0;
         }
-        if (answer is Plunder_response verified && me != null && Plunder_event.Parser.ParseFrom(msg.data).Operate == Plunder_operate.Verify)
+        if (answer is Plunder_response verified && me != null && Plunder_event.Parser.ParseFrom(msg.data) is { Operate: Plunder_operate.Verify } check)
         {
-            verified.ResultData = Verify(me, Plunder_event.Parser.ParseFrom(msg.data).CheckData);
+            verified.ResultData = Verify(me, check.CheckData);
         }
         if (answer is Rank_response rank)
         {

@@ -41,7 +41,7 @@ public class PlunderTests
 	[Fact]
 	public void LostRaidIsRecordedAndTheServerKeepsTheLowerTrophies()
 	{
-		using (new Online(80820))
+		using (new Online(80823))
 		{
 			PlunderInProgressUICtrl raid = Raid();
 			int trophies = PlayerModel.Data.TrophyCount;
@@ -61,7 +61,7 @@ public class PlunderTests
 	[Fact]
 	public void WonRaidEndsWithItsResultAndTheHigherTrophies()
 	{
-		using (new Online(80821))
+		using (new Online(80824))
 		{
 			PlunderInProgressUICtrl raid = Raid();
 			int trophies = PlayerModel.Data.TrophyCount;

@@ -54,6 +54,21 @@ public class SocialServerTests
 		}
 	}
 
+	// "Dragons" created from the create screen, its condition as picked
+	static void Create(LeagueUI ui)
+	{
+		ui.createLeagueUI.inputLeagueName.text = "Dragons";
+		ui.createLeagueUI.createButton.onClick.Invoke();
+		Online.Pump(() => LeagueModel.MyLeagueAllData != null);
+	}
+
+	static void Leave(LeagueUI ui)
+	{
+		ui.quitBtn.onClick.Invoke();
+		ui.ensureQuit.onClick.Invoke();
+		Online.Pump(() => LeagueModel.MyLeagueAllData == null);
+	}
+
 	[Fact]
 	public void LeagueCreatedAndLeftIsFoundByNameBesideTheServersLeagueWhichIsJoined()
 	{
@@ -65,12 +80,8 @@ public class SocialServerTests
 			ui.createLeagueUI.createButton.onClick.Invoke();
 			Online.Pump(() => true);
 			Assert.Null(LeagueModel.MyLeagueAllData);
-			ui.createLeagueUI.inputLeagueName.text = "Dragons";
-			ui.createLeagueUI.createButton.onClick.Invoke();
-			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
-			ui.quitBtn.onClick.Invoke();
-			ui.ensureQuit.onClick.Invoke();
-			Online.Pump(() => LeagueModel.MyLeagueAllData == null);
+			Create(ui);
+			Leave(ui);
 
 			ui.searchBtn.onClick.Invoke();
 			Online.Pump(() => true);
@@ -83,16 +94,14 @@ public class SocialServerTests
 			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
 			Assert.Equal("Dragon Riders", LeagueModel.MyLeagueAllData.baseData.AllianceName);
 			Assert.Equal(3, LeagueModel.MyLeagueAllData.userList.Count);
-			ui.quitBtn.onClick.Invoke();
-			ui.ensureQuit.onClick.Invoke();
-			Online.Pump(() => LeagueModel.MyLeagueAllData == null);
+			Leave(ui);
 		}
 	}
 
 	[Fact]
 	public void LeaguesIconInTheRecommendedListShowsItsDetailsTillClosed()
 	{
-		using (new Online(80906))
+		using (new Online(80911))
 		{
 			LeagueUI ui = (LeagueUI)UIMgr.ShowUI("LeagueUI");
 			Online.Pump(() => Shown(ui.leagueRecommandUI.allianceWrapContent));
@@ -121,14 +130,10 @@ public class SocialServerTests
 			Assert.Equal(new[] { ">100", ">600", ">1100", ">1600", ">2100", ">2600", ">3100" },
 				rows.ItemList.Skip(2).Select(r => ((ConditionItem)r).conditonTrophyText.text));
 			Item<ConditionItem>(rows, 3).chooseCondition.onClick.Invoke();
-			ui.createLeagueUI.inputLeagueName.text = "Dragons";
-			ui.createLeagueUI.createButton.onClick.Invoke();
-			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
+			Create(ui);
 			ui.editBtn.onClick.Invoke();
 			Assert.Equal(">600", ui.editInfoPanel.conditionText.text);
-			ui.quitBtn.onClick.Invoke();
-			ui.ensureQuit.onClick.Invoke();
-			Online.Pump(() => LeagueModel.MyLeagueAllData == null);
+			Leave(ui);
 		}
 	}
 
@@ -143,12 +148,8 @@ public class SocialServerTests
 			// its join condition: all players, by request
 			ui.createLeagueUI.selectConditionBtn.onClick.Invoke();
 			Item<ConditionItem>(ui.createLeagueUI.conditionPanel.scrollComponent, 0).chooseCondition.onClick.Invoke();
-			ui.createLeagueUI.inputLeagueName.text = "Dragons";
-			ui.createLeagueUI.createButton.onClick.Invoke();
-			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
-			ui.quitBtn.onClick.Invoke();
-			ui.ensureQuit.onClick.Invoke();
-			Online.Pump(() => LeagueModel.MyLeagueAllData == null);
+			Create(ui);
+			Leave(ui);
 
 			ui.searchBtn.onClick.Invoke();
 			ui.searchUI.inputLeagueName.text = "Dragons";
@@ -187,9 +188,7 @@ public class SocialServerTests
 			Online.Pump(() => true);
 			Assert.Equal("400", tech.hpCurrentProgress.text);
 			UIMgr.HideUI("CurrencyNotEnoughUI");
-			ui.quitBtn.onClick.Invoke();
-			ui.ensureQuit.onClick.Invoke();
-			Online.Pump(() => LeagueModel.MyLeagueAllData == null);
+			Leave(ui);
 		}
 	}
 
@@ -201,9 +200,7 @@ public class SocialServerTests
 			PlayerModel.ChangePlayerData(PlayerDataType.CurrentGem, LeagueModel.CreateExpend);
 			LeagueUI ui = (LeagueUI)UIMgr.ShowUI("LeagueUI");
 			ui.createBtn.onClick.Invoke();
-			ui.createLeagueUI.inputLeagueName.text = "Dragons";
-			ui.createLeagueUI.createButton.onClick.Invoke();
-			Online.Pump(() => LeagueModel.MyLeagueAllData != null);
+			Create(ui);
 
 			// the data file's Anna and Dora ask every new league
 			ui.applyInfoBtn.onClick.Invoke();
@@ -222,9 +219,7 @@ public class SocialServerTests
 			Online.Pump(() => members.ItemList.Count == 1);
 			Assert.Equal(80910u, ((UserInfoItem)members.ItemList[0]).UserData.UserId);
 			Assert.Equal("1/30", ui.memberCount.text);
-			ui.quitBtn.onClick.Invoke();
-			ui.ensureQuit.onClick.Invoke();
-			Online.Pump(() => LeagueModel.MyLeagueAllData == null);
+			Leave(ui);
 		}
 	}
 
@@ -294,7 +289,7 @@ public class SocialServerTests
 	[Fact]
 	public void OnlineRewardClaimedCountsDownToTheNextWhichIsClaimedWhenDue()
 	{
-		using (new Online(80906))
+		using (new Online(80912))
 		{
 			Online.Pump(() => CheckActivityModel.HourWelfareList.Count > 1);
 			UIMgr.ShowUI("MainUI");
