@@ -362,7 +362,7 @@ public static class ActivityTaskUIModel
         {
             //活动在限时活动的范围时间范围内
             int limitTime = (int)realResponse.Data[i].EndTime - TimerMgr.GetSeconds();
-            if (limitTime > 0)
+            if (limitTime > 0 || realResponse.Data[i].EndTime == 0)
             {
                 ActivityTaskData oneActivity = new ActivityTaskData();
                 oneActivity.Init(realResponse.Data[i]);
