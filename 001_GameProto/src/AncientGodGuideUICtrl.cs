@@ -81,7 +81,7 @@ public class AncientGodGuideUICtrl : UIBase {
     }
 
     private List<string> matchingString = new List<string>();
-    static readonly Regex s_PlayerName = new Regex(@"<color=([^>\n\s]+)>(.*?)(</color>)", RegexOptions.Singleline);
+    static readonly Regex s_PlayerName = new Regex(@"<color=([^>\n\s]+)>(.*?)(</color>)|&", RegexOptions.Singleline);
 
     public override void OnCreate() {
         leftButton.onClick.AddListener(OnLeftButtonClick);
@@ -232,7 +232,7 @@ public class AncientGodGuideUICtrl : UIBase {
     /// </summary>
     /// <param name="outputText">Output text.</param>
     public string JudgingAttributesStringType(string outputText) {
-        // Colour-tagged spans are collected in order and each is replaced by a single '&'; the
+        // Colour-tagged spans and literal '&' characters are collected in order and each is replaced by a single '&'; the
         // typing loop expands them in the same order.
         this.matchingString.Clear();
         foreach (Match match in s_PlayerName.Matches(outputText)) {
