@@ -475,13 +475,18 @@ public class AnimMgr : MonoBehaviour
 	public static Tweener PlayNumberAnimation(TextMeshProUGUI text, int start, int end, float time, Action callBack = null)
 	{
 		int number = start;
-		// The callBack parameter is not hooked to this tween; the text is rewritten with the
-		// rounded integer on each update.
+		// The callBack runs when the tween completes; the text is rewritten with the rounded
+		// integer on each update.
 		return DOTween.To(() => { return number; },
 						 (int x) => { number = x; }, end, time)
 						 .OnUpdate(() =>
 						 {
 							 text.text = number.ToString();
+						 })
+						 .OnComplete(() =>
+						 {
+							 if (callBack != null)
+								 callBack();
 						 });
 	}
 
@@ -769,8 +774,8 @@ public class AnimMgr : MonoBehaviour
 		for (var i = 0; i < flipCount; i++)
 		{
 			int index = i;
-			// Every flip is joined with its own delay, so they all start together rather than one
-			// after another.
+			// Each scale step is joined with a 0.04 s delay, the length of the step before it, so
+			// it starts as that one ends: the flips run one after another.
 			sequence.Join(item.transform.DOScale(new Vector3(0f, 1.4f, 1f), 0.04f).SetDelay(0.04f).SetEase(Ease.Linear).OnComplete(() =>
 			{
 				if (index % 2 == 0)
@@ -1017,6 +1022,11 @@ public class AnimMgr : MonoBehaviour
 			sequence.Join(tween3);
 			sequence.AppendInterval(0.03f);
 		}
+		sequence.OnComplete(() =>
+		{
+			if (callBack != null)
+				callBack();
+		});
 	}
 	///是否可以领取的提示动画
 	public static Sequence PlayCanReceiveTipAnimation(RectTransform target)
@@ -1407,14 +1417,17 @@ public class AnimMgr : MonoBehaviour
 			foreach (var item in tween5)
 				sequence.Join(item);
 			// The callback runs after the ling images reach full colour, before the last settle;
-			// without lingTrans it is never called.
+			// without lingTrans it runs before the last settle as well.
 			sequence.AppendCallback(callback);
 			sequence.Append(tween4);
 			foreach (var item in tween6)
 				sequence.Join(item);
 		}
 		else
+		{
+			sequence.AppendCallback(callback);
 			sequence.Append(tween4);
+		}
 	}
 
 	///章节开始动画（开始倒计时（条形文字和两个小块））
@@ -1604,8 +1617,8 @@ public class AnimMgr : MonoBehaviour
 		sequence.AppendInterval(0.1f);
 		// The callback runs after the stretch and a 0.1 s hold, before the width settles.
 		sequence.AppendCallback(callback);
+		sequence.Append(tween5);
 		sequence.Append(tween4);
-		sequence.Join(tween5);
 		sequence.Append(tween6);
 	}
 
@@ -1710,6 +1723,7 @@ public class AnimMgr : MonoBehaviour
 		{
 			// Adds a new Canvas on each call, so callers should call this once per item.
 			Canvas c = item.gameObject.AddComponent<Canvas>();
+			c.overrideSorting = true;
 			c.sortingLayerName = "UI";
 			c.sortingOrder = UIDef.GetDepth(uiName) + 2;
 			item.DOScale(0.9f, 1f).SetLoops(-1, LoopType.Yoyo).SetEase(Ease.Linear);
