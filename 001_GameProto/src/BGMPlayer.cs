@@ -20,7 +20,7 @@ public class BGMPlayer : SinglePlayer
 
         if (!fade)
         {
-            audioSource.loop = false;
+            audioSource.loop = true;
 
             audioSource.clip = clip;
 
