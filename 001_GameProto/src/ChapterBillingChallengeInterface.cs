@@ -187,6 +187,7 @@ public class ChapterBillingChallengeInterface:MonoBehaviour
 		sequence.Append(tweener2);
 		// -1 loops forever; the tween is stopped by DOKill in OpenInterface on the next showing.
 		sequence.SetLoops(-1);
+		sequence.SetTarget(image.transform);
 	}
 
 	private void OnContinueButtonClick()

@@ -107,6 +107,12 @@ namespace DG.Tweening
             return t;
         }
 
+        public static T SetTarget<T>(this T t, object target) where T : Tween
+        {
+            t.target = target;
+            return t;
+        }
+
         /// <summary><paramref name="loops"/> -1 loops for ever.</summary>
         public static T SetLoops<T>(this T t, int loops) where T : Tween
         {
