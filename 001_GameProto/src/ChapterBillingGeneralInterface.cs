@@ -149,9 +149,9 @@ public class ChapterBillingGeneralInterface : MonoBehaviour
         yield return new WaitForEndOfFrame();
         scoreValueText.rectTransform.pivot = new Vector2(0.5f, 0.5f);
         yield return new WaitForEndOfFrame();
-        // Reset to "0" so the count-up starts from zero while keeping the width of the final
-        // number.
-        scoreValueText.text = "0";
+        // On success, reset to "0" so the count-up starts from zero while keeping the width of the
+        // final number; on failure the final score stays shown.
+        scoreValueText.text = ChapterModel.ChapterStatus == ChapterState.ChapterSuccess ? "0" : ChapterModel.ChapterScore.ToString();
         yield return new WaitForEndOfFrame();
         v2 = ScoreValueText_InitPos + new Vector2(scoreValueText.rectTransform.sizeDelta.x * 0.5f, 0.0f);
         scoreValueText.rectTransform.anchoredPosition = v2;
