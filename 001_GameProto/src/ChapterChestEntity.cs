@@ -42,7 +42,7 @@ public class ChapterChestEntity : MonoBehaviour {
 
     public void Awake()
     {
-        // Subscribes for the lifetime of the object; nothing shown removes this handler.
+        // Subscribes for the lifetime of the object; OnDestroy removes this handler.
         ChestModel.Event_StateChange += EventStateChange;
 
         // Positions must be recorded before the first refresh, because that refresh starts tweens
@@ -54,6 +54,11 @@ public class ChapterChestEntity : MonoBehaviour {
         }
         
         EventStateChange();
+    }
+
+    void OnDestroy()
+    {
+        ChestModel.Event_StateChange -= EventStateChange;
     }
 
     void OnEnable()
