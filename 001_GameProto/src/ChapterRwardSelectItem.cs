@@ -169,13 +169,11 @@ public class ChapterRwardSelectItem : MonoBehaviour
     }
 
     /// <summary>
-    /// The draw runs before the gem check, so data is replaced even when the player lacks gems and
-    /// is sent to the shop instead.
+    /// The draw runs after the gem check, so a player who lacks gems is sent to the shop and
+    /// nothing is drawn.
     /// </summary>
     private void OnItemButtonClick()
     {
-        GetLotteryData();
-
         if (type == ChapterRewardSelectItemType.DiamondBuy)
         {
             if (constValue.value > PlayerModel.Data.CurrentGem)
@@ -184,9 +182,14 @@ public class ChapterRwardSelectItem : MonoBehaviour
                 ctrl.RefrshUI(ShopTag.PaidGoodsShop);
                 return;
             }
+            GetLotteryData();
             // Move to the next price row so the next paid draw costs more and uses a different
             // pool.
             ConstValueTableIndex++;
+        }
+        else
+        {
+            GetLotteryData();
         }
         isSelect = true;
         itemButton.interactable = false;
