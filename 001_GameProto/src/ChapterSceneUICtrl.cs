@@ -820,8 +820,11 @@ public class ChapterSceneUICtrl : UIBase
             }
             else
             {
-                // This index has no ContainsKey guard, unlike the grass lookup above.
-                chapterTipList.AddRange(MapMgr.entityMapObjectDic[STATUE]);
+                // The statue lookup is guarded like the grass lookup above.
+                if (MapMgr.entityMapObjectDic.ContainsKey(STATUE))
+                {
+                    chapterTipList.AddRange(MapMgr.entityMapObjectDic[STATUE]);
+                }
                 // The statue hint shows only after three seconds idle, and idleTime is reset to 0
                 // on every call. From then on, Update keeps counting idle time and calls back
                 // here.
@@ -1024,15 +1027,19 @@ public class ChapterSceneUICtrl : UIBase
         {
             return;
         }
-        // This index has no ContainsKey guard. If the list is empty and no object is held,
-        // thirdChapterMapObject stays null for the chapterTip check below.
-        if (thirdChapterMapObject == null && MapMgr.entityMapObjectDic[20104].Count > 0)//篝火
+        // If no campfire exists and no object is held, thirdChapterMapObject stays null and no
+        // tip is shown.
+        if (thirdChapterMapObject == null && MapMgr.entityMapObjectDic.ContainsKey(20104) && MapMgr.entityMapObjectDic[20104].Count > 0)//篝火
         {
             thirdChapterMapObject = MapMgr.entityMapObjectDic[20104][0];
             if (thirdChapterMapObject.Event_StaticPosRefresh == null)
             {
                 thirdChapterMapObject.Event_StaticPosRefresh += GuideTipOfChapter;
             }
+        }
+        if (thirdChapterMapObject == null)
+        {
+            return;
         }
         // A tip is taken from the pool only when none is attached, so repeated calls do not take
         // extra instances. OnHide returns it to the pool.
