@@ -344,6 +344,8 @@ public class ChatItem : APWrapContentForMixingItem
         {
             ThreadUtil.QueueActionToMainThread(() =>
             {
+                data.translateString = GlobalVariable.CheckChatMsg(data.translateString);
+
                 UpdateChatText(data.translateString, chatTextText_L,chatBgImage_L);
             });
         }
