@@ -459,6 +459,10 @@ public class CheckActivityPanel : MonoBehaviour
 				NetMgr.Send(65537, null, CallBack_GetCheckActivityData);
 			}
 		}
+		else
+		{
+			playingCheckAnimation = false;
+		}
 		checkCache.Clear();
 	}
 
@@ -721,6 +725,7 @@ public class CheckActivityPanel : MonoBehaviour
 			else
 			{
 				checkWrapContent.RefreshWrapContent(CheckActivityModel.DailyCheckList.Count);
+				playingCheckAnimation = false;
 			}
 
 			PlaySliderAnimation();
