@@ -93,6 +93,8 @@ public class ChestItem : APWrapContentItem
         {
             chestImage.gameObject.SetActive(false);
             lockText.gameObject.SetActive(true);
+            time.enabled = false;
+            prgress.enabled = false;
             bg.sprite = UGUISpriteAtlasMgr.LoadSprite(string.Format(lockImageFormat, pos), "Chest");
 
             // Only locked slots at pos 3 and 4 get a specific hint. Other locked slots keep
