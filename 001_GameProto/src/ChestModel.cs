@@ -200,6 +200,10 @@ public static class ChestModel
     public static void ChestUnlockTimerFinish(object o)
     {
         int pos = (int)o;
+        if (chapterChestDic[pos].state != ChestState.Unlocking || TimerMgr.IsTimerOpen(chapterChestDic[pos].delayTimer))
+        {
+            return;
+        }
         ChangeState(ChestState.Unlock, pos, 0);
     }
 
