@@ -27,6 +27,11 @@ public class CompletelyDeadTip : MonoBehaviour
         GlobalVariable.Event_GameStateChange += EventGameStateChange;
     }
 
+    private void OnDestroy()
+    {
+        GlobalVariable.Event_GameStateChange -= EventGameStateChange;
+    }
+
     public void ShowTip()
     {
         if (!isInit)
