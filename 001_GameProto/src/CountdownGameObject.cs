@@ -32,13 +32,18 @@ public class CountdownGameObject : MonoBehaviour
 
    public void Start()
    {
-      // Subscribed here and never removed in this class, so the handler stays on the static event
-      // after this object is destroyed.
+      // Subscribed here and removed in OnDestroy, so the handler leaves the static event
+      // when this object is destroyed.
       ChapterModel.Event_ChapterTimeChange += Response_ChapterTimeChanged;
       
       button.onClick.AddListener(OnButtonClick);
 
       RefreshValueWithoutAnimation();
+   }
+
+   private void OnDestroy()
+   {
+      ChapterModel.Event_ChapterTimeChange -= Response_ChapterTimeChanged;
    }
 
    /// <summary>
