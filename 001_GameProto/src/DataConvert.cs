@@ -667,7 +667,7 @@ public static class DataConvert
 		mapObjectGameData.level_id = gameObject.Level;
 		if (gameObject.TrophyBallData != null && gameObject.TrophyBallData.object_list != null && gameObject.TrophyBallData.object_list.Count > 0)
 		{
-			mapObjectGameData.object_list = gameObject.TrophyBallData.object_list;
+			mapObjectGameData.object_list = new List<MapObjectGameData>(gameObject.TrophyBallData.object_list);
 		}
 		// A monster carrying a collected article sends only that article, by id, in place of any
 		// trophy-ball contents.
