@@ -416,11 +416,10 @@ public class DebugUI : MonoBehaviour
                     {
                         if (mapGrid.Entity.BasicData.id == obj.BasicData.id)
                         {
-                            if (mapGrid.Status == MapGridState.UnlockAndCured)
+                            if (mapGrid.Status == MapGridState.UnlockAndCured && !mapObjects.Contains(mapGrid.Entity))
                             {
                                 DataConvert.removeList.Add(DataConvert.GetCoord(mapGrid.Entity.StaticPos));
                                 mapObjects.Add(mapGrid.Entity);
-                                MapMgr.Instance.TakeOutMapObjectEntity(mapGrid);
                             }
                         }
                     }
@@ -431,12 +430,20 @@ public class DebugUI : MonoBehaviour
         for (int i = 0; i < mapObjects.Count; i++)
         {
             placableMapgrid.Clear();
+            // 逐个拿起，别的物体占不到它的原位，放不下时可放回原位
+            MapMgr.Instance.TakeOutMapObjectEntity(mapObjects[i].StaticMapGridList[0]);
             if (MapMgr.Instance.GetPlacableGrids(obj.StaticPos, mapObjects[i].BasicData, null, ref placableMapgrid))
             {
                 MapMgr.Instance.SetMapObjectEntity(placableMapgrid[0].point, mapObjects[i]);
                 mapObjects.Remove(mapObjects[i]);
                 DataConvert.addList.Add(placableMapgrid[0].Entity);
                 i--;
+            }
+            else
+            {
+                // 没有可放置的位置时放回原位
+                MapMgr.Instance.SetMapObjectEntity(mapObjects[i].StaticPos, mapObjects[i]);
+                DataConvert.addList.Add(mapObjects[i]);
             }
         }
         DataConvert.ConverUpdateObjectToSendServer(Object_act_type.Move);
