@@ -94,6 +94,7 @@ public class EditInfoPanel : MonoBehaviour {
 		ShowApplyText();
 
 		//语言
+		LeagueModel.LeagueLanguageDic[LanguageChoose.ModifyLeague] = (LanguageTypeEnum)System.Enum.Parse(typeof(LanguageTypeEnum), baseData.Language);
 		languageText.text = L10NMgr.GetCountryName(((LanguageTypeEnum)System.Enum.Parse(typeof(LanguageTypeEnum), baseData.Language)));
 		languageImage.sprite = L10NMgr.GetCountryIcon(((LanguageTypeEnum)System.Enum.Parse(typeof(LanguageTypeEnum), baseData.Language)));
 		//公告
@@ -165,8 +166,8 @@ public class EditInfoPanel : MonoBehaviour {
 
 	public void LanguageChange()
 	{
-		// Reads the ModifyLeague entry of the language dictionary, which only the language picker
-		// changes; OnShow fills the label from the stored alliance data instead.
+		// Reads the ModifyLeague entry of the language dictionary, which OnShow seeds from the
+		// stored alliance data and the language picker changes.
 		languageText.text = L10NMgr.GetCountryName(LeagueModel.LeagueLanguageDic[LanguageChoose.ModifyLeague]);
 		languageImage.sprite =L10NMgr.GetCountryIcon(LeagueModel.LeagueLanguageDic[LanguageChoose.ModifyLeague]);
 	}
