@@ -477,6 +477,8 @@ public static class FriendModel
 
         if (timeSpan > TimerMgr.GetSeconds())
         {
+            // The timer an earlier reply opened is closed, so only one refresh fires at that time.
+            TimerMgr.CloseOneTimer(apResetTimer);
             apResetTimer = TimerMgr.OpenOneTimerWithSecond(timeSpan - TimerMgr.GetSeconds(), APResetTimerFinish, null, false);
         }
         else
