@@ -334,7 +334,10 @@ public class GameMgr : MonoBehaviour
 				bool flag3 = (bool)jsonObject["control_status"];
 				if (flag3)
 				{
-					ShowAnnouncement(jsonObject);
+					ThreadUtil.QueueActionToMainThread(delegate
+					{
+						ShowAnnouncement(jsonObject);
+					});
 				}
 				else
 				{
@@ -347,12 +350,12 @@ public class GameMgr : MonoBehaviour
 						IsReviewVersion = true;
 						GameServerHost = GAME_SERVER_LIST[0];
 						GameServerPort = 7001;
-						VerifyGameAssets();
+						ThreadUtil.QueueActionToMainThread(VerifyGameAssets);
 					}
 					else if (IdentifyVersion(appVersionNumber, text))
 					{
 						IsGameControlPassed = true;
-						VerifyGameAssets();
+						ThreadUtil.QueueActionToMainThread(VerifyGameAssets);
 					}
 					else
 					{
