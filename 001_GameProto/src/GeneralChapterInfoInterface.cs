@@ -353,9 +353,9 @@ using UnityEngine.UI;
             }
             else
             {
-                FreeRewardAssignment(tableData.rewardShow[0], storeRewardsIconImage1, 0);
-                FreeRewardAssignment(tableData.rewardShow[1], storeRewardsIconImage2, 1);
-                FreeRewardAssignment(tableData.rewardShow[2], storeRewardsIconImage3, 2);
+                FreeRewardAssignment(-1, storeRewardsIconImage1, 0);
+                FreeRewardAssignment(-1, storeRewardsIconImage2, 1);
+                FreeRewardAssignment(-1, storeRewardsIconImage3, 2);
             }
         }
 
