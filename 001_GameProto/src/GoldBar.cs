@@ -29,6 +29,12 @@ public class GoldBar : MonoBehaviour
         RefreshValueWithoutAnimation();
     }
 
+    private void OnDestroy()
+    {
+        PlayerModel.Data.Event_GoldChange -= Response_UserGoldChanged;
+        PlayerModel.Data.Event_GoldCeilingChanged -= Response_UserGoldCeilingChanged;
+    }
+
     #region automatic refresh .Start() register the response
 
     /// <summary>
