@@ -328,8 +328,8 @@ public class HandbookUICtrl : UIBase
             idUnlockAnimItem.transform.position = item.transform.position;
             illustration2OfIdUnlockAnimItemg.SetActive(false);
 			MapSceneMgr.ShowFullSceneMask();
-            // If chainEffect is anything other than 1 or 2, no animation runs. The flag and the
-            // mask then stay set until the next OnShow calls ResetMembers.
+            // If chainEffect is anything other than 1 or 2, no animation runs and the click is
+            // completed at once.
             if (item.Data.TableData.chainEffect == 1)
             {
                 SoundMgr.PlayNormalCollection();
@@ -352,6 +352,10 @@ public class HandbookUICtrl : UIBase
                     {
                         Response_IdItemClickAnimationCallback(item);
                     });
+            }
+            else
+            {
+                Response_IdItemClickAnimationCallback(item);
             }
         }
 
