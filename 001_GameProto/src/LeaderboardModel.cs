@@ -124,8 +124,8 @@ public static class LeaderboardModel
     public static void RequestAllRankData(object obj = null)
     {
         // Both caches are cleared before any request goes out, so until a reply for a type arrives
-        // its entry is absent; InitFinish stays true from an earlier load, so RefreshContent reads
-        // these dictionaries in that gap.
+        // its entry is absent; InitFinish stays true from an earlier load, so RefreshContent checks
+        // these dictionaries for the entry in that gap.
         RankDic.Clear();
         MyRankData.Clear();
         var types = Enum.GetValues(typeof(RANK_TYPE));
@@ -185,6 +185,10 @@ public static class LeaderboardModel
 
     static void GetPlunderRankData(int msgID, Google.Protobuf.IMessage message, bool isSucceed)
     {
+        if (!isSucceed || message == null)
+        {
+            return;
+        }
         GetRankChange(RANK_TYPE.Plunder, (Rank_response)message);
     }
 
@@ -724,7 +728,7 @@ public class LeaderboardUI : UIBase
     {
         // Indexing throws for a type that InitDataFromServer did not register, and MyRankData may
         // be empty during a refresh.
-        if(LeaderboardModel.InitFinish[selectType])
+        if(LeaderboardModel.InitFinish[selectType] && LeaderboardModel.RankDic.ContainsKey(selectType) && LeaderboardModel.MyRankData.ContainsKey(selectType))
         {
             selfInfoItem.Data = LeaderboardModel.MyRankData[selectType];
             scrollComponent.RefreshWrapContent(LeaderboardModel.RankDic[selectType].Count, false);
