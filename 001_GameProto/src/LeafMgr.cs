@@ -23,6 +23,7 @@ public class LeafMgr : MonoBehaviour
         private bool pause=false;
         public bool Pause { get{ return pause; } set { pause=value; } }
         private int delayTimer;
+        private Coroutine gustRoutine;
         private void Awake()
         {
                 instance=this;
@@ -97,6 +98,7 @@ public class LeafMgr : MonoBehaviour
                                 }
                                 else if(WindOutputDic[CurrentLevel].windInterval<=0)
                                 {
+                                        if(gustRoutine!=null) StopCoroutine(gustRoutine);
                                         GenetateItems(WindOutputDic[CurrentLevel]);
                                 }
                                 else
@@ -124,7 +126,7 @@ public class LeafMgr : MonoBehaviour
         public void GenetateItems(object output)
         {
                 var wind = (WindOutput)output;
-                StartCoroutine(GenetateItem(wind));
+                gustRoutine=StartCoroutine(GenetateItem(wind));
         }
         public IEnumerator GenetateItem(WindOutput wind)
         {
@@ -145,7 +147,7 @@ public class LeafMgr : MonoBehaviour
                                 // progress, so an interruption resumes it immediately.
                                 WindOutputDic[wind.levelIndex].windInterval=0;
                                 WindOutputDic[wind.levelIndex].outputCount=wind.outputCount;
-                                StartCoroutine(GenetateItem(wind));
+                                gustRoutine=StartCoroutine(GenetateItem(wind));
                         }
                         else 
                         {
@@ -194,17 +196,13 @@ public class LeafMgr : MonoBehaviour
                         wind.outputCount--;
                         if(wind.outputCount>0)
                         {
-                                WindOutputDic[wind.levelIndex].windInterval=0;
-                                WindOutputDic[wind.levelIndex].outputCount=wind.outputCount;
-                                // Leftover drops continue through GenetateItem. After the last
-                                // one, that path calls StartProduceLeaves and schedules another
-                                // gust.
-                                StartCoroutine(GenetateItem(wind));
+                                // Leftover drops continue in this coroutine. The one-off gust
+                                // keeps its own state and schedules no further gust.
+                                StartCoroutine(GenetateItemWhenEnterChapter(wind));
                         }
                         else 
                         {
-                                WindOutputDic[wind.levelIndex].windInterval=0;
-                                WindOutputDic[wind.levelIndex].outputCount=0;
+                                // The chapter's stored state is left to the regular gust cycle.
                         }     
         }
         }
