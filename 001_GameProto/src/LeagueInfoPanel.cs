@@ -447,8 +447,9 @@ public class LeagueInfoPanel : MonoBehaviour
             RefreshContent();
         }
 
-        // response is dereferenced here even when the check above found it null.
-        LeagueModel.ShowServerResponseStatus(response.Status, true);
+        // The status is only shown when a response arrived.
+        if (response != null)
+            LeagueModel.ShowServerResponseStatus(response.Status, true);
     }
 
     public void KickOut()
@@ -478,7 +479,7 @@ public class LeagueInfoPanel : MonoBehaviour
 
         // NotInAlliance is taken to mean the member has already left, so only that member is
         // removed locally, found by the id stored for this request.
-        if (response.Status == Game_common_status.NotInAlliance)
+        if (response != null && response.Status == Game_common_status.NotInAlliance)
         {
             if (kickDict.ContainsKey(msgID))
             {
@@ -504,7 +505,8 @@ public class LeagueInfoPanel : MonoBehaviour
             }
         }
 
-        LeagueModel.ShowServerResponseStatus(response.Status, true);
+        if (response != null)
+            LeagueModel.ShowServerResponseStatus(response.Status, true);
 
         var ui = UIMgr.GetUI<LeagueUI>("LeagueUI");
         if (ui != null)
