@@ -151,8 +151,8 @@ public static class LeagueModel
                 if (Event_RefreshLeagueUI != null) Event_RefreshLeagueUI();
             }
         }
-        // Reads Status even when the cast failed above, so a reply of another type throws here.
-        ShowServerResponseStatus(response.Status);
+        // Status is shown only when the reply has the expected type.
+        if (response != null) ShowServerResponseStatus(response.Status);
     }
 
     public static void SaveLeagueLanguageType(LanguageTypeEnum type, LanguageChoose chooseType)
@@ -397,8 +397,8 @@ public static class LeagueModel
     public static void ServerCallback_RequestJoinTheAlliance(int msgID, IMessage message, bool isSucceed)
     {
         Join_alliance_response response = message as Join_alliance_response;
-        // The cast result is used unchecked, so a reply of another type throws.
-        if (response.Status == Game_common_status.Success)
+        // A reply of another type is ignored.
+        if (response != null && response.Status == Game_common_status.Success)
         {
             MyLeagueAllData = DataConvert.ConverLeagueData(response);
 
@@ -411,7 +411,7 @@ public static class LeagueModel
             }
         }
         // No refresh here because the success path already raised the refresh event.
-        ShowServerResponseStatus(response.Status, false);
+        if (response != null) ShowServerResponseStatus(response.Status, false);
     }
 
     /// <summary> 获取推荐联赛列表 </summary>
@@ -445,7 +445,7 @@ public static class LeagueModel
                 }
             }
         }
-        ShowServerResponseStatus(response.Status);
+        if (response != null) ShowServerResponseStatus(response.Status);
     }
 
     /// <summary> 请求修改社团 </summary>
@@ -463,7 +463,7 @@ public static class LeagueModel
                 if (Event_RefreshLeagueUI != null) Event_RefreshLeagueUI();
             }
         }
-        ShowServerResponseStatus(response.Status);
+        if (response != null) ShowServerResponseStatus(response.Status);
     }
 
     /// <summary> 请求创键一个社团 </summary>
@@ -487,7 +487,7 @@ public static class LeagueModel
             }
         }
         // Refresh is skipped since success already raised it above.
-        ShowServerResponseStatus(response.Status, false);
+        if (response != null) ShowServerResponseStatus(response.Status, false);
     }
 
     /// <summary> 请求获取社团消息 </summary>
@@ -504,7 +504,7 @@ public static class LeagueModel
                 if (Event_RefreshLeagueUI != null) Event_RefreshLeagueUI();
             }
         }
-        ShowServerResponseStatus(response.Status);
+        if (response != null) ShowServerResponseStatus(response.Status);
     }
     #endregion
 
