@@ -37,8 +37,12 @@ public static class LoadGameDataMgr
 
 	public static void GetLoginDataCallBack(int msgID,IMessage response,bool isSucceed)
 	{
-		// The response is cast without checking isSucceed, so a failed or null reply reaches
-		// LoadServerGameData unchanged.
+		// A null reply (one that could not be read) does not reach LoadServerGameData. isSucceed is
+		// not checked: NetAPI leaves it unset for a login data reply.
+		if (response == null)
+		{
+			return;
+		}
 		loadMode = LoadModeEnum.Server;
 		loginData = (Login_data)response;
 		LoadServerGameData();
