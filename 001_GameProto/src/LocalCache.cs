@@ -407,123 +407,133 @@ public class LocalCache
         // Every write in this method and in the Save* helpers it calls goes through this one
         // transaction. Either the whole snapshot is committed together, or nothing from this call
         // is committed. It also makes SQLite journal the thousands of single-row statements once
-        // instead of once per statement. If any step throws, Commit below is never reached.
+        // instead of once per statement. If any step throws, it is rolled back and the exception
+        // passes on.
         SqliteTransaction transaction = Instance.dbConnection.BeginTransaction();
-        //迷雾森林基地数据（UI开启状态，解锁状态）
-        if (MapMgr.Instance.MapGrids != null)
+        try
         {
-            // One statement per cell, so a 50 x 50 grid issues 2500 REPLACEs, all inside the
-            // transaction above.
-            int xLength = MapMgr.Instance.MapGrids.GetLength(0);
-            int yLength = MapMgr.Instance.MapGrids.GetLength(1);
-            for (int i = 0; i < xLength; i++)
+            //迷雾森林基地数据（UI开启状态，解锁状态）
+            if (MapMgr.Instance.MapGrids != null)
             {
-                for (int j = 0; j < yLength; j++)
+                // One statement per cell, so a 50 x 50 grid issues 2500 REPLACEs, all inside the
+                // transaction above.
+                int xLength = MapMgr.Instance.MapGrids.GetLength(0);
+                int yLength = MapMgr.Instance.MapGrids.GetLength(1);
+                for (int i = 0; i < xLength; i++)
                 {
-                    MapGrid grid = MapMgr.Instance.MapGrids[i, j];
-                    SqliteCommand dbcmd = Instance.dbConnection.CreateCommand();
-                    // The (x, y) primary key makes REPLACE overwrite each cell in place, so no
-                    // DELETE is needed. Rows for coordinates outside the current array size are
-                    // left as they were.
-                    dbcmd.CommandText = "REPLACE INTO `base_camp_grid` VALUES (@x, @y, @state, @dead_level, @cure_count)";
-                    dbcmd.Parameters.Add(new SqliteParameter("@x", i));
-                    dbcmd.Parameters.Add(new SqliteParameter("@y", j));
-                    if (grid != null)
+                    for (int j = 0; j < yLength; j++)
                     {
-                        dbcmd.Parameters.Add(new SqliteParameter("@state", (int)grid.Status));
-                        // A cell without dead-land data stores 0 as its dead level.
-                        dbcmd.Parameters.Add(new SqliteParameter("@dead_level", grid.deadLandData == null ? 0 : grid.deadLandData.id));
-                        dbcmd.Parameters.Add(new SqliteParameter("@cure_count", grid.CurPurificationValue));
+                        MapGrid grid = MapMgr.Instance.MapGrids[i, j];
+                        SqliteCommand dbcmd = Instance.dbConnection.CreateCommand();
+                        // The (x, y) primary key makes REPLACE overwrite each cell in place, so no
+                        // DELETE is needed. Rows for coordinates outside the current array size are
+                        // left as they were.
+                        dbcmd.CommandText = "REPLACE INTO `base_camp_grid` VALUES (@x, @y, @state, @dead_level, @cure_count)";
+                        dbcmd.Parameters.Add(new SqliteParameter("@x", i));
+                        dbcmd.Parameters.Add(new SqliteParameter("@y", j));
+                        if (grid != null)
+                        {
+                            dbcmd.Parameters.Add(new SqliteParameter("@state", (int)grid.Status));
+                            // A cell without dead-land data stores 0 as its dead level.
+                            dbcmd.Parameters.Add(new SqliteParameter("@dead_level", grid.deadLandData == null ? 0 : grid.deadLandData.id));
+                            dbcmd.Parameters.Add(new SqliteParameter("@cure_count", grid.CurPurificationValue));
+                        }
+                        else
+                        {
+                            // A null grid cell still gets a row keyed by its coordinates, so every
+                            // cell in the array is written. The three data parameters are given a type
+                            // but no value.
+                            dbcmd.Parameters.Add(new SqliteParameter("@state", DbType.AnsiString));
+                            dbcmd.Parameters.Add(new SqliteParameter("@dead_level", DbType.AnsiString));
+                            dbcmd.Parameters.Add(new SqliteParameter("@cure_count", DbType.AnsiString));
+                        }
+                        dbcmd.ExecuteNonQuery();
+                        dbcmd.Dispose();
                     }
-                    else
-                    {
-                        // A null grid cell still gets a row keyed by its coordinates, so every
-                        // cell in the array is written. The three data parameters are given a type
-                        // but no value.
-                        dbcmd.Parameters.Add(new SqliteParameter("@state", DbType.AnsiString));
-                        dbcmd.Parameters.Add(new SqliteParameter("@dead_level", DbType.AnsiString));
-                        dbcmd.Parameters.Add(new SqliteParameter("@cure_count", DbType.AnsiString));
-                    }
-                    dbcmd.ExecuteNonQuery();
-                    dbcmd.Dispose();
                 }
             }
-        }
-        #region 存储主页面信息
-        //用户数据
-        SaveUserData();
-        //用户指引信息
-        SaveTutorialData();
-        //用户月卡信息
-        SaveMonthCardData();
-        //地图上的实体物
-        SaveMapObjectData();
-        //通用商店
-        SaveAllShopData();
-        //风车输出数据
-        SaveWindOutputData();
-        //缓存抢劫部队数据
-        SavePlunderCacheData();
-        //抢劫历史记录数据
-        SavePlunderHistoryArmyData();
-        //保存任务数据
-        SaveTaskData();
-        //保存头像数据
-        SaveAvatarData();
-        //保存头像框数据
-        SaveAvatarFrameData();
-        //保存章节战利品数据
-        SaveChapterTrophyball();
-        //保存营地战利品数据
-        SaveCampTrophyBall();
-        //保存小图鉴数据
-        SaveHandbookData();
-        //聊天设置
-        SaveChatSet();
-        SaveChestData();
-        //保存章节数据
-        SaveCapterData(true);
-        //保存设置数据
-        SaveSettingData();
+            #region 存储主页面信息
+            //用户数据
+            SaveUserData();
+            //用户指引信息
+            SaveTutorialData();
+            //用户月卡信息
+            SaveMonthCardData();
+            //地图上的实体物
+            SaveMapObjectData();
+            //通用商店
+            SaveAllShopData();
+            //风车输出数据
+            SaveWindOutputData();
+            //缓存抢劫部队数据
+            SavePlunderCacheData();
+            //抢劫历史记录数据
+            SavePlunderHistoryArmyData();
+            //保存任务数据
+            SaveTaskData();
+            //保存头像数据
+            SaveAvatarData();
+            //保存头像框数据
+            SaveAvatarFrameData();
+            //保存章节战利品数据
+            SaveChapterTrophyball();
+            //保存营地战利品数据
+            SaveCampTrophyBall();
+            //保存小图鉴数据
+            SaveHandbookData();
+            //聊天设置
+            SaveChatSet();
+            SaveChestData();
+            //保存章节数据
+            SaveCapterData(true);
+            //保存设置数据
+            SaveSettingData();
 
-        SaveBatterballData();
+            SaveBatterballData();
 
-        SaveRankData();
+            SaveRankData();
 
-        SqliteCommand dbcmd1 = Instance.dbConnection.CreateCommand();
-        // The treasure chest is a single row at index 1, so DailyTreasureChestModel.data must not
-        // be null when this runs.
-        dbcmd1.CommandText = "REPLACE INTO `daily_terrasure_chest` VALUES (@index, @table_id, @box_id, @status, @finish_time)";
-        dbcmd1.Parameters.Add(new SqliteParameter("@index",1));
-        dbcmd1.Parameters.Add(new SqliteParameter("@table_id", DailyTreasureChestModel.data.table_id));
-        dbcmd1.Parameters.Add(new SqliteParameter("@box_id",  DailyTreasureChestModel.data.boxId));
-        dbcmd1.Parameters.Add(new SqliteParameter("@status", DailyTreasureChestModel.data.status));
-        dbcmd1.Parameters.Add(new SqliteParameter("@finish_time",DailyTreasureChestModel.data.finishTime));
-        dbcmd1.ExecuteNonQuery();
-        dbcmd1.Dispose();
-        #endregion
+            SqliteCommand dbcmd1 = Instance.dbConnection.CreateCommand();
+            // The treasure chest is a single row at index 1, so DailyTreasureChestModel.data must not
+            // be null when this runs.
+            dbcmd1.CommandText = "REPLACE INTO `daily_terrasure_chest` VALUES (@index, @table_id, @box_id, @status, @finish_time)";
+            dbcmd1.Parameters.Add(new SqliteParameter("@index",1));
+            dbcmd1.Parameters.Add(new SqliteParameter("@table_id", DailyTreasureChestModel.data.table_id));
+            dbcmd1.Parameters.Add(new SqliteParameter("@box_id",  DailyTreasureChestModel.data.boxId));
+            dbcmd1.Parameters.Add(new SqliteParameter("@status", DailyTreasureChestModel.data.status));
+            dbcmd1.Parameters.Add(new SqliteParameter("@finish_time",DailyTreasureChestModel.data.finishTime));
+            dbcmd1.ExecuteNonQuery();
+            dbcmd1.Dispose();
+            #endregion
         
-        // In the main scene this must run before the three MapMgr caches are serialized below, so
-        // that anything it changes is included in the stored row.
-        if (GlobalVariable.GameState == GameState.MainSceneMode) MapMgr.BaseCampLocaCacheChange();
-        SqliteCommand dbcmd2 = Instance.dbConnection.CreateCommand();
-        dbcmd2.CommandText = "REPLACE INTO `base_camp_map_data` VALUES (@index, @data, @entity_data, @purification_data)";
-        // The base-camp map is a single row at index 1. All three columns are whole caches
-        // serialized by SimpleJson.
-        dbcmd2.Parameters.Add(new SqliteParameter("@index", 1));
-        var fieldMapJson = SimpleJson.SimpleJson.SerializeObject(MapMgr.mapDataCache);
-        dbcmd2.Parameters.Add(new SqliteParameter("@data", fieldMapJson));
-        dbcmd2.Parameters.Add(new SqliteParameter("@entity_data", SimpleJson.SimpleJson.SerializeObject(MapMgr.entityAndMonsterDataCache)));
-        var mapGridData = SimpleJson.SimpleJson.SerializeObject(MapMgr.mapGridPurificationDataCache);//地图格子数据
-        dbcmd2.Parameters.Add(new SqliteParameter("@purification_data", mapGridData));
-        dbcmd2.ExecuteNonQuery();
-        dbcmd2.Dispose();
+            // In the main scene this must run before the three MapMgr caches are serialized below, so
+            // that anything it changes is included in the stored row.
+            if (GlobalVariable.GameState == GameState.MainSceneMode) MapMgr.BaseCampLocaCacheChange();
+            SqliteCommand dbcmd2 = Instance.dbConnection.CreateCommand();
+            dbcmd2.CommandText = "REPLACE INTO `base_camp_map_data` VALUES (@index, @data, @entity_data, @purification_data)";
+            // The base-camp map is a single row at index 1. All three columns are whole caches
+            // serialized by SimpleJson.
+            dbcmd2.Parameters.Add(new SqliteParameter("@index", 1));
+            var fieldMapJson = SimpleJson.SimpleJson.SerializeObject(MapMgr.mapDataCache);
+            dbcmd2.Parameters.Add(new SqliteParameter("@data", fieldMapJson));
+            dbcmd2.Parameters.Add(new SqliteParameter("@entity_data", SimpleJson.SimpleJson.SerializeObject(MapMgr.entityAndMonsterDataCache)));
+            var mapGridData = SimpleJson.SimpleJson.SerializeObject(MapMgr.mapGridPurificationDataCache);//地图格子数据
+            dbcmd2.Parameters.Add(new SqliteParameter("@purification_data", mapGridData));
+            dbcmd2.ExecuteNonQuery();
+            dbcmd2.Dispose();
 
-        // Trophy ball positions are written last, just before the commit, after the map caches
-        // above.
-        SaveTrophyballPosition();
-        transaction.Commit();
-        transaction.Dispose();
+            // Trophy ball positions are written last, just before the commit, after the map caches
+            // above.
+            SaveTrophyballPosition();
+            transaction.Commit();
+            transaction.Dispose();
+        }
+        catch
+        {
+            transaction.Rollback();
+            transaction.Dispose();
+            throw;
+        }
         sw.Stop();
     }
 
@@ -1074,7 +1084,7 @@ public class LocalCache
                     brg.Add("id", data2.id);
                     brg.Add("x", data2.x);
                     brg.Add("y", data2.y);
-                    brg.Add("status", data.status);
+                    brg.Add("status", data2.status);
                     brg.Add("hp", data2.current_HP);
                     brg.Add("only_id", data2.only_id);
                     brg.Add("name", data2.name);
@@ -1087,7 +1097,7 @@ public class LocalCache
                     brg.Add("spawn_max_mount", data2.spawn_max_mount);
                     brg.Add("spawn_recharge_time", data2.spawn_recharge_time);
                     brg.Add("dead_time", data2.dead_time);
-                    brg.Add("delete_time", data.delete_time);
+                    brg.Add("delete_time", data2.delete_time);
                     brg.Add("left_collect_count", data2.left_collect_count);
                     brg.Add("current_max_collect_mount", data2.current_max_collect_mount);
                     brg.Add("collect_recharge_time", data2.collect_recharge_time);
@@ -1159,7 +1169,7 @@ public class LocalCache
                 brg.Add("id", data2.id);
                 brg.Add("x", data2.x);
                 brg.Add("y", data2.y);
-                brg.Add("status", data.status);
+                brg.Add("status", data2.status);
                 brg.Add("hp", data2.current_HP);
                 brg.Add("only_id", data2.only_id);
                 brg.Add("name", data2.name);
@@ -1172,7 +1182,7 @@ public class LocalCache
                 brg.Add("spawn_max_mount", data2.spawn_max_mount);
                 brg.Add("spawn_recharge_time", data2.spawn_recharge_time);
                 brg.Add("dead_time", data2.dead_time);
-                brg.Add("delete_time", data.delete_time);
+                brg.Add("delete_time", data2.delete_time);
                 brg.Add("left_collect_count", data2.left_collect_count);
                 brg.Add("current_max_collect_mount", data2.current_max_collect_mount);
                 brg.Add("collect_recharge_time", data2.collect_recharge_time);
