@@ -956,10 +956,15 @@ public class MainUICtrl : UIBase
         selectedMapObject.IsCanBeSelected = false;
         // The object is kept in its own field because the selection can change while the 0.5 s
         // animation plays.
-        disappearingMapObject = selectedMapObject;
+        var target = selectedMapObject;
+        disappearingMapObject = target;
 
-        AnimMgr.PlayDisappearAnimation(disappearingMapObject.entityTransform, 0.5f, true)
-            .OnComplete(DisappearAnimationFinish);
+        AnimMgr.PlayDisappearAnimation(target.entityTransform, 0.5f, true)
+            .OnComplete(() =>
+            {
+                disappearingMapObject = target;
+                DisappearAnimationFinish();
+            });
     }
 
 
