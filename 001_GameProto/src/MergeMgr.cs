@@ -274,7 +274,7 @@ public static class MergeMgr
         if (entityID != checkID)
         {
             bool rst = false;
-            if (mergeData.mergeList != null && mergeData.mergeList.Length > 0)
+            if (mergeData != null && mergeData.mergeList != null && mergeData.mergeList.Length > 0)
             {
                 for (int i = 0; i < mergeData.mergeList.Length; i++)
                 {
