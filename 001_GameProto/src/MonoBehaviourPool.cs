@@ -40,8 +40,9 @@ public class MonoBehaviourPool<T> : UnityEngineObjectPool<T>, ITranformParent wh
 	{
         foreach (var item in pool)
         {
-            Object.Destroy(item);
+            Object.Destroy(item.gameObject);
         }
+        pool.Clear();
 	}
     /// <summary>
     /// The instance is moved back under the holder and hidden before it is queued, so a queued
