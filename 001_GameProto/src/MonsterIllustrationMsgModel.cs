@@ -37,8 +37,8 @@ public static class MonsterIllustrationMsgModel
     }
 
     /// <summary>
-    /// The first read with no saved key writes 0 and returns false. After that it returns the
-    /// in-memory field, and the saved value is never read back into it.
+    /// The first read with no saved key writes 0 and returns false. After that it reads the
+    /// saved value into the in-memory field and returns it.
     /// </summary>
     public static bool ShowMerge
     {
@@ -50,6 +50,7 @@ public static class MonsterIllustrationMsgModel
                 showMerge = false;
                 return false;
             }
+            showMerge = PlayerPrefs.GetInt("ShowMerge", 0) == 1;
             return showMerge;
         }
         set
