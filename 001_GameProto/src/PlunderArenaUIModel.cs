@@ -33,6 +33,10 @@ public static class PlunderArenaUIModel
     private static int weeklyArenaTimer;
     //日竞技倒计时
     private static int dailyArenaTimer;
+    //排行轮询的倒计时
+    private static int rankRefreshTimer;
+    //排行轮询最后一次请求的流水号
+    private static int rankRequestFlow;
 
     /// <summary>
     /// 掠夺排行的数据
@@ -114,8 +118,11 @@ public static class PlunderArenaUIModel
                     Rank_event leaderBoard = new Rank_event();
                     leaderBoard.Type = RANK_TYPE.Plunder;
                     // The leaderboard is only fetched while the week is open; each reply schedules
-                    // the next fetch.
-                    NetMgr.Send(69633, leaderBoard, RequestRankCallBack);
+                    // the next fetch, so a fetch starts here only when none is scheduled.
+                    if (!TimerMgr.IsTimerOpen(rankRefreshTimer))
+                    {
+                        rankRequestFlow = NetMgr.Send(69633, leaderBoard, RequestRankCallBack);
+                    }
                 }
                 else if (plunderRankAllData.Week.Status == PLUNDER_RANK_STATUS.Close)
                 {
@@ -148,6 +155,11 @@ public static class PlunderArenaUIModel
     /// <param name="isSucceed"></param>
     private static void RequestRankCallBack(int msgID, IMessage response, bool isSucceed)
     {
+        // A reply to a request that a later one replaced ends its chain here.
+        if (msgID != rankRequestFlow)
+        {
+            return;
+        }
         Rank_response rankResponse = response as Rank_response;
         if (rankResponse != null && rankResponse.Status == Game_common_status.Success)
         {
@@ -158,16 +170,16 @@ public static class PlunderArenaUIModel
             }
         }
 
-        // Schedules the next fetch even after a failed reply, so polling every 60 seconds never
-        // stops once started.
-        TimerMgr.OpenOneTimerWithSecond(PlunderArenaUIModel.RANK_REFRESH_TIME, RankRefreshTimerFinish);
+        // Schedules the next fetch even after a failed reply, so the one polling chain goes on
+        // every 60 seconds.
+        rankRefreshTimer = TimerMgr.OpenOneTimerWithSecond(PlunderArenaUIModel.RANK_REFRESH_TIME, RankRefreshTimerFinish);
     }
 
     private static void RankRefreshTimerFinish(object callbackObj)
     {
         Rank_event leaderBoard = new Rank_event();
         leaderBoard.Type = RANK_TYPE.Plunder;
-        NetMgr.Send(69633, leaderBoard, RequestRankCallBack);
+        rankRequestFlow = NetMgr.Send(69633, leaderBoard, RequestRankCallBack);
     }
 
     /// <summary>
