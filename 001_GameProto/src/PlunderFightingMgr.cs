@@ -52,6 +52,7 @@ public class PlunderFightingMgr : MonoBehaviour {
 
 		// With no enemies the player wins at once. No events or health bars are bound.
 		if(enemy.Count == 0) {
+			isFighting = false;
 			EndEvent(FightingCamp.PlayerCamp);
 			return;
 		}
@@ -196,6 +197,8 @@ public class PlunderFightingMgr : MonoBehaviour {
 	/// </summary>
 	private void Response_JudgeFightingOver(MapObject item) {
 		item.Event_DeathAnimationFinish -= Response_JudgeFightingOver;
+
+		if (!isFighting) return;
 
 		FightingCamp result = CalculateFightingResult();
 
