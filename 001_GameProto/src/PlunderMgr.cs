@@ -53,6 +53,11 @@ public class PlunderMgr : MonoBehaviour
         PlunderInProgressModel.Event_OneMonsterEnter += Event_OneMonsterEnter;
     }
 
+    private void OnDestroy()
+    {
+        PlunderInProgressModel.Event_OneMonsterEnter -= Event_OneMonsterEnter;
+    }
+
     /// <summary>
     /// 启动战斗
     /// </summary>
