@@ -157,6 +157,8 @@ public class PlunderUICtrl : UIBase
 
     private Plunder_response plunderData;
 
+    private Coroutine textLoadingCoroutine;
+
     private void Awake()
     {
         // The line-up panel starts hidden and is opened only from the attack or defence buttons.
@@ -329,7 +331,7 @@ public class PlunderUICtrl : UIBase
 
     private void OnCloseButtonClick()
     {
-        StopCoroutine(PlayTextLoading());
+        StopTextLoading();
         plunderMainUI.transform.PlayUIAnimation(UIAnimationEnum.Hide, UIAnimationDirEnum.Center);
         Hide();
     }
@@ -639,7 +641,7 @@ public class PlunderUICtrl : UIBase
     /// </summary>
     private void InitAnimation()
     {
-        StopCoroutine(PlayTextLoading());
+        StopTextLoading();
 
         plunderArryGroup.interactable = true;
         plunderArryGroup.blocksRaycasts = true;
@@ -685,7 +687,7 @@ public class PlunderUICtrl : UIBase
             plunderCancelGroup.interactable = true;
             plunderCancelGroup.blocksRaycasts = true;
             plunderAnimPlayedOnce = true;
-            StartCoroutine(PlayTextLoading());
+            textLoadingCoroutine = StartCoroutine(PlayTextLoading());
         });
     }
 
@@ -735,7 +737,16 @@ public class PlunderUICtrl : UIBase
             yield return new WaitForSeconds(0.5f);
         }
 
-        StartCoroutine(PlayTextLoading());
+        textLoadingCoroutine = StartCoroutine(PlayTextLoading());
+    }
+
+    private void StopTextLoading()
+    {
+        if (textLoadingCoroutine != null)
+        {
+            StopCoroutine(textLoadingCoroutine);
+            textLoadingCoroutine = null;
+        }
     }
 
     /// <summary>
@@ -744,7 +755,7 @@ public class PlunderUICtrl : UIBase
     private void CancelPlunderAnimation()
     {
         plunderStartMask.gameObject.SetActive(false);
-        StopCoroutine(PlayTextLoading());
+        StopTextLoading();
         plunderArryGroup.interactable = false;
         plunderArryGroup.blocksRaycasts = false;
 
