@@ -25,6 +25,11 @@ public class ScoreAndExpBar : MonoBehaviour
         RefreshValueWithoutAnimation();
     }
 
+    private void OnDestroy()
+    {
+        ChapterModel.Event_ChapterScoreChange -= Response_ChapterScoreChanged;
+    }
+
     #region automatic refresh .Start() register the response
 
     /// <summary>
