@@ -24,6 +24,11 @@ public class SettingLanguageSelect : MonoBehaviour
         L10NMgr.Event_GameLangeTypeChange += EventGameLangeTypeChange;
     }
 
+    private void OnDestroy()
+    {
+        L10NMgr.Event_GameLangeTypeChange -= EventGameLangeTypeChange;
+    }
+
     private void EventGameLangeTypeChange()
     {
         RefreshLanguageSelect();
