@@ -153,7 +153,9 @@ public static class ShopUIModel
 			var limitShopData = ReturnLimitShopData(i);
 			if (i == LAST_POSITION)
 				limitShopData.state = ItemState.Lock;
-			// Keyed by timed-shop id, so two positions rolling the same id would throw here.
+			// Keyed by timed-shop id; a position whose id is already present is skipped.
+			if (limitDataDic.ContainsKey(limitShopData.id))
+				continue;
 			limitDataDic.Add(limitShopData.id, limitShopData);
 		}
 		DataConvert.CreateLmitShopSendData(limitDataDic);
