@@ -52,7 +52,7 @@ public class StartupComicsPage1 : StartupComicsPage
     public override void Stop()
     {
         DOTween.Kill(text);
-        DOTween.Kill(evilCloud);
+        DOTween.Kill(evilCloud.transform);
         DOTween.Kill(transform);
         sequence.Kill();
     }
