@@ -28,6 +28,12 @@ public class StoneBar : MonoBehaviour
         RefreshValueWithoutAnimation();
     }
 
+    private void OnDestroy()
+    {
+        PlayerModel.Data.Event_StoneChange -= Response_UserStoneChanged;
+        PlayerModel.Data.Event_StoneCeilingChanged -= Response_UserStoneCeilingChanged;
+    }
+
     #region automatic refresh .Start() register the response
 
     /// <summary>
