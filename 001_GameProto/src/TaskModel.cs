@@ -613,15 +613,15 @@ public static class TaskModel
             }
             else if (data.TableData.targetTag != 0)
             {
-                // This counts every object with the tag, purified or not, unlike the index branch
-                // above, which counts only purified objects.
+                // This counts purified objects with the tag, like the index branch above, which
+                // counts only purified objects.
                 foreach (var item in MapMgr.entityMapObjectDic.Values)
                 {
                     foreach (var _item in item)
                     {
                         for (int i = 0; i < _item.BasicData.targetTag.Length; i++)
                         {
-                            if (_item.BasicData.targetTag[i] == data.TableData.targetTag)
+                            if (_item.IsPurified && _item.BasicData.targetTag[i] == data.TableData.targetTag)
                             {
                                 currentCount++;
                             }
