@@ -17,9 +17,13 @@ public class TuorialCircleArry : MonoBehaviour
 
     public void Awake()
     {
-        // Subscribes to a static event and never unsubscribes, so a destroyed instance stays
-        // referenced.
+        // Subscribes to a static event; the handler is removed again in OnDestroy.
         TutorialResponse.Event_CanStop += Event_CanStop;
+    }
+
+    void OnDestroy()
+    {
+        TutorialResponse.Event_CanStop -= Event_CanStop;
     }
 
     void Event_CanStop()
