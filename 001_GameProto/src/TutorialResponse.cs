@@ -20,15 +20,16 @@ public class TutorialResponse : MonoBehaviour
     public TextMeshProUGUI megText;
     public Image image;
     /// <summary>
-    /// Matches a whole color tag with its content so it can be shown as one unit instead of being
-    /// revealed character by character.
+    /// Matches a whole color tag with its content, or a literal '&', so it can be shown as one unit
+    /// instead of being revealed character by character.
     /// </summary>
-    private static readonly Regex s_PlayerName = new Regex(@"<color=([^>\n\s]+)>(.*?)(</color>)", RegexOptions.Singleline);
+    private static readonly Regex s_PlayerName = new Regex(@"<color=([^>\n\s]+)>(.*?)(</color>)|&", RegexOptions.Singleline);
     public static Action Event_CanStop;
     private int timerOnlyId;
     List<string> matchingString= new List<string>();
     bool isSkip = false;
     bool canStop = false;
+    Coroutine playRoutine;
 
     string showString= string.Empty;
 
@@ -91,7 +92,7 @@ public class TutorialResponse : MonoBehaviour
         // Must run after the measurement above, because it replaces each color tag with a single
         // '&' placeholder.
         showString = JudgingAttributesStringType(showString);
-        StartCoroutine(PlayDialogueAnimation());
+        playRoutine = StartCoroutine(PlayDialogueAnimation());
     }
 
     private void TimeOver(object param)
@@ -169,7 +170,8 @@ public class TutorialResponse : MonoBehaviour
 
         megText.text = string.Empty;
 
-        StopCoroutine(PlayDialogueAnimation());
+        if (playRoutine != null)
+            StopCoroutine(playRoutine);
         if (TimerMgr.IsTimerOpen(timerOnlyId))
             TimerMgr.CloseOneTimer(timerOnlyId);
 
