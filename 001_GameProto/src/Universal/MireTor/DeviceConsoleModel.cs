@@ -29,7 +29,8 @@ namespace Universal.MireTor
             System.Diagnostics.StackTrace stack =new System.Diagnostics.StackTrace();
             string stackinfo = stack.ToString();
             int lastIndex = stackinfo.LastIndexOf("at UnityEngine.Debug.Log");
-            stackinfo=stackinfo.Substring(lastIndex);
+            if (lastIndex >= 0)
+                stackinfo=stackinfo.Substring(lastIndex);
             LogCacheData log = new LogCacheData(condition, stackinfo, type);
             // Indices count up from 0 in arrival order, taken before this entry is stored (0, 1,
             // 2, ...).
@@ -43,7 +44,7 @@ namespace Universal.MireTor
             }
 
             indexLogCacheDict.Add(log.index, log);
-            logCacheDict.Add(log.logType, log);
+            logCacheDict[log.logType] = log;
 
             logCacheList.Add(log);
         }
