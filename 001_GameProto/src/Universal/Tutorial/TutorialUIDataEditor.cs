@@ -305,6 +305,8 @@ namespace Universal.Tutorial
 			if (data.endTimeOver > 0) {
                 endTimeOver = data.endTimeOver;
                 automaticallyShutDown = true;
+            } else {
+                automaticallyShutDown = false;
             }
 			// Presets from the previous step are destroyed before new ones load, so reused slots
 			// do not pile up copies.
@@ -355,11 +357,11 @@ namespace Universal.Tutorial
 		public void LoadUIComponent(List<GameObject> list, int presetPostion, TransFormMessage data){
 			if (data.structureType == (int)StructureType.UsingOnUI) {
 				if (data.index != -1) {
-					if (data.dataList.Count > 0)
-						LoadPresetData (list [data.index], data);
 					if (data.index >= list.Count) 
 					{
 						return; }
+					if (data.dataList.Count > 0)
+						LoadPresetData (list [data.index], data);
 					ShowFormationList (presetPostion, data.index);		
 				}
 			}else{
