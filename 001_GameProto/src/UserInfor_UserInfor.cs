@@ -59,6 +59,11 @@ public class UserInfor_UserInfor : MonoBehaviour
     {
         userName.text = PlayerModel.Data.UserName;
     }
+
+    void OnDestroy()
+    {
+        PlayerModel.Data.Event_UserNameChange -= EventUserNameChange;
+    }
     /// <summary>
     /// Must run before ShowUI, since RefreshLabel relies on the sibling indexes saved here.
     /// </summary>
