@@ -279,7 +279,7 @@ public class VFXMgr : MonoBehaviour
 	/// <summary>
 	/// Sends every live effect back to its pool and resets all tracking and counters. This lookup
 	/// uses the object name, while RecycleVFXInstance uses the Tag. Timers that are still pending
-	/// find nothing to do, because their objects have left the live set.
+	/// find nothing to do, because their tokens are cleared here.
 	/// </summary>
 	public static void Clear()
 	{
@@ -289,6 +289,7 @@ public class VFXMgr : MonoBehaviour
 			vfxPoolDict[vfxName].RecycleInstance(vfxObj);
 		}
 		vfxInstanceSet.Clear();
+		autoRecycleTokenDict.Clear();
 		objectVFXDict.Clear();
 		sealLockSmokeVFXDict.Clear();
 		sealLockForestVFXDict.Clear();
@@ -679,6 +680,8 @@ public class VFXMgr : MonoBehaviour
 
 	private static HashSet<GameObject> vfxInstanceSet = new HashSet<GameObject>();
 
+	private static Dictionary<GameObject, object> autoRecycleTokenDict = new Dictionary<GameObject, object>();
+
 	/// <summary>
 	/// Hands out a pooled instance of an effect whose pool InitializeVFX has already built; the
 	/// pool lookup throws on an unknown name. Returns null when the effect has a cap in
@@ -766,7 +769,9 @@ public class VFXMgr : MonoBehaviour
 		// seconds after it starts.
 		if (autoRecycle)
 		{
-			TimerMgr.OpenOneTimerWithSecond(vfxLifeTimeDict[vfxName], VFXEndCallback, vfxInstance, false);
+			object token = new object();
+			autoRecycleTokenDict[vfxInstance] = token;
+			TimerMgr.OpenOneTimerWithSecond(vfxLifeTimeDict[vfxName], VFXEndCallback, new KeyValuePair<GameObject, object>(vfxInstance, token), false);
 		}
 
 		// The count goes up only after a successful fetch and goes down again in
@@ -808,7 +813,9 @@ public class VFXMgr : MonoBehaviour
 		vfxInstanceSet.Add(vfxInstance);
 		if (autoRecycle)
 		{
-			TimerMgr.OpenOneTimerWithSecond(vfxLifeTimeDict[vfxName], VFXEndCallback, vfxInstance, false);
+			object token = new object();
+			autoRecycleTokenDict[vfxInstance] = token;
+			TimerMgr.OpenOneTimerWithSecond(vfxLifeTimeDict[vfxName], VFXEndCallback, new KeyValuePair<GameObject, object>(vfxInstance, token), false);
 		}
 
 		if (vfxCountDict.ContainsKey(vfxName))
@@ -901,8 +908,12 @@ public class VFXMgr : MonoBehaviour
 
 	private static void VFXEndCallback(object callbackObj)
 	{
-		GameObject vfxInstance = callbackObj as GameObject;
-		RecycleVFXInstance(vfxInstance);
+		var entry = (KeyValuePair<GameObject, object>)callbackObj;
+		object token;
+		if (autoRecycleTokenDict.TryGetValue(entry.Key, out token) && token == entry.Value)
+		{
+			RecycleVFXInstance(entry.Key);
+		}
 	}
 
 	/// <summary>
@@ -939,6 +950,7 @@ public class VFXMgr : MonoBehaviour
 			string vfxName = vfxInstance.GetComponent<Tag>().stringValue;
 			vfxPoolDict[vfxName].RecycleInstance(vfxInstance);
 			vfxInstanceSet.Remove(vfxInstance);
+			autoRecycleTokenDict.Remove(vfxInstance);
 			if (vfxCountDict.ContainsKey(vfxName))
 			{
 				vfxCountDict[vfxName]--;
