@@ -35,6 +35,8 @@ public class LinkServerUI : UIBase
 
     private LinkServerData data;
 
+    private Coroutine textLoadingCoroutine;
+
     public override void OnCreate()
     {
         mecAnimEventTrigger.OnCustomEventTrigger += OnMecAnimEventTrigger;
@@ -48,10 +50,10 @@ public class LinkServerUI : UIBase
         // The parameter must be a LinkServerData; anything else throws at this cast.
         data = (LinkServerData)param1;
         TransformExpansion.PlayUIAnimation(panel, UIAnimationEnum.Appear);
-        // StopCoroutine with a fresh iterator does not match the one already running, so showing
-        // the panel again can leave two loops going.
-        StopCoroutine(PlayTextLoading());
-        StartCoroutine(PlayTextLoading());
+        // The running loop is stopped by its own handle, so showing the panel again leaves one loop.
+        if (textLoadingCoroutine != null)
+            StopCoroutine(textLoadingCoroutine);
+        textLoadingCoroutine = StartCoroutine(PlayTextLoading());
     }
 
     /// <summary>
@@ -76,7 +78,7 @@ public class LinkServerUI : UIBase
         // cycle ends.
         if (gameObject.activeSelf == true)
         {
-            StartCoroutine(PlayTextLoading());
+            textLoadingCoroutine = StartCoroutine(PlayTextLoading());
         }
         else
         {
