@@ -347,6 +347,8 @@ public class MainUICtrl : UIBase
 
     private string tipText;
 
+    private Coroutine vipAnimCoroutine;
+
     public void Start()
     {
         ((UnityEvent)sortOutButton.onClick).AddListener(OnSortOutButtonClick);
@@ -1534,10 +1536,10 @@ public class MainUICtrl : UIBase
 
     public void PlayVipButtonAnim()
     {
-        // StopCoroutine is given a new iterator, so it doesn't stop the loop that is already
-        // running.
-        StopCoroutine(PlayVipAnimation());
-        StartCoroutine(PlayVipAnimation());
+        // The running loop is stopped by its own handle, so showing MainUI again leaves one loop.
+        if (vipAnimCoroutine != null)
+            StopCoroutine(vipAnimCoroutine);
+        vipAnimCoroutine = StartCoroutine(PlayVipAnimation());
     }
 
     /// <summary>
@@ -1551,7 +1553,7 @@ public class MainUICtrl : UIBase
         vipAnimTrans.transform.localScale = Vector3.one;
         yield return new WaitForSeconds(10);
 
-        StartCoroutine(PlayVipAnimation());
+        vipAnimCoroutine = StartCoroutine(PlayVipAnimation());
     }
 
     /// <summary>
