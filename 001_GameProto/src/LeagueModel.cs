@@ -390,7 +390,7 @@ public static class LeagueModel
         // The tip shows before the reply is checked, so it appears even when the request failed.
         AnimMgr.PlayThirdLevelTip(L10NMgr.GetText(26400006));//已发送申请
         Game_common_response response = message as Game_common_response;
-        ShowServerResponseStatus(response.Status);
+        if (response != null) ShowServerResponseStatus(response.Status);
     }
 
     /// <summary> 成功加入了联赛 </summary>
