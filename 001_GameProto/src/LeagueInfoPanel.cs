@@ -422,7 +422,7 @@ public class LeagueInfoPanel : MonoBehaviour
     public void MoreInfoCallback(int msgID, IMessage message, bool isSucceed)
     {
         var response = (Get_more_info_response) message;
-        if (response.Status == Game_common_status.Success)
+        if (response != null && response.Status == Game_common_status.Success)
         {
             var mbUI = UIMgr.ShowUI("PlayerDetailedInforUI") as PlayerDetailedInforUICtrl;
             mbUI.ShowUI(response, false);
