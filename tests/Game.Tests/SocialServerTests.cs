@@ -241,6 +241,22 @@ public class SocialServerTests
 	}
 
 	[Fact]
+	public void LeaderboardOpenedWhileTheHourlyRefreshWaitsShowsTheListOnceItComes()
+	{
+		using (new Online(80913))
+		{
+			Online.Pump(() => LeaderboardModel.RankDic.Count == 5);
+			// the hourly refresh: the rankings are emptied until its replies come
+			LeaderboardModel.RequestAllRankData();
+			LeaderboardUI ui = (LeaderboardUI)UIMgr.ShowUI("LeaderboardUI");
+			Assert.False(ui.selfInfoItem.gameObject.activeSelf);
+			Online.Pump(() => LeaderboardModel.RankDic.Count == 5);
+			ui.taskBtn.onClick.Invoke();
+			Assert.Equal(80913u, ui.selfInfoItem.Data.info.UserId);
+		}
+	}
+
+	[Fact]
 	public void MailIsReadItsAttachmentClaimedThenDeleted()
 	{
 		using (new Online(80904))
