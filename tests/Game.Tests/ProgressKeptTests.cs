@@ -53,6 +53,33 @@ public class ProgressKeptTests
 	}
 
 	[Fact]
+	public void SaveAfterOneThatFailedPartWayIsKept()
+	{
+		const int uid = 80864;
+		Camp.Scene();
+		Camp.Load(uid);
+		try
+		{
+			// A save that stops part way, here at a daily chest with no data.
+			DailyTreasureChestCache chest = DailyTreasureChestModel.data;
+			DailyTreasureChestModel.data = null;
+			Assert.Throws<NullReferenceException>(() => LocalCache.SaveAllData());
+			DailyTreasureChestModel.data = chest;
+
+			// The next save is in the user's file, also once it is opened anew.
+			Camp.Drag(Camp.Screen(8, 7), Camp.Screen(8, 6));
+			LocalCache.SaveAllData();
+			LocalCache.CloseDBConnection();
+			LocalCache.Init(uid);
+			Assert.Contains(LocalCache.LoadTable("base_camp_object").Select(), r => Convert.ToInt32(r["id"]) == 50802 && Convert.ToInt32(r["x"]) == 8 && Convert.ToInt32(r["y"]) == 6);
+		}
+		finally
+		{
+			Camp.Leave(uid);
+		}
+	}
+
+	[Fact]
 	public void LoggingOutAndInAgainComesBackToTheSameGame()
 	{
 		using (new Online(80822))
