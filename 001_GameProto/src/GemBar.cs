@@ -20,6 +20,11 @@ public class GemBar : MonoBehaviour
         RefreshValueWithoutAnimation();
     }
 
+    private void OnDestroy()
+    {
+        PlayerModel.Data.Event_DiamondChange -= Response_UserGemChanged;
+    }
+
     public void PlayFlyInAnimationFromUIElement(Image uiElement, int changeCount)
     {
         // Splits the total into several flying pieces that grow with the amount. For 100 gems, log
