@@ -53,6 +53,28 @@ public class MapObjectScreensTests
 	}
 
 	[Fact]
+	public void TwoEggsDestroyedOneRightAfterTheOtherBothLeaveTheCamp()
+	{
+		OnCamp(() =>
+		{
+			Universal.Tutorial.TutorialModel.SkipAllTutorial();
+			MainUICtrl main = (MainUICtrl)UIMgr.ShowUI("MainUI");
+			int eggs = MapMgr.GetMapObjectEntityCountByID(50801);
+
+			// the second egg is picked and destroyed while the first one's 0.5 s fade still plays
+			Tap(8, 7);
+			main.destoryObjectButton.onClick.Invoke();
+			Tap(9, 6);
+			main.destoryObjectButton.onClick.Invoke();
+			EngineLoop.Run(1f);
+
+			Assert.Equal(eggs - 2, MapMgr.GetMapObjectEntityCountByID(50801));
+			Assert.Null(MapMgr.Instance.GetMapGridData(new Point(8, 7)).Entity);
+			Assert.Null(MapMgr.Instance.GetMapGridData(new Point(9, 6)).Entity);
+		});
+	}
+
+	[Fact]
 	public void DragonOnTheCampBuildsNothingButFoundations()
 	{
 		OnCamp(() =>
