@@ -75,4 +75,31 @@ public class ChapterTests
 			Assert.Equal(new[] { cards[0].Data.id, cards[1].Data.id, cards[2].Data.id }.OrderBy(id => id), ball.included_objects.OrderBy(id => id));
 		}
 	}
+
+	[Fact]
+	public void APaidPickRefusedForWantOfGemsKeepsTheSavedDrawCount()
+	{
+		using (new Online(80814))
+		{
+			ChapterSelectUICtrl select = (ChapterSelectUICtrl)UIMgr.ShowUI("ChapterSelectUI");
+			Online.Pump(() => true);
+			select.selectContent.ItemList.Select(i => i.GetComponent<ChapterItem>()).First(i => i.nameText.text == "Chapter 1").itemButton.onClick.Invoke();
+			Online.Pump(() => select.generalChapterInterface.gameObject.activeSelf);
+			select.generalChapterInterface.startButton.onClick.Invoke();
+			Online.Pump(() => UIMgr.IsOpen("ChapterSceneUI") && GlobalVariable.GameState == GameState.LevelModel);
+			MapMgr.Instance.AddMapObjectEntity(new Point(4, 2), ChapterModel.CurrentLevelData.finishCondition);
+			Online.Pump(() => UIMgr.IsOpen("ChapterBillingPageUI"));
+			ChapterBillingPageUICtrl result = UIMgr.GetUI<ChapterBillingPageUICtrl>("ChapterBillingPageUI");
+			result.generalInterface.continueButton.onClick.Invoke();
+			ChapterRwardSelectItem paid = result.selectRewardInterface.rewardList.First(c => c.type == ChapterRewardSelectItemType.DiamondBuy);
+
+			// a player's first paid draws come from the richer pool, counted in the saved draw count
+			PlayerProfile.SaveChapterGetDiamondBuyRewaredCount(0);
+			Assert.Equal(0, PlayerModel.Data.CurrentGem);
+			paid.itemButton.onClick.Invoke();
+			Assert.True(UIMgr.IsOpen("ShopUI"));
+			// nothing bought, nothing drawn: the count is kept
+			Assert.Equal(0, PlayerProfile.LoadChapterGetDiamondBuyRewaredCount());
+		}
+	}
 }
