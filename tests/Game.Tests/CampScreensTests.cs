@@ -267,6 +267,25 @@ public class CampScreensTests : IDisposable
 	}
 
 	[Fact]
+	public void ChapterChestPutInTheSlotOfOneOpenedWithGemsUnlocksAfterItsOwnTime()
+	{
+		PlayerModel.ChangePlayerData(PlayerDataType.CurrentGem, 5);
+		// a gold chest (600 s to unlock) unlocking for half its time, then opened with gems, as its button does
+		Assert.True(ChestModel.CreateNewChest(1));
+		ChestModel.ChangeState(ChestState.Unlocking, 0, 0);
+		EngineLoop.Run(300f);
+		ChestModel.ChangeState(ChestState.Empty, 0, 5);
+		// the next chapter's chest, in the same slot, unlocking from now
+		Assert.True(ChestModel.CreateNewChest(1));
+		ChestModel.ChangeState(ChestState.Unlocking, 0, 0);
+
+		EngineLoop.Run(310f);
+		Assert.Equal(ChestState.Unlocking, ChestModel.ChapterChestDic[0].state);
+		EngineLoop.Run(300f);
+		Assert.Equal(ChestState.Unlock, ChestModel.ChapterChestDic[0].state);
+	}
+
+	[Fact]
 	public void SkippingABaseTaskWithGemsFinishesItAndPaysItsReward()
 	{
 		int gems = PlayerModel.Data.CurrentGem;
