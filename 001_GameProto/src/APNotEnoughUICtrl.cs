@@ -67,7 +67,7 @@ public class APNotEnoughUICtrl : UIBase
             request.Type = GameProto.AP_act_type.UseDiamondBuyAp;
             request.Count =(uint)supplementAP;
 
-            NetMgr.Send(12881, request, CallBack_AddPhysicalStrength);
+            NetMgr.Send(NetAPIDef.eCTS_GAMESER_ACT_AP, request, CallBack_AddPhysicalStrength);
             // Hidden before the response, so the callback relies on supplementAP and needGem still
             // holding their values from when the request was sent.
             this.Hide();
