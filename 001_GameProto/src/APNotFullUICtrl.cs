@@ -70,7 +70,7 @@ public class APNotFullUICtrl : UIBase
         int ap = supplementAP;
         int gem = needGem;
         Action buyCallback = callback;
-        NetMgr.Send(12881, request, (int msgID, IMessage response, bool isSucceed) =>
+        NetMgr.Send(NetAPIDef.eCTS_GAMESER_ACT_AP, request, (int msgID, IMessage response, bool isSucceed) =>
         {
             if (isSucceed)
             {
