@@ -346,7 +346,7 @@ public static class ActivityTaskUIModel
     {
         Get_all_activity_data_event tempSendToServer = new Get_all_activity_data_event();
         tempSendToServer.VersionNumber = U3DToPlatform.GetAppVersionNumber();
-        NetMgr.Send(65553, tempSendToServer, RequestCallBack);
+        NetMgr.Send(NetAPIDef.eCTS_GET_ACTIVITY_INFO, tempSendToServer, RequestCallBack);
     }
     /// <summary>
     /// 请求活动数据回调
@@ -400,7 +400,7 @@ public static class ActivityTaskUIModel
             Activity_data_update_event tempSendToServer = new Activity_data_update_event();
             tempSendToServer.OnlyId = data.data.OnlyId;
             tempSendToServer.Count = (uint)mount;
-            NetMgr.Send(65555, tempSendToServer, RequestMissionAccomplishCallBack);
+            NetMgr.Send(NetAPIDef.eCTS_UPDATE_ACTIVITY_INFO, tempSendToServer, RequestMissionAccomplishCallBack);
         }
 
     }
@@ -592,7 +592,7 @@ public static class ActivityTaskUIModel
 
         if (sendToServer)
         {
-            NetMgr.Send(65557, tempSend, RequestMissionAccomplishCallBack);
+            NetMgr.Send(NetAPIDef.eCTS_GET_ACTIVITY_REWARD, tempSend, RequestMissionAccomplishCallBack);
             GetRewardAnimation((int)data.OnlyId);
         }
         else
@@ -604,7 +604,7 @@ public static class ActivityTaskUIModel
             }
             Get_single_activity_data_event tempSendToServer = new Get_single_activity_data_event();
             tempSendToServer.OnlyId = data.OnlyId;
-            NetMgr.Send(65559, tempSendToServer, RequestOneActivityDataCallBack);
+            NetMgr.Send(NetAPIDef.eCTS_GET_SINGLE_ACTIVITY, tempSendToServer, RequestOneActivityDataCallBack);
         }
 
         if (onlyGems > 0)
