@@ -251,7 +251,7 @@ public class AllianceRecommendationPanel : MonoBehaviour
     {
         Alliance_data_event message = new Alliance_data_event();
         message.AllianceId = Convert.ToUInt32(data.AllianceId);
-        NetMgr.Send(20507, message, RequestLeagueInfoCallback);
+        NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_GET_DATA, message, RequestLeagueInfoCallback);
     }
 
     private void Response_JoinButtonClick(Alliance_base_data data)
