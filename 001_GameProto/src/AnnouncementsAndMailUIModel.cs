@@ -161,7 +161,7 @@ public class AnnouncementsAndMailUIModel
                     UnReadMailCount--;
                     Update_status_read_event req = new Update_status_read_event();
                     req.Identity = identity;
-                    NetMgr.Send(33283, req, null);
+                    NetMgr.Send(NetAPIDef.eCTS_MESSAGE_STATUS_READ, req, null);
                     break;
                 }
             case MAIL_STATUS.NotReceived:
@@ -169,14 +169,14 @@ public class AnnouncementsAndMailUIModel
                     UnReadMailCount--;
                     Update_status_not_received_event req = new Update_status_not_received_event();
                     req.Identity = identity;
-                    NetMgr.Send(33285, req, null);
+                    NetMgr.Send(NetAPIDef.eCTS_MESSAGE_STATUS_NOT_RECEIVED, req, null);
                     break;
                 }
             case MAIL_STATUS.Received:
                 {
                     Received_mail_event req = new Received_mail_event();
                     req.Identity = identity;
-                    NetMgr.Send(33287, req, RequestServerRecieveRewaredCallback);
+                    NetMgr.Send(NetAPIDef.eCTS_MESSAGE_RECEIVED_MAIL, req, RequestServerRecieveRewaredCallback);
                     break;
                 }
             case MAIL_STATUS.Delete:
@@ -184,7 +184,7 @@ public class AnnouncementsAndMailUIModel
                     Delete_mail_event req = new Delete_mail_event();
 
                     req.Identity = identity;
-                    NetMgr.Send(33289, req, null);
+                    NetMgr.Send(NetAPIDef.eCTS_MESSAGE_DELETE_MAIL, req, null);
                     break;
                 }
 
@@ -203,7 +203,7 @@ public class AnnouncementsAndMailUIModel
 
     static public void RequestServerDeleteAllMail()
     {
-        NetMgr.Send(33293, null, null);
+        NetMgr.Send(NetAPIDef.eCTS_MESSAGE_DELETE_ALL, null, null);
     }
 
     /// <summary>
@@ -215,7 +215,7 @@ public class AnnouncementsAndMailUIModel
         UnReciveMailCount = 0;
         UnReadMailCount = 0;
 
-        NetMgr.Send(33291, null, null);
+        NetMgr.Send(NetAPIDef.eCTS_MESSAGE_RECEIVED_ALL, null, null);
     }
 
     static void RequestServerRecieveAllMailCallback(int msgID, Google.Protobuf.IMessage response, bool isSucceed)
@@ -239,7 +239,7 @@ public class AnnouncementsAndMailUIModel
 
     static public void RequestMailLisForServer()
     {
-        NetMgr.Send(33281, null, RequestMailListCallback);
+        NetMgr.Send(NetAPIDef.eCTS_MESSAGE_GET_MAIL_LIST, null, RequestMailListCallback);
     }
 
 
@@ -394,7 +394,7 @@ public class AnnouncementsAndMailUIModel
                 break;
         }
 
-        NetMgr.Send(33027, req, RequestAnnouncementListCallback);
+        NetMgr.Send(NetAPIDef.eCTS_MESSAGE_NOTICE_DATA_EVENT, req, RequestAnnouncementListCallback);
     }
 
 
