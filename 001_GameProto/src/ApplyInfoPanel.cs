@@ -74,7 +74,7 @@ public class ApplyInfoPanel : MonoBehaviour
             }
             Alliance_agree_apply_event message = new Alliance_agree_apply_event();
             message.UserId = id;
-            int msgID = NetMgr.Send(20511, message, AgreeApplyCallback);
+            int msgID = NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_AGREE_APPLY, message, AgreeApplyCallback);
             // Dictionary.Add throws if the same message id is ever returned twice while still
             // pending.
             sendMsg.Add(msgID, id);
@@ -83,7 +83,7 @@ public class ApplyInfoPanel : MonoBehaviour
         {
             Alliance_delete_apply_event message = new Alliance_delete_apply_event();
             message.UserId = id;
-            NetMgr.Send(20513, message, RejectApplyCallback);
+            NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_DELETE_APPLY, message, RejectApplyCallback);
         }
     }
 
@@ -157,7 +157,7 @@ public class ApplyInfoPanel : MonoBehaviour
     {
         Alliance_data_event agreeApply = new Alliance_data_event();
         agreeApply.AllianceId = Convert.ToUInt32(PlayerModel.Data.LeagueId);
-        NetMgr.Send(20507, agreeApply, LeagueInfoCallback);
+        NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_GET_DATA, agreeApply, LeagueInfoCallback);
     }
 
     public void LeagueInfoCallback(int msgID, Google.Protobuf.IMessage message, bool isSucceed)
