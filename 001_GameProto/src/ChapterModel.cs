@@ -735,7 +735,7 @@ public class ChapterModel
                 }
             }
         }
-        NetMgr.CacheSend(12807, finishEvent);
+        NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_FINISH_LEVEL, finishEvent);
     }
 
     public static void SendServerChapterAction(int taskID)
@@ -743,7 +743,7 @@ public class ChapterModel
         GameProto.Report_level_action_event rleEvent = new Report_level_action_event();
         rleEvent.Level = (uint)currentChapterIndex;
         rleEvent.Type = Level_action_type.Mission;
-        NetMgr.CacheSend(12811, rleEvent);
+        NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_REPORT_LEVEL_ACTION, rleEvent);
     }
 
     public static void CheckGameSucceed()
@@ -918,7 +918,7 @@ public class ChapterModel
         start.ExitHalfwayCount = (uint)CurrentChapterInfo.continuous_cache_count;
         start.NeedApCount = (uint)CurrentChapterNeedAp;
         ChapterModel.CurrentChapterIndex = level;
-        NetMgr.Send(12805, start, InChapterCallBack);
+        NetMgr.Send(NetAPIDef.eCTS_GAMESER_ENTER_LEVEL, start, InChapterCallBack);
     }
 
     private static void InChapterCallBack(int msgID, Google.Protobuf.IMessage response, bool isSucceed)
