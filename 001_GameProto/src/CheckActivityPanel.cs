@@ -233,7 +233,7 @@ public class CheckActivityPanel : MonoBehaviour
 				}
 
 				eventRewardEvent.AddFloating = BuildMapObjectData(dataList);
-				NetMgr.Send(65539, eventRewardEvent, CallBack_ReceiveNoviceWelfare);
+				NetMgr.Send(NetAPIDef.eCTS_ACT_SIGNIN_DATA, eventRewardEvent, CallBack_ReceiveNoviceWelfare);
 
 				noviceCache.AddRange(dataList);
 			}
@@ -271,7 +271,7 @@ public class CheckActivityPanel : MonoBehaviour
 				eventRewardEvent.AddFloating = BuildMapObjectData(dataList);
 
 				playingCheckAnimation = true;
-				NetMgr.Send(65539, eventRewardEvent, CallBack_ReceiveDailyCheckReward);
+				NetMgr.Send(NetAPIDef.eCTS_ACT_SIGNIN_DATA, eventRewardEvent, CallBack_ReceiveDailyCheckReward);
 
 				checkCache.AddRange(dataList);
 			}
@@ -310,7 +310,7 @@ public class CheckActivityPanel : MonoBehaviour
 					eventRewardEvent.Type = CHECK_REWARD_TYPE.SupplementCheck;
 					eventRewardEvent.IdList.Add((uint)index);
 					eventRewardEvent.AddFloating = BuildMapObjectData(dataList);
-					NetMgr.Send(65539, eventRewardEvent, CallBack_ReceiveSupplementCheckReward);
+					NetMgr.Send(NetAPIDef.eCTS_ACT_SIGNIN_DATA, eventRewardEvent, CallBack_ReceiveSupplementCheckReward);
 
 					supplumentCache.AddRange(dataList);
 				}
@@ -337,7 +337,7 @@ public class CheckActivityPanel : MonoBehaviour
 				eventRewardEvent.Type = CHECK_REWARD_TYPE.CountStageReward;
 
 				eventRewardEvent.AddFloating = BuildMapObjectData(data.Reward);
-				int msgID = NetMgr.Send(65539, eventRewardEvent, CallBack_ReceiveCheckStageReward);
+				int msgID = NetMgr.Send(NetAPIDef.eCTS_ACT_SIGNIN_DATA, eventRewardEvent, CallBack_ReceiveCheckStageReward);
 
 				Dictionary<int, List<CommonBaseData>> dic = new Dictionary<int, List<CommonBaseData>>();
 				dic.Add(data.Index, data.Reward);
@@ -389,7 +389,7 @@ public class CheckActivityPanel : MonoBehaviour
 				dataList.AddRange(data.Reward);
 			}
 			eventRewardEvent.AddFloating = BuildMapObjectData(dataList);
-			NetMgr.Send(65539, eventRewardEvent, CallBack_ReceiveHourWelfareReward);
+			NetMgr.Send(NetAPIDef.eCTS_ACT_SIGNIN_DATA, eventRewardEvent, CallBack_ReceiveHourWelfareReward);
 
 			hourWelfareCache.AddRange(dataList);
 		}
@@ -456,7 +456,7 @@ public class CheckActivityPanel : MonoBehaviour
 			int max = CheckActivityModel.CheckStageList[CheckActivityModel.CheckStageList.Count - 1].Day;
 			if (CheckActivityModel.CumulativeCheckDays > max)
 			{
-				NetMgr.Send(65537, null, CallBack_GetCheckActivityData);
+				NetMgr.Send(NetAPIDef.eCTS_GET_SIGNIN_DATA, null, CallBack_GetCheckActivityData);
 			}
 		}
 		else
@@ -499,7 +499,7 @@ public class CheckActivityPanel : MonoBehaviour
 
 			if (CheckActivityModel.CumulativeCheckDays > max)
 			{
-				NetMgr.Send(65537, null, CallBack_GetCheckActivityData);
+				NetMgr.Send(NetAPIDef.eCTS_GET_SIGNIN_DATA, null, CallBack_GetCheckActivityData);
 			}
 		}
 		supplumentCache.Clear();
