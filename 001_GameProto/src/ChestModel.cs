@@ -317,7 +317,7 @@ public static class ChestModel
         {
             // Queued send with message id 12835. The request carries the slot index and the type
             // set above.
-            NetMgr.CacheSend(12835, req);
+            NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_ACT_TREASURE_BOX, req);
         }
     }
 
