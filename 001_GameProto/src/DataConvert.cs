@@ -139,7 +139,7 @@ public static class DataConvert
 			shop_event.LevelIndex = Convert.ToUInt32(ChapterModel.CurrentChapterIndex);
 		}
 		// Every shop request in this class uses this same message code.
-		NetMgr.CacheSend(12853, shop_event);
+		NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_ACT_SHOP, shop_event);
 	}
 
 	/// <summary>
@@ -158,7 +158,7 @@ public static class DataConvert
 		{
 			shop_event.LevelIndex = Convert.ToUInt32(ChapterModel.CurrentChapterIndex);
 		}
-		NetMgr.CacheSend(12853, shop_event);
+		NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_ACT_SHOP, shop_event);
 	}
 
 	/// <summary>
@@ -194,7 +194,7 @@ public static class DataConvert
 			shop_event.ObjectList.AddRange(list);
 		}
 		shop_event.Data = DataConvert.CovertLimitShopData(shopData);
-		NetMgr.CacheSend(12853, shop_event);
+		NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_ACT_SHOP, shop_event);
 	}
 
 	public static void RequesetChangeLimitshopData(Shop_operate operate, LimitShopData shopData)
@@ -206,7 +206,7 @@ public static class DataConvert
 		Shop_item_data itemData = DataConvert.CovertLimitShopData(shopData);
 		shop_act_data.ItemData = itemData;
 		shop_event.ObjectList.Add(shop_act_data);
-		NetMgr.CacheSend(12853, shop_event);
+		NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_ACT_SHOP, shop_event);
 	}
 
 	/// <summary>
@@ -231,7 +231,7 @@ public static class DataConvert
 			}
 		}
 		shop_event.ObjectList.AddRange(list);
-		NetMgr.CacheSend(12853, shop_event);
+		NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_ACT_SHOP, shop_event);
 	}
 
 	/// <summary>
@@ -341,7 +341,7 @@ public static class DataConvert
 
 	public static void UpdateTrophyBallData(Update_floating_event floatingEvent)
 	{
-		NetMgr.CacheSend(12819, floatingEvent);
+		NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_UPDATE_FLOATING, floatingEvent);
 	}
 
 	/// <summary>
@@ -722,7 +722,7 @@ public static class DataConvert
 			}
 			if (DataConvert.openDataMapObjectUpdate && GlobalVariable.GameState == GameState.MainSceneMode)
 			{
-				NetMgr.CacheSend(12817, update_object_event);
+				NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_UPDATE_OBJECT, update_object_event);
 			}
 		}
 		// Cleared in this order regardless of game state.
@@ -818,7 +818,7 @@ public static class DataConvert
 				monster_collect_event.RemoveCoord.Add(DataConvert.GetCoord(staticPos));
 			}
 			monster_collect_event.MountId = (uint)mountID;
-			NetMgr.CacheSend(12825, monster_collect_event);
+			NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_MONSTER_COLLECT, monster_collect_event);
 		}
 		return null;
 	}
@@ -845,7 +845,7 @@ public static class DataConvert
 			{
 				monster_lay_down_event.AddFloating.Add(DataConvert.GetMapObjectData(floatingData));
 			}
-			NetMgr.CacheSend(12837, monster_lay_down_event);
+			NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_MONSTER_LAY_DOWN, monster_lay_down_event);
 		}
 		return null;
 	}
@@ -868,7 +868,7 @@ public static class DataConvert
 			monster_data.Name = mapObject.name;
 			monster_data.Ap = (uint)mapObject.CurrentAP;
 			update_monster_event.AddMonster.Add(monster_data);
-			NetMgr.CacheSend(12821, update_monster_event);
+			NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_UPDATE_MONSTER, update_monster_event);
 		}
 		return null;
 	}
@@ -889,7 +889,7 @@ public static class DataConvert
 				MonsterId = (uint)mapObject.BasicData.id
 			};
 			update_monster_event.Remove.Add(remove_monster_data);
-			NetMgr.CacheSend(12821, update_monster_event);
+			NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_UPDATE_MONSTER, update_monster_event);
 		}
 		return null;
 	}
