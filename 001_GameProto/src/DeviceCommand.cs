@@ -35,7 +35,7 @@ public class DeviceCommand
                 objInfo.Coord = new Coord { X = (uint)placeList[0].point.x, Y = (uint)placeList[0].point.y, };
                 objInfo.Object = DataConvert.GetMapObjectData(mapObj);
                 send.AddObject.Add(objInfo);
-                NetMgr.CacheSend(12817, send);
+                NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_UPDATE_OBJECT, send);
             }
         }
         else
@@ -59,7 +59,7 @@ public class DeviceCommand
                 send.Type = Object_act_type.Merge;
                 Monster_data serverData = DataConvert.GetServerMonsterData(mapObj) as Monster_data;
                 send.AddMonster.Add(serverData);
-                NetMgr.CacheSend(12821, send);
+                NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_UPDATE_MONSTER, send);
             }
         }
     }
