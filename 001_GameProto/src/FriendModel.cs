@@ -149,7 +149,7 @@ public static class FriendModel
     public static void Request_RefreshFriendList()
     {
         // The request carries no body; the reply rebuilds the whole cache in InitializeServerData.
-        NetMgr.Send(24579, null, CallBack_RefreshFriendList);
+        NetMgr.Send(NetAPIDef.eCTS_FRIEND_GET_FRIEND_LIST, null, CallBack_RefreshFriendList);
     }
 
     /// <summary>
@@ -160,7 +160,7 @@ public static class FriendModel
         var sendData = new Act_friend_event();
         sendData.Type = Act_friend_type.Add;
         sendData.DstUserId = (uint)userID;
-        NetMgr.Send(24577, sendData, CallBack_SendApply);
+        NetMgr.Send(NetAPIDef.eCTS_FRIEND_ACT_FRIEND, sendData, CallBack_SendApply);
     }
 
     /// <summary>
