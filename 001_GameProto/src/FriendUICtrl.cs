@@ -322,7 +322,7 @@ public class FriendUICtrl : UIBase
             GameProto.User_id_list list = new GameProto.User_id_list();
             list.List.Add((uint)itemData.UserID);
             request.IdList = list;
-            int cacheMsgID = NetMgr.Send(24581, request, CallBack_SendPhysicalStrength);
+            int cacheMsgID = NetMgr.Send(NetAPIDef.eCTS_FRIEND_ACT_AP, request, CallBack_SendPhysicalStrength);
             sendAPCache.Add(cacheMsgID, itemData.UserID);
         }
     }
@@ -337,7 +337,7 @@ public class FriendUICtrl : UIBase
             request.Type = Act_ap_type.Get;
             request.IdList = new GameProto.User_id_list();
             request.IdList.List.Add((uint)itemData.UserID);
-            int cacheMsgID = NetMgr.Send(24581, request, CallBack_ReceivePhysicalStrength);
+            int cacheMsgID = NetMgr.Send(NetAPIDef.eCTS_FRIEND_ACT_AP, request, CallBack_ReceivePhysicalStrength);
             receiveAPCache.Add(cacheMsgID, itemData.UserID);
         }
     }
@@ -390,7 +390,7 @@ public class FriendUICtrl : UIBase
             GameProto.Act_friend_event request = new GameProto.Act_friend_event();
             request.Type = Act_friend_type.AgreeApply;
             request.DstUserId = (uint)itemData.UserID;
-            int cacheMsgID = NetMgr.Send(24577, request, CallBack_AcceptApply);
+            int cacheMsgID = NetMgr.Send(NetAPIDef.eCTS_FRIEND_ACT_FRIEND, request, CallBack_AcceptApply);
             agreeFriendCache.Add(cacheMsgID, itemData.UserID);
         }
     }
@@ -405,7 +405,7 @@ public class FriendUICtrl : UIBase
 
             request.Type = Act_friend_type.DeleteApply;
             request.DstUserId = (uint)itemData.UserID;
-            int cacheMsgID = NetMgr.Send(24577, request, CallBack_RefuseApply);
+            int cacheMsgID = NetMgr.Send(NetAPIDef.eCTS_FRIEND_ACT_FRIEND, request, CallBack_RefuseApply);
             refuseFriendCache.Add(cacheMsgID, itemData.UserID);
         }
     }
@@ -470,7 +470,7 @@ public class FriendUICtrl : UIBase
                         request.IdList.List.Add((uint)item.UserID);
                     }
                 }
-                NetMgr.Send(24581, request, CallBack_OneKeySendAndReceive);
+                NetMgr.Send(NetAPIDef.eCTS_FRIEND_ACT_AP, request, CallBack_OneKeySendAndReceive);
             }
             else
             {
@@ -563,7 +563,7 @@ public class FriendUICtrl : UIBase
             //发送请求
             GameProto.Find_friend_event request = new GameProto.Find_friend_event();
             request.UserName = searchInput.text;
-            NetMgr.Send(24583, request, CallBack_SearchFriendWithName);
+            NetMgr.Send(NetAPIDef.eCTS_FRIEND_FIND_FIRNED, request, CallBack_SearchFriendWithName);
         }
         else
         {
@@ -587,7 +587,7 @@ public class FriendUICtrl : UIBase
             GameProto.Act_friend_event request = new GameProto.Act_friend_event();
             request.Type = Act_friend_type.DeleteApply;
             request.DeleteAllApply = true;
-            NetMgr.Send(24577, request, CallBack_DeleteAllApply);
+            NetMgr.Send(NetAPIDef.eCTS_FRIEND_ACT_FRIEND, request, CallBack_DeleteAllApply);
         }
         else
         {
@@ -822,7 +822,7 @@ public class FriendUICtrl : UIBase
     {
         GameProto.Get_more_info_event request = new GameProto.Get_more_info_event();
         request.DstUserId = (uint)id;
-        int cacheMsgID = NetMgr.Send(24585, request, CallBack_GetPlayerDetailedData);
+        int cacheMsgID = NetMgr.Send(NetAPIDef.eCTS_FRIEND_GET_USER_MORE_INFO, request, CallBack_GetPlayerDetailedData);
         // The user id is cached right after sending, so IsGetDetailedIncreative sees it at once.
         getDetailedCache.Add(cacheMsgID, new KeyValuePair<int, bool>(id, showDel));
     }
