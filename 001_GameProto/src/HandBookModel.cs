@@ -182,7 +182,7 @@ public static class HandbookModel
                     Update_sign_event updateMsg = new Update_sign_event();
                     updateMsg.Id = (uint)data.id;
                     updateMsg.Type = Act_sign_type.Create;
-                    NetMgr.CacheSend(12803, updateMsg);
+                    NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_UPDATE_SIGN, updateMsg);
                 }
             }
         }
