@@ -323,7 +323,7 @@ public class HandbookUICtrl : UIBase
             updateMsg.Type = GameProto.Act_sign_type.View;
             // The View message is sent at the start of the animation, before the model status
             // changes, which happens in ResetMembers.
-            NetMgr.CacheSend(12803, updateMsg);
+            NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_UPDATE_SIGN, updateMsg);
             idUnlockAnimItem.Data = item.Data;
             idUnlockAnimItem.transform.position = item.transform.position;
             illustration2OfIdUnlockAnimItemg.SetActive(false);
