@@ -415,7 +415,7 @@ public class LeagueInfoPanel : MonoBehaviour
     {
         var evt = new Get_more_info_event();
         evt.DstUserId = userData.UserId;
-        NetMgr.Send(24585, evt, MoreInfoCallback);
+        NetMgr.Send(NetAPIDef.eCTS_FRIEND_GET_USER_MORE_INFO, evt, MoreInfoCallback);
         CloseButtonPanel();
     }
 
@@ -434,7 +434,7 @@ public class LeagueInfoPanel : MonoBehaviour
         var accreaditEvt = new Alliance_appoint_leader_event();
         accreaditEvt.UserId = userData.UserId;
         CloseButtonPanel();
-        NetMgr.Send(20515, accreaditEvt, AccreditCallback);
+        NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_APPOINT_LEADER, accreaditEvt, AccreditCallback);
     }
 
     public void AccreditCallback(int msgID, IMessage message, bool isSucceed)
@@ -456,7 +456,7 @@ public class LeagueInfoPanel : MonoBehaviour
     {
         var kickOutEvt = new Alliance_kickout_user_event();
         kickOutEvt.UserId = userData.UserId;
-        int seq = NetMgr.Send(20517, kickOutEvt, KickOutCallback);
+        int seq = NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_KICKOUT, kickOutEvt, KickOutCallback);
         // Add throws if the sequence is already a key; the entry is removed in KickOutCallback.
         kickDict.Add(seq, kickOutEvt.UserId);
         // This only re-sorts; the member stays in the list until the server replies.
