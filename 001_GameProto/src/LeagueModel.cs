@@ -80,7 +80,7 @@ public static class LeagueModel
             // 请求玩家的社团信息
             var data = new Alliance_data_event();
             data.AllianceId = Convert.ToUInt32(PlayerModel.Data.LeagueId);
-            NetMgr.Send(20507, data, LeagueInfoCallback);
+            NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_GET_DATA, data, LeagueInfoCallback);
         }
         else
         {
@@ -109,7 +109,7 @@ public static class LeagueModel
             // Throws if the language table lacks this key, so SetLeagueLanguageType must have run
             // first; InitAllianceData calls it before this request.
             data.Language = leagueLanguageDic[LanguageChoose.RecommandLeague].ToString();
-            NetMgr.Send(20501, data, ServerCallback_RequestRecommendList);
+            NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_RECOMMEND, data, ServerCallback_RequestRecommendList);
         }
     }
 
@@ -118,7 +118,7 @@ public static class LeagueModel
     {
         var createData = new Create_alliance_event();
         createData.BaseData = data;
-        NetMgr.Send(20505, createData, ServerCallback_RequestCreateLeague);
+        NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_CREATE, createData, ServerCallback_RequestCreateLeague);
     }
 
     /// <summary> 修改社团信息 </summary>
@@ -126,7 +126,7 @@ public static class LeagueModel
     {
         var data = new Alliance_update_event();
         data.BaseData = baseData;
-        NetMgr.Send(20509, data, ServerCallback_RequestModifyLeague);
+        NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_UPDATE, data, ServerCallback_RequestModifyLeague);
     }
 
     /// <summary> 请求退出社团 </summary>
@@ -134,7 +134,7 @@ public static class LeagueModel
     {
         var data = new Alliance_quit_event();
         data.AllianceId = MyLeagueAllData.baseData.AllianceId;
-        NetMgr.Send(20519, data, ExitCallback);
+        NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_QUIT, data, ExitCallback);
     }
 
     public static void ExitCallback(int msgID, IMessage message, bool isSucceed)
@@ -583,7 +583,7 @@ public static class LeagueModel
         var data = new Join_alliance_event();
         data.AllianceId = id;
         TDGAModel.UserDefineEvent(SelfEvent.LEAGUE_APPLY_TOTAL_COUNT, string.Empty);
-        NetMgr.Send(20499, data, ServerCallback_RequestJoinTheAlliance);
+        NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_JOIN, data, ServerCallback_RequestJoinTheAlliance);
     }
 
     public static void Request_SendApply(uint id)
@@ -594,7 +594,7 @@ public static class LeagueModel
         // next refresh.
         alreadyApplyAllianceList.Add(id);
         TDGAModel.UserDefineEvent(SelfEvent.LEAGUE_APPLY_TOTAL_COUNT, string.Empty);
-        NetMgr.Send(20497, data, ServerCallback_RequestSendApply);
+        NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_APPLY, data, ServerCallback_RequestSendApply);
     }
 
     static void InitializeTableData()
