@@ -96,7 +96,7 @@ public class LeagueSearchUI : MonoBehaviour
     {
         Alliance_data_event message = new Alliance_data_event();
         message.AllianceId = Convert.ToUInt32(data.AllianceId);
-        NetMgr.Send(20507, message, RequestLeagueInfoCallback);
+        NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_GET_DATA, message, RequestLeagueInfoCallback);
     }
     /// <summary>
     /// 请求对应的联盟信息
@@ -155,7 +155,7 @@ public class LeagueSearchUI : MonoBehaviour
 
         Search_alliance_event message = new Search_alliance_event();
         message.Name = inputLeagueName.text;
-        NetMgr.Send(20503, message, SearchCallback);
+        NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_SEARCH, message, SearchCallback);
     }
 
     private void ShowSearchResult()
