@@ -25,7 +25,7 @@ public static class LoadGameDataMgr
 	{
 		var accountData = LoginUIModel.UserAccount;
 		loadMode = LoadModeEnum.Server;
-		NetMgr.Send(12289, null, GetLoginDataCallBack);
+		NetMgr.Send(NetAPIDef.eCTS_GAMESER_GET_GAME_INFO, null, GetLoginDataCallBack);
 	}
 
 
