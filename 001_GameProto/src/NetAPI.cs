@@ -265,11 +265,11 @@ public static class NetAPI
                     break;
 
                 //login response
-                case 16386:
-                case 16388:
-                case 16390:
-                case 16392:
-                case 16394:
+                case NetAPIDef.eSTC_LOGIN_LOGIN:
+                case NetAPIDef.eSTC_LOGIN_CHECK:
+                case NetAPIDef.eSTC_LOGIN_BIND:
+                case NetAPIDef.eSTC_LOGIN_UPDATE_MAIL:
+                case NetAPIDef.eSTC_LOGIN_GUEST_REGISTER:
                     response = Login_response.Parser.ParseFrom(data);
                     msgData.isSucceed = true;
                     break;
@@ -363,54 +363,54 @@ public static class NetAPI
                     response = checkVersion;
                     break;
 
-                case 20498:
-                case 20520:
+                case NetAPIDef.eSTC_ALLIANCE_APPLY:
+                case NetAPIDef.eSTC_ALLIANCE_QUIT:
                     Game_common_response commonRes = Game_common_response.Parser.ParseFrom(data);
                     in_v1 = commonRes.Status;
                     msgData.isSucceed = true;
                     response = commonRes;
                     break;
 
-                case 12546:
-                case 12802:
-                case 12804:
-                case 12806:
-                case 12808:
-                case 12810:
-                case 12812:
-                case 12818:
-                case 12820:
-                case 12822:
-                case 12824:
-                case 12826:
-                case 12828:
-                case 12830:
-                case 12832:
-                case 12834:
-                case 12836:
-                case 12838:
-                case 12850:
-                case 12866:
-                case 12868:
-                case 12870:
-                case 12882:
-                case 12884:
-                case 13058:
-                case 13060:
-                case 13062:
-                case 13090:
-                case 13106:
-                case 13108:
-                case 13110:
-                case 13122:
-                case 13124:
-                case 13334:
-                case 20482:
-                case 32770:
-                case 33284:
-                case 33286:
-                case 33290:
-                case 33294:
+                case NetAPIDef.eSTC_GAMESER_MODIFY_BASE_INFO:
+                case NetAPIDef.eSTC_GAMESER_UPDATE_ARMY_INFO:
+                case NetAPIDef.eSTC_GAMESER_UPDATE_SIGN:
+                case NetAPIDef.eSTC_GAMESER_ENTER_LEVEL:
+                case NetAPIDef.eSTC_GAMESER_FINISH_LEVEL:
+                case NetAPIDef.eSTC_GAMESER_LEVEL_ADD_DATA:
+                case NetAPIDef.eSTC_GAMESER_REPORT_LEVEL_ACTION:
+                case NetAPIDef.eSTC_GAMESER_UPDATE_OBJECT:
+                case NetAPIDef.eSTC_GAMESER_UPDATE_FLOATING:
+                case NetAPIDef.eSTC_GAMESER_UPDATE_MONSTER:
+                case NetAPIDef.eSTC_GAMESER_RENAME_MONSTER_NAME:
+                case NetAPIDef.eSTC_GAMESER_MONSTER_COLLECT:
+                case NetAPIDef.eSTC_GAMESER_MONSTER_BUILT:
+                case NetAPIDef.eSTC_GAMESER_MONSTER_ENTER_HOME:
+                case NetAPIDef.eSTC_GAMESER_MONSTER_EXIT_HOME:
+                case NetAPIDef.eSTC_GAMESER_GET_DAILY_BOX:
+                case NetAPIDef.eSTC_GAMESER_ACT_TREASURE_BOX:
+                case NetAPIDef.eSTC_GAMESER_MONSTER_LAY_DOWN:
+                case NetAPIDef.eSTC_GAMESER_DEL_DARK_COORD:
+                case NetAPIDef.eSTC_GAMESER_UNLOCK_FOGGY:
+                case NetAPIDef.eSTC_GAMESER_UPDATE_TERRAIN_STATE:
+                case NetAPIDef.eSTC_GAMESER_AVATAR_EVENT:
+                case NetAPIDef.eSTC_GAMESER_ACT_AP:
+                case NetAPIDef.eSTC_GAMESER_UPDATE_MATERIAL:
+                case NetAPIDef.eSTC_GAMESER_CREATE_NEW_TASK:
+                case NetAPIDef.eSTC_GAMESER_UPDATE_TASK:
+                case NetAPIDef.eSTC_GAMESER_FINISH_TASK:
+                case NetAPIDef.eSTC_GAMESER_OBJECT_MERGE:
+                case NetAPIDef.eSTC_GAMESER_GET_VIP_REWARD:
+                case NetAPIDef.eSTC_GAMESER_UPDATE_VIP_SHOP:
+                case NetAPIDef.eSTC_GAMESER_BUY_VIP_SHOP:
+                case NetAPIDef.eSTC_GAMESER_SAVE_TUTORIAL:
+                case NetAPIDef.eSTC_GAMESER_FREE_PLUNDER:
+                case NetAPIDef.eSTC_GAMESER_RESET_PLUNDER_SHOW:
+                case NetAPIDef.eSTC_ALLIANCE_CHAT_EVENT:
+                case NetAPIDef.eSTC_MESSAGE_WORLD_CHAT_EVENT:
+                case NetAPIDef.eSTC_MESSAGE_STATUS_READ:
+                case NetAPIDef.eSTC_MESSAGE_STATUS_NOT_RECEIVED:
+                case NetAPIDef.eSTC_MESSAGE_DELETE_MAIL:
+                case NetAPIDef.eSTC_MESSAGE_DELETE_ALL:
                     // For every listed command, a non-Success status leads to a disconnect through
                     // the check after the switch.
                     Game_common_response commonStatusRes = Game_common_response.Parser.ParseFrom(data);
@@ -420,7 +420,7 @@ public static class NetAPI
                     response = commonStatusRes;
                     break;
 
-                case 33288:
+                case NetAPIDef.eSTC_MESSAGE_RECEIVED_MAIL:
                     Received_mail_response receivedMail = Received_mail_response.Parser.ParseFrom(data);
                     // This case leaves in_v1 as Nil, so a failed receive is reported only through
                     // isSucceed and never closes the connection.
@@ -431,7 +431,7 @@ public static class NetAPI
                     response = receivedMail;
                     break;
 
-                case 33292:
+                case NetAPIDef.eSTC_MESSAGE_RECEIVED_ALL:
                     Received_all_mail_response receivedAllMail = Received_all_mail_response.Parser.ParseFrom(data);
                     if (receivedAllMail.Status == Game_common_status.Success)
                     {
@@ -522,8 +522,8 @@ public static class NetAPI
                     response = response_GetAllActivity;
                     break;
 
-                case 65556:
-                case 65558:
+                case NetAPIDef.eSTC_UPDATE_ACTIVITY_INFO:
+                case NetAPIDef.eSTC_GET_ACTIVITY_REWARD:
                     Act_activity_data_response response_GetActivityData = Act_activity_data_response.Parser.ParseFrom(data);
                     // Success here depends on the reply Type, not on a status field.
                     if (response_GetActivityData.Type == ACTIVITY_RESPONSE_TYPE.ReceiveActivityResponseSuccess)
@@ -550,8 +550,8 @@ public static class NetAPI
                     response = response_GetSingleActivityData;
                     break;
 
-                case 16382:
-                case 4102:
+                case NetAPIDef.sSTC_GAMESER_LINK_ERROR:
+                case NetAPIDef.eSTC_ACCESS_SEND_LOGIN_ERROR:
                     // These commands only record why the next disconnect happens. They return no
                     // response.
                     LoginUIModel.StatusWhenDisconnected = DisconnectStatus.AccountAlreadyInGame;
