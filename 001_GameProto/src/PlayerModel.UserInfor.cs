@@ -952,7 +952,7 @@ public static class UserInforModel
             newEvent.List.AddRange(requestList);
             // CacheSend queues the message under this fixed message id, which the server must
             // recognize for avatar events.
-            NetMgr.CacheSend(12869, newEvent);
+            NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_AVATAR_EVENT, newEvent);
         }
     }
 
