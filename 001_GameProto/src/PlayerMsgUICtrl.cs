@@ -40,7 +40,7 @@ public class PlayerMsgUICtrl : UIBase
         Hide();
         Get_more_info_event request = new Get_more_info_event();
         request.DstUserId = (uint)data.userId;
-        NetMgr.Send(24585, request, CallBack_GetPlayerDetailed);
+        NetMgr.Send(NetAPIDef.eCTS_FRIEND_GET_USER_MORE_INFO, request, CallBack_GetPlayerDetailed);
     }
 
     private void CallBack_GetPlayerDetailed(int msgID, IMessage response, bool isSucceed)
