@@ -235,7 +235,7 @@ public class PlunderArenaUI : BindableMonoBehaviour
 
         Alliance_data_event alliance_Data_Event = new Alliance_data_event();
         alliance_Data_Event.AllianceId = obj.info.PlayerData.AllianceId;
-        NetMgr.Send(20507, alliance_Data_Event, RequestLeagueInfoCallback);
+        NetMgr.Send(NetAPIDef.eCTS_ALLIANCE_GET_DATA, alliance_Data_Event, RequestLeagueInfoCallback);
         waitAllianceMsg = true;
     }
     /// <summary>
