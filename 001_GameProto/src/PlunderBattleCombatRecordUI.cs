@@ -178,7 +178,7 @@ public class PlunderBattleCombatRecordUI : BindableMonoBehaviour
                 plunderData = null;
                 getServerData = false;
                 animationOver = false;
-                NetMgr.Send(28673, pe, RequestRevengeResult);
+                NetMgr.Send(NetAPIDef.eCTS_PLUNDER_EVENT, pe, RequestRevengeResult);
                 //打开连接服务器界面
                 LinkServerData _linkServerData = new LinkServerData(LinkServerEnum.Plunder_FindePlayer, PlunderRevenge);
                 GlobalVariable.ShowLinkServer(_linkServerData);
