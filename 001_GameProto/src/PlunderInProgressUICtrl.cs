@@ -188,7 +188,7 @@ public class PlunderInProgressUICtrl : UIBase
 			SoundMgr.PlayFailure2();
 		}
 		PlunderInProgressModel.StartTiming = false;
-		NetMgr.Send(28673, PlunderInProgressModel.PlunderCheckDataConvertToProtobuffData(PlayerModel.Data.TrophyCount), new Callback(this.RequestCheckDataCallBack));
+		NetMgr.Send(NetAPIDef.eCTS_PLUNDER_EVENT, PlunderInProgressModel.PlunderCheckDataConvertToProtobuffData(PlayerModel.Data.TrophyCount), new Callback(this.RequestCheckDataCallBack));
 		PlunderInProgressModel.AllMonsterEnterPool();
 		this.settlementUI.InitUI();
 		this.settlementUI.gameObject.SetActive(true);
@@ -209,7 +209,7 @@ public class PlunderInProgressUICtrl : UIBase
 			this.plunderData = null;
 			this.getServerData = false;
 			this.animationOver = false;
-			NetMgr.Send(28673, plunder_event, new Callback(this.RequestCallBack));
+			NetMgr.Send(NetAPIDef.eCTS_PLUNDER_EVENT, plunder_event, new Callback(this.RequestCallBack));
 			// Two-flag handshake: the match request and the link-server animation both must finish
 			// before switching opponents; whichever completes second (FindPlayer or
 			// RequestCallBack) calls GoToNextPlayer, so the flags are reset just above before
@@ -489,7 +489,7 @@ public class PlunderInProgressUICtrl : UIBase
         {
             SoundMgr.PlayFailure2();
         }
-        NetMgr.Send(28673, PlunderInProgressModel.PlunderCheckDataConvertToProtobuffData(PlayerModel.Data.TrophyCount), new Callback(this.RequestCheckDataCallBack));
+        NetMgr.Send(NetAPIDef.eCTS_PLUNDER_EVENT, PlunderInProgressModel.PlunderCheckDataConvertToProtobuffData(PlayerModel.Data.TrophyCount), new Callback(this.RequestCheckDataCallBack));
         PlunderInProgressModel.AllMonsterEnterPool();
         this.settlementUI.InitUI();
         this.settlementUI.gameObject.SetActive(true);
