@@ -138,7 +138,7 @@ public class PlunderInitialPromptUICtrl : UIBase
         }
 
         // Marks the reports as read on the server; the reply is not used.
-        NetMgr.Send(13333, null, RquestCallBack);
+        NetMgr.Send(NetAPIDef.eCTS_GAMESER_RESET_PLUNDER_SHOW, null, RquestCallBack);
     }
 
     void RquestCallBack(int msgID, Google.Protobuf.IMessage response, bool isSucceed)
