@@ -521,7 +521,7 @@ public class PlunderUICtrl : UIBase
             Plunder_event request = new Plunder_event();
             request.Operate = Plunder_operate.Match;
 
-            NetMgr.Send(28673, request, new Callback(RequestCallBack));
+            NetMgr.Send(NetAPIDef.eCTS_PLUNDER_EVENT, request, new Callback(RequestCallBack));
         }
         else
         {
@@ -535,13 +535,13 @@ public class PlunderUICtrl : UIBase
             request.CheckData = plunder_Check_Data;
             request.EnemyId = TUTORIAL_ID;
 
-            NetMgr.Send(28673, request, new Callback(RequestCallBack));
+            NetMgr.Send(NetAPIDef.eCTS_PLUNDER_EVENT, request, new Callback(RequestCallBack));
 
             // A second message with no callback goes out right after the revenge request; nothing
             // here waits on its answer.
             Plunder_event request1 = new Plunder_event();
             request1.Operate = Plunder_operate.PlunderCreateInitData;
-            NetMgr.Send(28673, request1, null);
+            NetMgr.Send(NetAPIDef.eCTS_PLUNDER_EVENT, request1, null);
         }
     }
 
