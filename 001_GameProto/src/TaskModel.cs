@@ -461,7 +461,7 @@ public static class TaskModel
             msg.NextData = dataServer;
             // The message carries the old ID and the full new task together, so the server can
             // swap them in one step.
-            NetMgr.CacheSend(13057, msg);
+            NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_CREATE_NEW_TASK, msg);
         }
         #endregion
         dataList[postion] = data;
@@ -742,7 +742,7 @@ public static class TaskModel
             GameProto.Change_task_event msg = new GameProto.Change_task_event();
             msg.Id = (uint)data.TableData.id;
             msg.AddCount = (uint)changeCount;
-            NetMgr.CacheSend(13059, msg);
+            NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_UPDATE_TASK, msg);
         }
 
         if (Event_TaskCountChanged != null)
@@ -797,7 +797,7 @@ public static class TaskModel
                 msg.RewardFloating = DataConvert.GetMapObjectData(obj);
             }
             TDGAModel.UserDefineEvent(SelfEvent.TASK_FINISH_COUNT, string.Empty);
-            NetMgr.CacheSend(13061, msg);
+            NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_FINISH_TASK, msg);
         }
         else if (levelTaskList.Contains(data))
         {
