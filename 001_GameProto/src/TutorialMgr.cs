@@ -301,7 +301,7 @@ public class TutorialMgr : UIBase
     public void SaveGameDataToServer(string gameData)
     {
         // The save is sent as a raw string under this fixed message id.
-        NetMgr.SendString(13121, gameData);
+        NetMgr.SendString(NetAPIDef.eCTS_GAMESER_SAVE_TUTORIAL, gameData);
     }
 
     /// <summary>
