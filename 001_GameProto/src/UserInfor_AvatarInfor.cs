@@ -185,7 +185,7 @@ public class UserInfor_AvatarInfor : MonoBehaviour
                 // Avatar and frame travel together in one packed value taken from the player data
                 // after the change.
                 protoData.Icon = (uint)PlayerModel.Data.AvatarAndAvatarBox;
-                NetMgr.CacheSend(12545, protoData);
+                NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_MODIFY_BASE_INFO, protoData);
             }
 
             AnimMgr.PlayThirdLevelTip(L10NMgr.GetText(27600017));
