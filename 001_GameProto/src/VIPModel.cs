@@ -242,7 +242,7 @@ public static class VIPModel
     /// </summary>
     public static void InitDataFromServer()
     {
-        NetMgr.Send(12291, null, RequestMsgIDFinish);
+        NetMgr.Send(NetAPIDef.eCTS_GAMESER_GET_SAVE_INDEX, null, RequestMsgIDFinish);
     }
 
     private static void RequestMsgIDFinish(int msgID, IMessage response, bool isSucceed)
@@ -897,7 +897,7 @@ public static class VIPModel
         data.RefreshAllMount = (uint)refreshAllMount;
         data.LockAnimationStartIndex = (uint)lockAnimationStartIndexMount;
         msg.Data = data;
-        NetMgr.CacheSend(13107, msg);
+        NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_UPDATE_VIP_SHOP, msg);
     }
     #endregion
 
@@ -975,7 +975,7 @@ public static class VIPModel
             MapObject mapObject = MapMgr.Instance.AddTrophyBall(trophyBallPoint, nets);
             msg.AddFloating = DataConvert.GetMapObjectData(mapObject);
         }
-        NetMgr.CacheSend(13105, msg);
+        NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_GET_VIP_REWARD, msg);
     }
 
     /// <summary>
@@ -1078,7 +1078,7 @@ public static class VIPModel
         Point trophyBallPoint = MapMgr.Instance.GetPointByWorldPos(TrophyBallMgr.INIT_POS);
         MapObject mapObject = MapMgr.Instance.AddTrophyBall(trophyBallPoint, data);
         msg.Data = DataConvert.GetMapObjectData(mapObject);
-        NetMgr.CacheSend(13109, msg);
+        NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_BUY_VIP_SHOP, msg);
     }
     #endregion
     public static Action Event_LevelChange;
