@@ -351,7 +351,7 @@ public class MainUICtrl : UIBase
 
     public void Start()
     {
-        ((UnityEvent)sortOutButton.onClick).AddListener(OnSortOutButtonClick);
+        sortOutButton.onClick.AddListener(OnSortOutButtonClick);
         if (ClickObjectMgr.Instance != null)
         {
             ClickObjectMgr.Instance.Event_ClickObject += Event_ClickObject;
@@ -501,32 +501,32 @@ public class MainUICtrl : UIBase
 
 
         tipText = L10NMgr.GetText(30300111);
-        ((UnityEvent)mailButton.onClick).AddListener(OnMailButtonClick);
-        ((UnityEvent)vipButton.onClick).AddListener(OnVipButtonClick);
-        ((UnityEvent)userInfoButton.onClick).AddListener(OnUserInfoButtonClick);
-        ((UnityEvent)chatButton.onClick).AddListener(OnChatButtonClick);
-        ((UnityEvent)plunderUIButton.onClick).AddListener(OnPlunderUIButtonClick);
-        ((UnityEvent)shopButton.onClick).AddListener(OnShopUIButtonClick);
-        ((UnityEvent)selectedHandbookButton.onClick).AddListener(OnSelectedHandbookButtonClick);
+        mailButton.onClick.AddListener(OnMailButtonClick);
+        vipButton.onClick.AddListener(OnVipButtonClick);
+        userInfoButton.onClick.AddListener(OnUserInfoButtonClick);
+        chatButton.onClick.AddListener(OnChatButtonClick);
+        plunderUIButton.onClick.AddListener(OnPlunderUIButtonClick);
+        shopButton.onClick.AddListener(OnShopUIButtonClick);
+        selectedHandbookButton.onClick.AddListener(OnSelectedHandbookButtonClick);
         goldBar.Event_OnClick += OnGoldBarClick;
         stoneBar.Event_OnClick += OnStoneBarClick;
         gemBar.Event_OnClick += OnGemBarClick;
         taskComponent.Event_OnTaskButtonClick += OnTaskButtonClick;
-        ((UnityEvent)friendButton.onClick).AddListener(OnFriendButtonClick);
-        ((UnityEvent)destoryObjectButton.onClick).AddListener(OnDestoryObjectButtonClick);
-        ((UnityEvent)sellObjectButton.onClick).AddListener(OnSellObjectButtonClick);
-        ((UnityEvent)handbookButton.onClick).AddListener(OnHandbookButtonClick);
-        ((UnityEvent)mapObjectDetailToggle.onClick).AddListener(OnMapObjectDetailToggleButtonClick);
-        ((UnityEvent)shieldButton.onClick).AddListener(OnShieldButtonClick);
-        ((UnityEvent)chapterButton.onClick).AddListener(OnChapterButtonClick);
-        ((UnityEvent)expandButton.onClick).AddListener(OnExpandButtonClick);
-        ((UnityEvent)showAllButton.onClick).AddListener(OnShowAllButtonClick);
-        ((UnityEvent)hideAllButton.onClick).AddListener(OnHideAllButtonClick);
-        ((TMP_Text)sellObjectText).text = L10NMgr.GetText(23600001);
-        ((UnityEvent)monsterButton.onClick).AddListener(OnMonsterButtonClick);
-        ((UnityEvent)activityButton.onClick).AddListener(OnActivityButtonClick);
-        ((UnityEvent)leaderboardButton.onClick).AddListener(OnLeaderboardButtonClick);
-        ((UnityEvent)leagueButton.onClick).AddListener(OnLeagueButtonClick);
+        friendButton.onClick.AddListener(OnFriendButtonClick);
+        destoryObjectButton.onClick.AddListener(OnDestoryObjectButtonClick);
+        sellObjectButton.onClick.AddListener(OnSellObjectButtonClick);
+        handbookButton.onClick.AddListener(OnHandbookButtonClick);
+        mapObjectDetailToggle.onClick.AddListener(OnMapObjectDetailToggleButtonClick);
+        shieldButton.onClick.AddListener(OnShieldButtonClick);
+        chapterButton.onClick.AddListener(OnChapterButtonClick);
+        expandButton.onClick.AddListener(OnExpandButtonClick);
+        showAllButton.onClick.AddListener(OnShowAllButtonClick);
+        hideAllButton.onClick.AddListener(OnHideAllButtonClick);
+        sellObjectText.text = L10NMgr.GetText(23600001);
+        monsterButton.onClick.AddListener(OnMonsterButtonClick);
+        activityButton.onClick.AddListener(OnActivityButtonClick);
+        leaderboardButton.onClick.AddListener(OnLeaderboardButtonClick);
+        leagueButton.onClick.AddListener(OnLeagueButtonClick);
 
         showAllButton.gameObject.SetActive(false);
         expandContent.SetActive(false);
