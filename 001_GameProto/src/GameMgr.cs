@@ -177,7 +177,7 @@ public class GameMgr : MonoBehaviour
 		splashScreenBottomMask.SetActive(true);
 		FaceBookMgr.Init();
 		TwitterMgr.Init();
-		((TMP_Text)uidVersionTimestampText).text = $"0_{U3DToPlatform.GetAppVersionNumber()}({GameConfig.BuildTimestamp})";
+		uidVersionTimestampText.text = $"0_{U3DToPlatform.GetAppVersionNumber()}({GameConfig.BuildTimestamp})";
 		if (!GameConfig.DebugEnabled)
 		{
 			UnityEngine.Object.Destroy(debugUI);
@@ -486,7 +486,7 @@ public class GameMgr : MonoBehaviour
 
 	private void GetAccountDataHandler(AccountData accountData)
 	{
-		((TMP_Text)uidVersionTimestampText).text = $"{accountData.userID}_{U3DToPlatform.GetAppVersionNumber()}({GameConfig.BuildTimestamp})";
+		uidVersionTimestampText.text = $"{accountData.userID}_{U3DToPlatform.GetAppVersionNumber()}({GameConfig.BuildTimestamp})";
 	}
 
 	private void LoadGameDataOver()
