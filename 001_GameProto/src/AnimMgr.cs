@@ -1304,7 +1304,7 @@ public class AnimMgr : MonoBehaviour
 		Tweener tweener = mapObject.transform.DOLocalMove(endPos, time);
 		// Backup for the OnComplete below: if this tween is killed before it finishes, the timer
 		// still makes the object selectable again after the same time.
-		TimerMgr.OpenOneTimerWithSecond(time, (TimerCallBack)TimerOverCallBack, mapObject);
+		TimerMgr.OpenOneTimerWithSecond(time, TimerOverCallBack, mapObject);
 		tweener.OnComplete(() =>
 		{
 			mapObject.IsCanBeSelected = true;
