@@ -57,7 +57,7 @@ public class DeviceCommand
             {
                 Update_object_event send = new Update_object_event();
                 send.Type = Object_act_type.Merge;
-                Monster_data serverData = DataConvert.GetServerMonsterData(mapObj) as Monster_data;
+                Monster_data serverData = DataConvert.GetServerMonsterData(mapObj);
                 send.AddMonster.Add(serverData);
                 NetMgr.CacheSend(NetAPIDef.eCTS_GAMESER_UPDATE_MONSTER, send);
             }
