@@ -205,7 +205,7 @@ public static class FriendModel
     {
         foreach (var item in serverData.FriendList)
         {
-            if ((long)item.UserId != PlayerModel.Data.UserID)
+            if (item.UserId != PlayerModel.Data.UserID)
             {
                 FriendSearchItemData search_item;
                 bool isfriend = friendDic.ContainsKey((int)item.UserId);
