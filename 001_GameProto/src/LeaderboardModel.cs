@@ -221,7 +221,7 @@ public static class LeaderboardModel
             {
                 data.displayRanking = 0;
             }
-            LastMyRankValueDic[type].rankIndex = (int)responseData.MyRank;
+            LastMyRankValueDic[type].rankIndex = responseData.MyRank;
             MyRankData.Add(type, data);
         }
         //排行榜
@@ -236,7 +236,7 @@ public static class LeaderboardModel
                     // The lists count as different when they have different lengths or any
                     // position holds a different user id. Note that haveSameCheck is true when the
                     // lists differ.
-                    if ((long)responseData.Data.Info[i].UserId != LastRankValueDic[type][i].userID)
+                    if (responseData.Data.Info[i].UserId != LastRankValueDic[type][i].userID)
                     {
                         //通过验证 判断数据不同
                         haveSameCheck = true;
@@ -258,7 +258,7 @@ public static class LeaderboardModel
                     bool haveChange = false;
                     for (int j = 0; j < LastRankValueDic[type].Count; j++)
                     {
-                        if ((long)responseData.Data.Info[i].UserId == LastRankValueDic[type][j].userID)
+                        if (responseData.Data.Info[i].UserId == LastRankValueDic[type][j].userID)
                         {
                             LeaderboardData newData = new LeaderboardData();
                             // The change is the old index minus the new index, so positive means
@@ -330,7 +330,7 @@ public static class LeaderboardModel
             last.userID = (int)rankDic[type][i].info.UserId;
             last.rankIndex = rankDic[type][i].rankingChange;
             lastRankData.Add(last);
-            if ((long)rankDic[type][i].info.UserId == PlayerModel.Data.UserID)
+            if (rankDic[type][i].info.UserId == PlayerModel.Data.UserID)
             {
                 if (MyRankData.ContainsKey(type))
                 {
@@ -842,7 +842,7 @@ public class LeaderboardUI : UIBase
     void ShowMsg(LeaderboardItem data)
     {
         // Tapping your own row opens nothing.
-        if ((long)data.Data.info.UserId != PlayerModel.Data.UserID)
+        if (data.Data.info.UserId != PlayerModel.Data.UserID)
         {
             PlayerMsgData msgData = new PlayerMsgData();
             msgData.userId = (int)data.Data.info.UserId;
