@@ -352,7 +352,7 @@ public static class LeagueModel
         foreach (var user in MyLeagueAllData.userList)
         {
             // Marks the local player as online in the member list.
-            if ((long)user.UserId == PlayerModel.Data.UserID)
+            if (user.UserId == PlayerModel.Data.UserID)
                 user.Essential.OfflineTime = 0UL;
         }
         MapMgr.RefreshLeagueTechIncrease();
