@@ -232,7 +232,7 @@ namespace Universal.Tutorial
             // resource is missing, the list stays empty and this returns null.
             bothLoadData.Clear();
 
-            Deserialize(((TutorialSection)intervalId).ToString());
+            Deserialize(intervalId.ToString());
 
 
             for (int i = 0; i < bothLoadData.Count; i++)
