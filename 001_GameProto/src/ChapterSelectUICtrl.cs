@@ -230,9 +230,9 @@ public class ChapterSelectUICtrl : UIBase {
         if (unlockAnimatingIndex < newCompleteLevelData.unlockLevelList.Length) {
             PlayChapterItemUnlockAnimation (unlockAnimatingIndex);
         } else {
-            int index1 = newCompleteLevelData.unlockLevelList[0];
-            int index2 = index1 - 1 + CHAPTER_START_INDEX;
-            selectContent.MoveTargetToCenterAnimated (index2).OnComplete (() => {
+            int chapterIndex = newCompleteLevelData.unlockLevelList[0];
+            int itemIndex = chapterIndex - 1 + CHAPTER_START_INDEX;
+            selectContent.MoveTargetToCenterAnimated (itemIndex).OnComplete (() => {
                 if (ChapterModel.LockedChaterStartIndex <= 6) {
                     ChapterModel.CurrentChapterIndex = ChapterModel.LockedChaterStartIndex;
                     if (ChapterModel.CurrentChapterNeedAp <= PlayerModel.Data.CurrentAP) {
