@@ -175,17 +175,17 @@ public class TaskItem : MonoBehaviour
         {
             // The bar first jumps to the recorded count, then animates to the current count, so
             // only new progress is shown moving.
-            float num = Mathf.Clamp((float)this.data.RecordCount / (float)this.data.TotalCount, 0f, 1f);
-            this.progressSlider.SetValueWithOutAnimation(num);
-            float num2 = Mathf.Clamp((float)this.data.CurrentCount / (float)this.data.TotalCount, 0f, 1f);
-            this.progressSlider.Value = num2;
+            float recordProgress = Mathf.Clamp((float)this.data.RecordCount / (float)this.data.TotalCount, 0f, 1f);
+            this.progressSlider.SetValueWithOutAnimation(recordProgress);
+            float currentProgress = Mathf.Clamp((float)this.data.CurrentCount / (float)this.data.TotalCount, 0f, 1f);
+            this.progressSlider.Value = currentProgress;
             this.progressText.text = this.data.CurrentCount + "/" + this.data.TotalCount;
             // The saved record count is refreshed after the bar reads it, so that gain is not
             // animated again.
             TaskModel.RefreshRecordCount(this.data);
             // Time for the animated part, e.g. totalTime 1 going from 0.2 to 0.5 gives 0.3
             // seconds.
-            this.progreeTime = this.progressSlider.totalTime * (num2 - num);
+            this.progreeTime = this.progressSlider.totalTime * (currentProgress - recordProgress);
         }
     }
 
