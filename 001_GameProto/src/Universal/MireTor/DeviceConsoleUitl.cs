@@ -34,22 +34,22 @@ namespace Universal.MireTor
                 data.parameterList = methods[i].GetParameters();
                 if (data.parameterList.Length > 0)
                 {
-                    foreach (var item2 in data.parameterList)
+                    foreach (var parameter in data.parameterList)
                     {
-                        data.paramType.Add(item2.ParameterType);
+                        data.paramType.Add(parameter.ParameterType);
 
                         
                         // Only int, string and float get a description. These are the only three
                         // types GetParamTypes can convert.
-                        if (item2.ParameterType == typeof(int))
+                        if (parameter.ParameterType == typeof(int))
                         {
                             data.paramTypeDescription.Add("int");
                         }
-                        if (item2.ParameterType == typeof(string))
+                        if (parameter.ParameterType == typeof(string))
                         {
                             data.paramTypeDescription.Add("string");
                         }
-                        if (item2.ParameterType == typeof(float))
+                        if (parameter.ParameterType == typeof(float))
                         {
                             data.paramTypeDescription.Add("float");
                         }
