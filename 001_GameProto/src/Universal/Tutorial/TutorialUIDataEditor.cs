@@ -279,14 +279,14 @@ namespace Universal.Tutorial
 						}
 						// The true argument also collects components on inactive children, so
 						// hidden items are saved with display 0 rather than left out.
-						TutorialUIItemData[] list1 = prefab.GetComponentsInChildren<TutorialUIItemData> (true);
+						TutorialUIItemData[] itemDatas = prefab.GetComponentsInChildren<TutorialUIItemData> (true);
 						transFormMessage.dataList = new List<RefreshUIData> ();
-						for (int i = 0; i < list1.Length; i++) {
+						for (int i = 0; i < itemDatas.Length; i++) {
 							RefreshUIData tempData = new RefreshUIData ();
-							tempData.mark = (int)list1 [i].mark;
-							tempData.type = (int)list1 [i].type;
-							tempData.display = list1 [i].gameObject.activeSelf ? 1 : 0;
-							tempData.resourcePath = list1 [i].resourcePath;
+							tempData.mark = (int)itemDatas [i].mark;
+							tempData.type = (int)itemDatas [i].type;
+							tempData.display = itemDatas [i].gameObject.activeSelf ? 1 : 0;
+							tempData.resourcePath = itemDatas [i].resourcePath;
 							transFormMessage.dataList.Add (tempData);
 						}
 					}
