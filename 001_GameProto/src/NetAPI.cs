@@ -135,7 +135,7 @@ public static class NetAPI
         bool s_back = true; //For resolve server bug.
         // Nil means "no status to judge", so the check after the switch is skipped. A case sets
         // this only when its reply carries a status worth acting on.
-        Game_common_status in_v1 = Game_common_status.Nil;
+        Game_common_status replyStatus = Game_common_status.Nil;
 
         try
         {
@@ -144,89 +144,89 @@ public static class NetAPI
                 // These cases mark success whatever the status is, so a non-Success status here
                 // never closes the connection.
                 case (int)Msg_ID.MsgIdGetGemInfoTotalResponse:
-                    Response_cost_diamond_total res10 = Response_cost_diamond_total.Parser.ParseFrom(data);
-                    in_v1 = res10.Status;
+                    Response_cost_diamond_total costDiamondTotal = Response_cost_diamond_total.Parser.ParseFrom(data);
+                    replyStatus = costDiamondTotal.Status;
                     msgData.isSucceed = true;
-                    response = res10;
+                    response = costDiamondTotal;
                     break;
                 case (int)Msg_ID.MsgIdJoinAllianceResponse:
                     Join_alliance_response join = Join_alliance_response.Parser.ParseFrom(data);
-                    in_v1 = join.Status;
+                    replyStatus = join.Status;
                     msgData.isSucceed = true;
                     response = join;
                     break;
 
                 case (int)Msg_ID.MsgIdRecommendAllianceResponse:
                     Recommend_alliance_response rAlliance = Recommend_alliance_response.Parser.ParseFrom(data);
-                    in_v1 = rAlliance.Status;
+                    replyStatus = rAlliance.Status;
                     msgData.isSucceed = true;
                     response = rAlliance;
                     break;
 
                 case (int)Msg_ID.MsgIdSearchAllianceResponse:
                     Search_alliance_response sAlliance = Search_alliance_response.Parser.ParseFrom(data);
-                    in_v1 = sAlliance.Status;
+                    replyStatus = sAlliance.Status;
                     msgData.isSucceed = true;
                     response = sAlliance;
                     break;
 
                 case (int)Msg_ID.MsgIdCreateAllianceResponse:
                     Create_alliance_response create = Create_alliance_response.Parser.ParseFrom(data);
-                    in_v1 = create.Status;
+                    replyStatus = create.Status;
                     msgData.isSucceed = true;
                     response = create;
                     break;
 
                 case (int)Msg_ID.MsgIdGetAllianceDataResponse:
                     Alliance_data_response getData = Alliance_data_response.Parser.ParseFrom(data);
-                    in_v1 = getData.Status;
+                    replyStatus = getData.Status;
                     msgData.isSucceed = true;
                     response = getData;
                     break;
 
                 case (int)Msg_ID.MsgIdUpdateAllianceDataResponse:
                     Alliance_update_response update = Alliance_update_response.Parser.ParseFrom(data);
-                    in_v1 = update.Status;
+                    replyStatus = update.Status;
                     msgData.isSucceed = true;
                     response = update;
                     break;
 
                 case (int)Msg_ID.MsgIdAgreeApplyResponse:
                     Alliance_agree_apply_response agreeApply = Alliance_agree_apply_response.Parser.ParseFrom(data);
-                    in_v1 = agreeApply.Status;
+                    replyStatus = agreeApply.Status;
                     msgData.isSucceed = true;
                     response = agreeApply;
                     break;
 
                 case (int)Msg_ID.MsgIdDeleteApplyResponse:
                     Alliance_delete_apply_response deleteApply = Alliance_delete_apply_response.Parser.ParseFrom(data);
-                    in_v1 = deleteApply.Status;
+                    replyStatus = deleteApply.Status;
                     msgData.isSucceed = true;
                     response = deleteApply;
                     break;
 
                 case (int)Msg_ID.MsgIdAppointLeaderResponse:
                     Alliance_appoint_leader_response appointLeader = Alliance_appoint_leader_response.Parser.ParseFrom(data);
-                    in_v1 = appointLeader.Status;
+                    replyStatus = appointLeader.Status;
                     msgData.isSucceed = true;
                     response = appointLeader;
                     break;
 
                 case (int)Msg_ID.MsgIdKickoutUserResponse:
                     Alliance_kickout_user_response kickout = Alliance_kickout_user_response.Parser.ParseFrom(data);
-                    in_v1 = kickout.Status;
+                    replyStatus = kickout.Status;
                     msgData.isSucceed = true;
                     response = kickout;
                     break;
 
                 case (int)Msg_ID.MsgIdGuildDonationResponse:
                     Alliance_donate_response donate = Alliance_donate_response.Parser.ParseFrom(data);
-                    in_v1 = donate.Status;
+                    replyStatus = donate.Status;
                     msgData.isSucceed = true;
                     response = donate;
                     break;
 
-                // Success is taken only from Success, but in_v1 stays Nil, so a failed broadcast
+                // Success is taken only from Success, but replyStatus stays Nil, so a failed broadcast
                 // is returned without closing the connection.
                 case (int)Game_common_command.CmdUserJoinGuildBroadcast:
                     Alliance_id_response removeAllianceMember = Alliance_id_response.Parser.ParseFrom(data);
@@ -243,13 +243,13 @@ public static class NetAPI
                     // The batch starts as successful. Any single non-Success entry fails the whole
                     // batch, and the last failing entry's status is the one reported. An empty
                     // list counts as success.
-                    in_v1 = Game_common_status.Success;
+                    replyStatus = Game_common_status.Success;
                     foreach (var item in batchReceivedMail.StatusList)
                     {
                         if (item != Game_common_status.Success)
                         {
                             msgData.isSucceed = false;
-                            in_v1 = item;
+                            replyStatus = item;
                         }
                     }
 
@@ -276,7 +276,7 @@ public static class NetAPI
 
                 case (int)Msg_ID.MsgIdGetFriendsListResponse:
                     Friend_list_response friends = Friend_list_response.Parser.ParseFrom(data);
-                    in_v1 = friends.Status;
+                    replyStatus = friends.Status;
                     if (friends.Status == Game_common_status.Success)
                     {
                         msgData.isSucceed = true;
@@ -286,7 +286,7 @@ public static class NetAPI
 
                 case (int)Msg_ID.MsgIdActFriendsResponse:
                     Act_friend_response actFriendsResponse = Act_friend_response.Parser.ParseFrom(data);
-                    in_v1 = actFriendsResponse.Status;
+                    replyStatus = actFriendsResponse.Status;
                     // For friend actions, only IdError and Failed count as failures. Every other
                     // status, including non-Success ones, is accepted.
                     if (actFriendsResponse.Status != Game_common_status.IdError && actFriendsResponse.Status != Game_common_status.Failed)
@@ -298,7 +298,7 @@ public static class NetAPI
 
                 case (int)Msg_ID.MsgIdActPoResponse:
                     Friend_ap_response actPoint = Friend_ap_response.Parser.ParseFrom(data);
-                    in_v1 = actPoint.Status;
+                    replyStatus = actPoint.Status;
                     if (actPoint.Status != Game_common_status.IdError && actPoint.Status != Game_common_status.Failed)
                     {
                         msgData.isSucceed = true;
@@ -308,7 +308,7 @@ public static class NetAPI
 
                 case (int)Msg_ID.MsgIdFindFriendWithIdResponse:
                     Find_friend_response findFriend = Find_friend_response.Parser.ParseFrom(data);
-                    in_v1 = findFriend.Status;
+                    replyStatus = findFriend.Status;
                     if (findFriend.Status == Game_common_status.Success)
                     {
                         msgData.isSucceed = true;
@@ -318,7 +318,7 @@ public static class NetAPI
 
                 case (int)Msg_ID.MsgIdPurchaseResponse:
                     Purchase_response purchase = Purchase_response.Parser.ParseFrom(data);
-                    in_v1 = purchase.Status;
+                    replyStatus = purchase.Status;
                     if (purchase.Status == Game_common_status.Success)
                     {
                         msgData.isSucceed = true;
@@ -356,7 +356,7 @@ public static class NetAPI
 
                 case (int)Msg_ID.MsgIdCheckVersion:
                     Get_more_info_response checkVersion = Get_more_info_response.Parser.ParseFrom(data);
-                    in_v1 = checkVersion.Status;
+                    replyStatus = checkVersion.Status;
                     // Version check replies are always treated as succeeded, so a failing status
                     // is passed to the caller instead of closing the connection.
                     msgData.isSucceed = true;
@@ -366,7 +366,7 @@ public static class NetAPI
                 case NetAPIDef.eSTC_ALLIANCE_APPLY:
                 case NetAPIDef.eSTC_ALLIANCE_QUIT:
                     Game_common_response commonRes = Game_common_response.Parser.ParseFrom(data);
-                    in_v1 = commonRes.Status;
+                    replyStatus = commonRes.Status;
                     msgData.isSucceed = true;
                     response = commonRes;
                     break;
@@ -414,7 +414,7 @@ public static class NetAPI
                     // For every listed command, a non-Success status leads to a disconnect through
                     // the check after the switch.
                     Game_common_response commonStatusRes = Game_common_response.Parser.ParseFrom(data);
-                    in_v1 = commonStatusRes.Status;
+                    replyStatus = commonStatusRes.Status;
                     if (commonStatusRes.Status == Game_common_status.Success)
                         msgData.isSucceed = true;
                     response = commonStatusRes;
@@ -422,7 +422,7 @@ public static class NetAPI
 
                 case NetAPIDef.eSTC_MESSAGE_RECEIVED_MAIL:
                     Received_mail_response receivedMail = Received_mail_response.Parser.ParseFrom(data);
-                    // This case leaves in_v1 as Nil, so a failed receive is reported only through
+                    // This case leaves replyStatus as Nil, so a failed receive is reported only through
                     // isSucceed and never closes the connection.
                     if (receivedMail.Status == Game_common_status.Success)
                     {
@@ -460,7 +460,7 @@ public static class NetAPI
 
                 case (int)Msg_ID.MsgIDGetIsShowActivityResponse:
                     Response_get_check_activity response_GetIsShowActivity = Response_get_check_activity.Parser.ParseFrom(data);
-                    in_v1 = response_GetIsShowActivity.Status;
+                    replyStatus = response_GetIsShowActivity.Status;
                     if (response_GetIsShowActivity.Status == Game_common_status.Success)
                     {
                         msgData.isSucceed = true;
@@ -470,7 +470,7 @@ public static class NetAPI
 
                 case (int)Msg_ID.MsgIDCheckRewardResponse:
                     Response_check_reward response_GetCheckReward = Response_check_reward.Parser.ParseFrom(data);
-                    in_v1 = response_GetCheckReward.Status;
+                    replyStatus = response_GetCheckReward.Status;
                     if (response_GetCheckReward.Status == Game_common_status.Success)
                     {
                         msgData.isSucceed = true;
@@ -490,7 +490,7 @@ public static class NetAPI
 
                 case (int)Msg_ID.MsgIdRankResponse:
                     Rank_response response_Get_rank = Rank_response.Parser.ParseFrom(data);
-                    in_v1 = response_Get_rank.Status;
+                    replyStatus = response_Get_rank.Status;
                     if (response_Get_rank.Status == Game_common_status.Success)
                     {
                         msgData.isSucceed = true;
@@ -515,7 +515,7 @@ public static class NetAPI
                     }
                     else
                     {
-                        // The explicit false overrides any earlier flag, but with in_v1 left Nil
+                        // The explicit false overrides any earlier flag, but with replyStatus left Nil
                         // the failure does not disconnect.
                         msgData.isSucceed = false;
                     }
@@ -593,12 +593,12 @@ public static class NetAPI
         }
 
         // A connection is closed only when a status was recorded, the reply was not flagged as
-        // succeeded and the rank-empty exemption did not apply. Cases that never set in_v1, such
+        // succeeded and the rank-empty exemption did not apply. Cases that never set replyStatus, such
         // as the mail receive replies, the activity replies and the login replies, cannot trigger
         // it even when they fail.
-        if (in_v1 != Game_common_status.Nil && !msgData.isSucceed && s_back == true)
+        if (replyStatus != Game_common_status.Nil && !msgData.isSucceed && s_back == true)
         {
-            ErrorText = in_v1.ToString();
+            ErrorText = replyStatus.ToString();
             LoginUIModel.StatusWhenDisconnected = DisconnectStatus.Rollback;
             // Rollback is set before closing so the disconnect handling can see why the connection
             // dropped.
