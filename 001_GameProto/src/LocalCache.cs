@@ -393,9 +393,9 @@ public class LocalCache
 
     public static void SaveAllData()
     {
-        // Skips the whole save when there is no connection, or when GameState's underlying value
-        // is 0.
-        if (Instance.dbConnection == null || (int)GlobalVariable.GameState == 0) return;
+        // Skips the whole save when there is no connection, or while the game state is still
+        // LoginModel.
+        if (Instance.dbConnection == null || GlobalVariable.GameState == GameState.LoginModel) return;
         // The camera size is saved as an int of tenths by truncation. For example, 5.47 is stored
         // as 54.
         if (GlobalVariable.GameState == GameState.MainSceneMode && CameraGestureMgr.Instance.gameCamera != null)
