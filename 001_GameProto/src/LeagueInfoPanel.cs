@@ -105,7 +105,7 @@ public class LeagueInfoPanel : MonoBehaviour
     public void RefreshContent()
     {
         //降序
-        if ((int) LeagueModel.SortDic[selectTag] == 0)
+        if (LeagueModel.SortDic[selectTag] == SortType.Descending)
         {
             switch (selectTag)
             {
@@ -196,9 +196,7 @@ public class LeagueInfoPanel : MonoBehaviour
 
     public void OnLevelBtnClick()
     {
-        // A selectTag of 0 is compared in place of SortTag.Level; RefreshButtonColor uses the same
-        // test, so both assume Level has the value 0.
-        if ((int) selectTag == 0)
+        if (selectTag == SortTag.Level)
         {
             // Clicking the active tag flips between 0 and 1 and saves it; clicking another tag
             // only switches the key and keeps that key's saved direction.
@@ -273,7 +271,7 @@ public class LeagueInfoPanel : MonoBehaviour
         contributionBtn.transform.GetChild(0).GetComponent<Image>().color = unChooseColor;
         timeLenthBtn.transform.GetChild(0).GetComponent<Image>().color  = unChooseColor;
 
-        if ((int) selectTag == 0)
+        if (selectTag == SortTag.Level)
         {
             levelBtn.transform.GetChild(0).GetComponent<Image>().color = chooseColor;
         }
