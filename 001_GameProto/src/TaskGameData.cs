@@ -95,7 +95,7 @@ public class TaskGameData
             {
                 MapObjectData singleMapObjectData = TableDataMgr.GetSingleMapObjectData(this.tableData.tragetIndex);
                 string text = L10NMgr.GetText(singleMapObjectData.name);
-                if (this.tableData.targetType == 4)
+                if (this.tableData.targetType == (int)TaskType.Get)
                 {
                     result = string.Format(L10NMgr.GetText(this.tableData.describe), text, singleMapObjectData.level);
                 }
@@ -236,8 +236,8 @@ public class TaskGameData
     public void InitializeTotalCount()
     {
         int num = this.tableData.count;
-        // Target type 11 takes its goal from the map's effective block count instead of the table.
-        if (this.tableData.targetType == 11)
+        // PurifyAllTerrain takes its goal from the map's effective block count instead of the table.
+        if (this.tableData.targetType == (int)TaskType.PurifyAllTerrain)
         {
             num = MapMgr.EffectiveBlocksCount;
         }
