@@ -55,7 +55,7 @@ public class BatterballMgr : MonoBehaviour
         {
             // Object type 730 marks bonus balls. The list keeps table order, and AddBatterBall
             // indexes it by chain length.
-            if (data.objectType == 730)
+            if (data.objectType == MapObjectType.Batterball)
             {
                 ballIDList.Add(data.id);
             }
