@@ -471,7 +471,7 @@ public static class DataConvert
 		{
 			map_object_data.ShopId = Convert.ToUInt32(gameObject.mergeData.originData.id);
 		}
-		if (gameObject.ObjectType == 301)
+		if (gameObject.ObjectType == MapObjectType.RestingBuilding)
 		{
 			Resting_building_data resting_building_data = new Resting_building_data();
 			resting_building_data.Timestamp = gameObject.SleepTimeMillisecond;
@@ -651,12 +651,12 @@ public static class DataConvert
 		mapObjectGameData.current_max_collect_mount = gameObject.CurrentMaxCollectMount;
 		mapObjectGameData.collect_recharge_time = (int)gameObject.CollectChargeTime;
 		// FoundationData is read without a null check, so it must be set for this object type.
-		if (gameObject.ObjectType == 732)
+		if (gameObject.ObjectType == MapObjectType.Foundation)
 		{
 			mapObjectGameData.shop_id = gameObject.FoundationData.id;
 			mapObjectGameData.foundation_progress = (int)gameObject.GetBuildProgress();
 		}
-		if (gameObject.ObjectType == 301)
+		if (gameObject.ObjectType == MapObjectType.RestingBuilding)
 		{
 			mapObjectGameData.sleep_TimeStamp = gameObject.SleepTimeMillisecond;
 			for (int i = 0; i < gameObject.SleeperList.Count; i++)
