@@ -29,13 +29,13 @@ public class SkipTimeUICtrl : UIBase
     public override void OnShow(object param1)
     {
         currentMapObject = (MapObject) param1;
-        if (currentMapObject.ObjectType == 301)
+        if (currentMapObject.ObjectType == MapObjectType.RestingBuilding)
         {
             titleText.text = L10NMgr.GetText(22700001);
             contentText.text = ComUtil.Expression_Warning_1 + " " + L10NMgr.GetText(22700002);
             gemCount.text = ComUtil.Expression_Gem + " " +currentMapObject.CalculateSkipSleepTimeGem(currentMapObject.GetSkipTimeRecoverMonsters().Count);
         }
-        else if (currentMapObject.ObjectType == 732)
+        else if (currentMapObject.ObjectType == MapObjectType.Foundation)
         {
             titleText.text = L10NMgr.GetText(22700003);
             contentText.text = L10NMgr.GetText(22700004);
@@ -49,11 +49,11 @@ public class SkipTimeUICtrl : UIBase
         // The cost is computed again on click rather than reused from OnShow, and the label is
         // refreshed, so the charge matches the current monster count.
         int gemCost = 0;
-        if (currentMapObject.ObjectType == 301)
+        if (currentMapObject.ObjectType == MapObjectType.RestingBuilding)
         {
             gemCost = currentMapObject.CalculateSkipSleepTimeGem(currentMapObject.GetSkipTimeRecoverMonsters().Count);
         }
-        else if (currentMapObject.ObjectType == 732)
+        else if (currentMapObject.ObjectType == MapObjectType.Foundation)
         {
             if (currentMapObject.FoundationData != null)
             {
@@ -68,11 +68,11 @@ public class SkipTimeUICtrl : UIBase
         {
             if (PlayerModel.Data.CurrentGem >= gemCost)
             {
-                if (currentMapObject.ObjectType== 301)
+                if (currentMapObject.ObjectType== MapObjectType.RestingBuilding)
                 {
                     currentMapObject.RequestServer_SkipSleepTime();
                 }
-                else if (currentMapObject.ObjectType == 732)
+                else if (currentMapObject.ObjectType == MapObjectType.Foundation)
                 {
                     currentMapObject.BuildSucceed(true);
                 }
@@ -109,7 +109,7 @@ public class SkipTimeUICtrl : UIBase
     {
         // Polled every frame while the dialog is active: the finger hint shows only while no
         // type-301 object exists on the map.
-        if(MapMgr.GetMapObjectEntityCountByObjectType(301) > 0)
+        if(MapMgr.GetMapObjectEntityCountByObjectType(MapObjectType.RestingBuilding) > 0)
         {
             tutorialFinger.SetActive(false);
         }
