@@ -64,7 +64,7 @@ public static class PlunderArenaUIModel
     /// </summary>
     public static void InitDataFormServer()
     {
-        NetMgr.Send(28677, null, RequestCallBack);
+        NetMgr.Send(NetAPIDef.eCTS_PLUNDER_RANK_EVENT, null, RequestCallBack);
     }
 
     /// <summary>
@@ -121,7 +121,7 @@ public static class PlunderArenaUIModel
                     // the next fetch, so a fetch starts here only when none is scheduled.
                     if (!TimerMgr.IsTimerOpen(rankRefreshTimer))
                     {
-                        rankRequestFlow = NetMgr.Send(69633, leaderBoard, RequestRankCallBack);
+                        rankRequestFlow = NetMgr.Send(NetAPIDef.eCTS_RANK_REQUEST_RANK_EVENT, leaderBoard, RequestRankCallBack);
                     }
                 }
                 else if (plunderRankAllData.Week.Status == PLUNDER_RANK_STATUS.Close)
@@ -179,7 +179,7 @@ public static class PlunderArenaUIModel
     {
         Rank_event leaderBoard = new Rank_event();
         leaderBoard.Type = RANK_TYPE.Plunder;
-        rankRequestFlow = NetMgr.Send(69633, leaderBoard, RequestRankCallBack);
+        rankRequestFlow = NetMgr.Send(NetAPIDef.eCTS_RANK_REQUEST_RANK_EVENT, leaderBoard, RequestRankCallBack);
     }
 
     /// <summary>
