@@ -232,8 +232,8 @@ public class AncientGodGuideUICtrl : UIBase {
     /// </summary>
     /// <param name="outputText">Output text.</param>
     public string JudgingAttributesStringType(string outputText) {
-        // Colour-tagged spans and literal '&' characters are collected in order and each is replaced by a single '&'; the
-        // typing loop expands them in the same order.
+        // Colour-tagged spans and literal '&' characters are collected in order and each is
+        // replaced by a single '&'; the typing loop expands them in the same order.
         this.matchingString.Clear();
         foreach (Match match in s_PlayerName.Matches(outputText)) {
             this.matchingString.Add(match.Value);

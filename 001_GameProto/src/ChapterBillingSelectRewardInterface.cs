@@ -90,8 +90,8 @@ public class ChapterBillingSelectRewardInterface : MonoBehaviour
             sumWeight += TableDataMgr.GetSingleTimedChestData(levelData.chestList[i]).weight;
         }
         // Range with integers excludes the maximum, so ran is from 0 to sumWeight - 1. Because the
-        // check below uses <, a chest with weight 0 is never chosen. If the
-        // level has no chests, or all weights are 0, ran is 0 and no chest is chosen.
+        // check below uses <, a chest with weight 0 is never chosen. If the level has no chests,
+        // or all weights are 0, ran is 0 and no chest is chosen.
         int ran = UnityEngine.Random.Range(0, sumWeight);
         sumWeight = 0;
         for (int i = 0; i < levelData.chestList.Length; i++)

@@ -180,7 +180,7 @@ public static class CheckActivityModel
         // All collections are emptied before the request is sent, so until the callback fills them
         // the model reports no data. If the request fails, they stay empty because the callback
         // ignores failures.
-        NetMgr.Send(65537, null, CallBack_GetCheckActivityData);
+        NetMgr.Send(NetAPIDef.eCTS_GET_SIGNIN_DATA, null, CallBack_GetCheckActivityData);
     }
     #endregion
 
