@@ -198,9 +198,13 @@ public class CampScreensTests : IDisposable
 	{
 		Avatar_data avatars = new Avatar_data();
 		avatars.IndexData.Add(new Icon_data { Id = 100, FinishFlag = true });
+		// locked, whatever an earlier test's game unlocked
+		avatars.IndexData.Add(new Icon_data { Id = 101 });
+		avatars.IndexData.Add(new Icon_data { Id = 102 });
 		avatars.FrameData.Add(new Icon_data { Id = 100, FinishFlag = true });
 		UserInforModel.LoadGameDataFromServer(avatars);
-		// level 3 unlocks avatar 101, whose unlock plays in the picker
+		// from a new account's level 0, level 3 unlocks avatar 101, whose unlock plays in the picker
+		PlayerModel.LoadGameDataFromServer(1000, 1000, new Player_data(), new Essential_data { Level = 0 }, new AP_data(), 0);
 		PlayerModel.ChangePlayerData(PlayerDataType.CurrentExp, 25);
 		UserInforUICtrl ui = (UserInforUICtrl)UIMgr.ShowUI("UserInforUI");
 		ui.userInfor.avatarButton.onClick.Invoke();
