@@ -911,13 +911,12 @@ public class ChapterModel
     public static void ChapterSceneInChapterScene(int level)
     {
         GameProto.Start_level_event start = new GameProto.Start_level_event();
-        // The start message is built before CurrentChapterIndex is changed. Its level, exit count
-        // and AP all describe the chapter selected before this call, so moving the assignment up
-        // would change what is sent.
+        // CurrentChapterIndex is set first, so the level, exit count and AP sent all describe the
+        // chapter being started.
+        ChapterModel.CurrentChapterIndex = level;
         start.Level = (uint)ChapterModel.CurrentChapterIndex;
         start.ExitHalfwayCount = (uint)CurrentChapterInfo.continuous_cache_count;
         start.NeedApCount = (uint)CurrentChapterNeedAp;
-        ChapterModel.CurrentChapterIndex = level;
         NetMgr.Send(NetAPIDef.eCTS_GAMESER_ENTER_LEVEL, start, InChapterCallBack);
     }
 
