@@ -38,9 +38,11 @@ public class TaskGameData
     public TaskGameData(int taskID, bool isCompleted, int currentCount, int rewardID)
     {
         this.InitializeData(taskID);
-        // This writes over the parameter before it is stored, so the passed rewardID is never
-        // used; the reward is rolled again.
-        rewardID = this.tableData.reward.GetOutputResult().id;
+        // A saved reward is kept; a task handed out with none (0) rolls one, as a new task does.
+        if (rewardID == 0)
+        {
+            rewardID = this.tableData.reward.GetOutputResult().id;
+        }
         this.isCompleted = isCompleted;
         this.currentCount = currentCount;
         this.rewardID = rewardID;

@@ -306,4 +306,21 @@ public class CampScreensTests : IDisposable
 		// task 1 (merge three sprouts) pays a bush
 		Assert.Equal(bushes + 1, MapMgr.GetMapObjectEntityCountByID(10102));
 	}
+
+	[Fact]
+	public void ABaseTaskTheServerHandsBackKeepsTheRewardItWasSavedWith()
+	{
+		// a later login: task 1 as the game sent it when it was made, with the reward it drew then (a sprout)
+		Camp.Leave(uid);
+		Camp.Scene();
+		Camp.Load(uid, () => TaskModel.LoadGameDataFromServer(new RepeatedField<Task_data> { new Task_data { Id = 1, Reward = 10101 }, new Task_data { Id = 3 }, new Task_data { Id = 4 } }));
+		PlayerModel.ChangePlayerData(PlayerDataType.CurrentGem, 5);
+		UIMgr.ShowUI("MainUI");
+		TaskUICtrl ui = (TaskUICtrl)UIMgr.ShowUI("TaskUI");
+		int sprouts = MapMgr.GetMapObjectEntityCountByID(10101);
+
+		ui.taskItemList[0].skipButton.onClick.Invoke();
+
+		Assert.Equal(sprouts + 1, MapMgr.GetMapObjectEntityCountByID(10101));
+	}
 }
