@@ -426,9 +426,9 @@ public static class FriendModel
         applyList.Clear();
         applyDic.Clear();
 
-        // The daily allowance minus one for each friend already given stamina today, e.g. a limit
-        // of 20 with 3 sent leaves 17.
-        remainingStrength = strengthLimit - serverData.SendList.List.Count;
+        // The daily allowance minus the gift value for each friend already given stamina today, as
+        // SendStrength counts it: a limit of 20 with 3 sent of 1 each leaves 17.
+        remainingStrength = strengthLimit - serverData.SendList.List.Count * givenValue;
 
         if (serverData.FriendList != null)
         {
