@@ -341,6 +341,9 @@ public static class VIPModel
     public static void InitData()
     {
         refreshList.Clear();
+        // The counters are loaded before any branch below sends the shelf, so what is sent carries
+        // the server's counters (or 0 when server data is missing).
+        LoadFromServer(serverShopData);
         if (serverShopData != null)
         {
             freeRTime = (int)serverShopData.RefreshTime;
@@ -363,10 +366,10 @@ public static class VIPModel
                 }
                 VIPData vipData = TableDataMgr.GetSingleVIPData(PlayerModel.Data.VipLevel);
                 // When the VIP level has grown since the shelf was saved, the extra slots are
-                // filled from the current pool. But Init has not run on this path, so that pool is
-                // whatever GetRandomValueList last built.
+                // filled from the pool, built first for the current star and handbook filters.
                 if (vipData.storeField > refreshList.Count)
                 {
+                    Init();
                     List<VipShopItemData> temp = GetVipShopDataList(vipData.storeField - refreshList.Count);
                     for (int i = 0; i < temp.Count; i++)
                     {
@@ -374,10 +377,9 @@ public static class VIPModel
                     }
                     if (TimerMgr.IsTimerOpen(vipShopRefreshTimer))
                     {
-                        // This passes the remaining seconds, not an absolute time, and that value
-                        // lands in the raw branch of UpdateServerData. For example, 3600 seconds
-                        // left is sent as RefreshTime 3600.
-                        UpdateServerData(0, TimerMgr.GetRemainTimeToInt(vipShopRefreshTimer));
+                        // freeRTime is the server's absolute refresh time, so the raw branch of
+                        // UpdateServerData sends it back unchanged.
+                        UpdateServerData(0, freeRTime);
                     }
                     else
                     {
@@ -405,9 +407,6 @@ public static class VIPModel
             UpdateServerData(0, -100);
         }
 
-        // This runs after the branches above, so when server data is missing, the counters are
-        // reset to 0 after the new shelf has already been sent with the earlier values.
-        LoadFromServer(serverShopData);
         if (Event_PlayVipButtonAnim != null)
         {
             Event_PlayVipButtonAnim();
@@ -877,12 +876,12 @@ public static class VIPModel
             Event_RefreshTimeChange(0);
         }
 
-        // Every slot is sent as unsold, including slots carried over from the server with isBuy
-        // set.
+        // Each slot is sent with its own sold flag, so slots carried over from the server with
+        // isBuy set stay sold; a refreshed shelf's slots are all unsold.
         for (int i = 0; i < refreshList.Count; i++)
         {
             Vip_shop_info info = new Vip_shop_info();
-            info.SellFlag = false;
+            info.SellFlag = refreshList[i].isBuy;
             info.Id = (uint)refreshList[i].data.id;
             data.List.Add(info);
         }
